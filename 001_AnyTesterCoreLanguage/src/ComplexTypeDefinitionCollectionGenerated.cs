@@ -1,0 +1,25 @@
+namespace AnyTester.Core.Language {
+    using System.Xml.Serialization;
+    using System.Collections.Generic;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solleren.com/mdastudio/models/testsModel")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solleren.com/mdastudio/models/testsModel", IsNullable=true)]
+    public class ComplexTypeDefinitionCollectionGenerated {
+        
+        private System.Collections.Generic.List<ComplexTypeDefinition> itemsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ComplexType")]
+        public virtual System.Collections.Generic.List<ComplexTypeDefinition> Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+    }
+}

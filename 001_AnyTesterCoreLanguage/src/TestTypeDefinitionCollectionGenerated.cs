@@ -1,0 +1,27 @@
+namespace AnyTester.Core.Language {
+    using System.Xml.Serialization;
+    using System.Collections.Generic;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solleren.com/mdastudio/models/testsModel")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solleren.com/mdastudio/models/testsModel", IsNullable=true)]
+    public class TestTypeDefinitionCollectionGenerated {
+        
+        private System.Collections.Generic.List<TestTypeDefinition> itemsField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("ComplexType", typeof(ComplexTypeDefinition))]
+        [System.Xml.Serialization.XmlElementAttribute("EnumerationType", typeof(EnumerationTypeDefinition))]
+        [System.Xml.Serialization.XmlElementAttribute("ChoiceType", typeof(ChoiceTypeDefinition))]
+        public virtual System.Collections.Generic.List<TestTypeDefinition> Items {
+            get {
+                return this.itemsField;
+            }
+            set {
+                this.itemsField = value;
+            }
+        }
+    }
+}

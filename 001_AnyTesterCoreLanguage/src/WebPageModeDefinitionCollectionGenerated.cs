@@ -1,0 +1,25 @@
+namespace AnyTester.Core.Language {
+    using System.Xml.Serialization;
+    using System.Collections.Generic;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("Xsd2Code", "3.0.0.0")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.solleren.com/mdastudio/models/testsModel")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.solleren.com/mdastudio/models/testsModel", IsNullable=true)]
+    public class WebPageModeDefinitionCollectionGenerated {
+        
+        private System.Collections.Generic.List<WebPageModeDefinition> modeField;
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlElementAttribute("Mode")]
+        public virtual System.Collections.Generic.List<WebPageModeDefinition> Mode {
+            get {
+                return this.modeField;
+            }
+            set {
+                this.modeField = value;
+            }
+        }
+    }
+}

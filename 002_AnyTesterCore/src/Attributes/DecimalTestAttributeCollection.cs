@@ -1,0 +1,9 @@
+namespace AnyTester.Core.Attributes
+{
+    /// <summary>
+    /// A collection of Decimals.
+    /// </summary>
+    public class DecimalTestAttributeCollection : TestTypeCollection<DecimalTestAttribute>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace AnyTester.Core.Attributes
+{
+    /// <summary>
+    /// A collection of Strings.
+    /// </summary>
+    public class StringTestAttributeCollection : TestTypeCollection<StringTestAttribute>
+    {
+    }
+}

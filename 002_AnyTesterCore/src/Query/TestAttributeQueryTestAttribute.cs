@@ -1,0 +1,9 @@
+/*
+ * Declares a TestAttribute specialized to hold a TestAttributeQuery.
+ */
+namespace AnyTester.Core.Query
+{
+    public class TestAttributeQueryTestAttribute : TestAttribute<TestAttributeQuery>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+/*
+ * Declares a TestTypeCollection specialized to hold TestAttributeOverride items.
+ */
+namespace AnyTester.Core
+{
+    public class TestAttributeOverrideCollection : TestTypeCollection<TestAttributeOverride>
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using Indra.Practices.Common.Light;
+using AnyTester.Core.Designer;
+
+namespace AnyTester.Core.Types
+{
+	public partial class CurrentTestFromClauseTestTypeVariablesListSelection : TestVariableListSelection<AnyTester.Core.Types.CurrentTestFromClauseTestType>
+	{
+	}
+}

@@ -1,0 +1,10 @@
+using Indra.Practices.Common.Light;
+using AnyTester.Core.Helpers;
+using AnyTester.Core.Attributes.Core;
+
+namespace AnyTester.Core.Types
+{
+    public partial class CurrentTestFromClauseTestTypeTestAttribute : CurrentTestFromClauseTestTypeTestAttributeGenerated
+	{
+	}
+}

@@ -1,0 +1,22 @@
+/*
+* ##############################################################
+* # File Generated automatically by AnyTester Component Builder on 
+* ##############################################################
+*/
+using System.Linq;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
+using System.Drawing.Design;
+using Indra.Practices.Common.Light;
+using AnyTester.Core.Designer;
+using AnyTester.Core.Attributes;
+
+namespace AnyTester.Core.Types
+{
+	/// <summary>
+	/// Generated from test type model: QueryWhereClauseOperatorTestType
+	/// </summary>
+	public class QueryWhereClauseOperatorTestTypeVariablesListSelection : TestVariableListSelection<QueryWhereClauseOperatorTestType>
+	{	}
+}

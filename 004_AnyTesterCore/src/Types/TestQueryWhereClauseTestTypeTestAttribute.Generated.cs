@@ -1,0 +1,21 @@
+/*
+* ##############################################################
+* # File Generated automatically by AnyTester Component Builder on 
+* ##############################################################
+*/
+using System.Linq;
+using System.Xml.Serialization;
+using System.ComponentModel;
+using System.ComponentModel.Design.Serialization;
+using System.Drawing.Design;
+using Indra.Practices.Common.Light;
+using AnyTester.Core.Attributes;
+
+namespace AnyTester.Core.Types
+{
+	/// <summary>
+	/// Generated from test attribute model: TestQueryWhereClauseTestType
+	/// </summary>
+	public class TestQueryWhereClauseTestTypeTestAttributeGenerated : TestAttribute<TestQueryWhereClauseTestType>
+	{	}
+}

@@ -1,0 +1,206 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics.CodeAnalysis;
+using System.Drawing.Design;
+using AnyTester.Core;
+using AnyTester.Core.Attributes;
+using AnyTester.Core.DataBaseParameters;
+using AnyTester.Core.EditorControls;
+using AnyTester.Core.Exceptions;
+using AnyTester.Core.Extensions;
+using AnyTester.Core.Properties;
+using AnyTester.Core.Runner;
+using AnyTester.Core.Runner.TestCaseLoading;
+using AnyTester.Core.Web;
+using AnyTester.Core.Web.Types;
+using Indra.Practices.Common.Light.Concurrency;
+using Indra.Practices.Common.Light.Helpers;
+using Indra.Practices.Common.Light.Linq;
+using Indra.Practices.Common.Light.Collections;
+using Indra.Practices.Common.Light.Nullables;
+namespace AnyTester.Core.Web.Actions
+{
+	[DisplayName("Verificar Elementos Página Actual")]
+	[Description("Validação para garantir que o conteúdo dos campos das páginas se encontram preenchidos de acordo com o contexto do teste.")]
+	public abstract class AssertCurrentWebPageElementsTestActionGenerated : AnyTester.Core.Web.WebTestAction
+		, AnyTester.Core.IPositiveAssertTestAction
+		, AnyTester.Core.IAssertTestAction
+	{
+#region Fields
+		private AnyTester.Core.Attributes.StringTestAttribute _AssertMessage;
+		private AnyTester.Core.Attributes.Int32TestAttribute _HowLongToWaitToTryAgain;
+		private AnyTester.Core.Attributes.Int32TestAttribute _HowManyTimesToRetry;
+#endregion
+
+#region Constructors
+		public AssertCurrentWebPageElementsTestActionGenerated() : base()
+		{
+		}
+		public AssertCurrentWebPageElementsTestActionGenerated(AnyTester.Core.TestAction parentAction) : base(parentAction)
+		{
+		}
+#endregion
+
+
+#region Properties
+
+		[Category("Verificação")]
+		[DisplayName("Mensagem verificação")]
+		[Description("Mensagem que descreve a verificação sendo feita.")]
+		[DefaultValue(null)]
+		[ReadOnly(true)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[AnyTester.Core.TestAttributeMetaData(
+			Name = "AssertMessage"
+			, Label = "Mensagem verificação"
+			, ValueType = typeof(string))]
+		public AnyTester.Core.Attributes.StringTestAttribute AssertMessage
+		{
+			get { return _AssertMessage; }
+			set
+			{
+				if (_AssertMessage != value)
+				{
+					_AssertMessage = value;
+				}
+			}
+		}
+		[Category("Verificação")]
+		[DisplayName("Quanto tempo para voltar a tentar a verificação (ms)")]
+		[Description("Tempo de espera até voltar a tentar a verificação.")]
+		[DefaultValue(null)]
+		[ReadOnly(true)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[AnyTester.Core.TestAttributeMetaData(
+			Name = "HowLongToWaitToTryAgain"
+			, Label = "Quanto tempo para voltar a tentar a verificação (ms)"
+			, ValueType = typeof(int?))]
+		public AnyTester.Core.Attributes.Int32TestAttribute HowLongToWaitToTryAgain
+		{
+			get { return _HowLongToWaitToTryAgain; }
+			set
+			{
+				if (_HowLongToWaitToTryAgain != value)
+				{
+					_HowLongToWaitToTryAgain = value;
+				}
+			}
+		}
+		[Category("Verificação")]
+		[DisplayName("Tentar a verificação quantas vezes")]
+		[Description("Número de vezes que se deve voltar a tentar a verificação.")]
+		[DefaultValue(null)]
+		[ReadOnly(true)]
+		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+		[AnyTester.Core.TestAttributeMetaData(
+			Name = "HowManyTimesToRetry"
+			, Label = "Tentar a verificação quantas vezes"
+			, ValueType = typeof(int?))]
+		public AnyTester.Core.Attributes.Int32TestAttribute HowManyTimesToRetry
+		{
+			get { return _HowManyTimesToRetry; }
+			set
+			{
+				if (_HowManyTimesToRetry != value)
+				{
+					_HowManyTimesToRetry = value;
+				}
+			}
+		}
+#endregion
+
+#region Methods
+
+		public virtual void InitializeAssertMessageAttribute(AnyTester.Core.Attributes.StringTestAttribute att)
+		{ 
+			if (att != null) att.ParentNode = this;
+			var identifier = (att.NodeId as AnyTester.Core.TestNodeIdentifier);
+			identifier.Name = "AssertMessage";
+			identifier.Label = "Mensagem verificação";
+			att.IsRequired = true;
+			att.IsVisible = true;
+
+		}
+		public virtual void InitializeHowLongToWaitToTryAgainAttribute(AnyTester.Core.Attributes.Int32TestAttribute att)
+		{ 
+			if (att != null) att.ParentNode = this;
+			var identifier = (att.NodeId as AnyTester.Core.TestNodeIdentifier);
+			identifier.Name = "HowLongToWaitToTryAgain";
+			identifier.Label = "Quanto tempo para voltar a tentar a verificação (ms)";
+			att.DefaultValueMethod = GetHowLongToWaitToTryAgainAttributeDefaultValue;
+			att.IsRequired = false;
+			att.IsVisible = true;
+
+		}
+		public virtual object GetHowLongToWaitToTryAgainAttributeDefaultValue()
+		{ 
+			return AnyTester.Core.Runner.RunnerConfiguration.Instance.HowLongToWaitToTryAgain;
+
+		}
+		public virtual void InitializeHowManyTimesToRetryAttribute(AnyTester.Core.Attributes.Int32TestAttribute att)
+		{ 
+			if (att != null) att.ParentNode = this;
+			var identifier = (att.NodeId as AnyTester.Core.TestNodeIdentifier);
+			identifier.Name = "HowManyTimesToRetry";
+			identifier.Label = "Tentar a verificação quantas vezes";
+			att.DefaultValueMethod = GetHowManyTimesToRetryAttributeDefaultValue;
+			att.IsRequired = false;
+			att.IsVisible = true;
+
+		}
+		public virtual object GetHowManyTimesToRetryAttributeDefaultValue()
+		{ 
+			return AnyTester.Core.Runner.RunnerConfiguration.Instance.HowManyTimesToRetry;
+
+		}
+
+		protected override void OnStartingInitialization()
+		{
+			base.OnStartingInitialization();
+			var node = (this as AnyTester.Core.ITestNode);
+			if(this._AssertMessage == null) _AssertMessage = new AnyTester.Core.Attributes.StringTestAttribute();
+			node.ChildNodes.Add(_AssertMessage);
+			InitializeAssertMessageAttribute(this.AssertMessage);
+			if(this._HowLongToWaitToTryAgain == null) _HowLongToWaitToTryAgain = new AnyTester.Core.Attributes.Int32TestAttribute();
+			node.ChildNodes.Add(_HowLongToWaitToTryAgain);
+			InitializeHowLongToWaitToTryAgainAttribute(this.HowLongToWaitToTryAgain);
+			if(this._HowManyTimesToRetry == null) _HowManyTimesToRetry = new AnyTester.Core.Attributes.Int32TestAttribute();
+			node.ChildNodes.Add(_HowManyTimesToRetry);
+			InitializeHowManyTimesToRetryAttribute(this.HowManyTimesToRetry);
+		}
+#endregion
+	}
+
+	/// <summary>
+	/// Validação para garantir que o conteúdo dos campos das páginas se encontram preenchidos de acordo com o contexto do teste.
+	/// </summary>
+	public class AssertCurrentWebPageElementsTestAction : AnyTester.Core.Web.Actions.AssertCurrentWebPageElementsTestActionGenerated
+	{
+		protected override void DoExecuteTestCommands()
+		{
+			if (Root.CurrentScreen != null)
+			{
+				WebPage page = (Root.CurrentScreen as WebPage);
+				IList<AnyTester.Core.Web.Types.WebElement> AnyTesterWebElementChildNodes = page.GetChildNodes<AnyTester.Core.Web.Types.WebElement>();
+				if (AnyTesterWebElementChildNodes != null)
+				{
+					foreach (AnyTester.Core.Web.Types.WebElement child in AnyTesterWebElementChildNodes)
+					{
+						child.Assert();
+					}
+				}
+			}
+		}
+		public AssertCurrentWebPageElementsTestAction() : base()
+		{
+		}
+		public AssertCurrentWebPageElementsTestAction(AnyTester.Core.TestAction parentAction) : base(parentAction)
+		{
+		}
+#region Properties
+
+
+#endregion
+	}
+}

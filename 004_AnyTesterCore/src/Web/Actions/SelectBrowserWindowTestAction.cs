@@ -1,0 +1,56 @@
+/*
+ * Switches the test to a named browser window, both when contextualization finishes and again at
+ * execution, through the same SelectWindow routine. If Root reports no such window, an error
+ * validation message is added instead of switching.
+ */
+using AnyTester.Core.Attributes;
+using AnyTester.Core.Handlers.Interfaces;
+using AnyTester.Core.Types;
+using AnyTester.Core.Services;
+
+namespace AnyTester.Core.Web.Actions
+{
+    public class SelectBrowserWindowTestAction : SelectBrowserWindowTestActionGenerated
+    {
+        /// <summary>
+        /// Called every time the harness fires the <see cref="FinishedContextualizationEvent"/>
+        /// event to signal that the type is done contextualizing
+        /// </summary>
+        protected override void OnFinishedContextualization()
+        {
+            base.OnFinishedContextualization();
+
+            SelectWindow();
+        }
+
+        protected override void DoExecuteTestCommands()
+        {
+            SelectWindow();
+        }
+
+        private void SelectWindow()
+        {
+            // An unset window name skips both the switch and the error message.
+            if (WindowName.HasValue)
+            {
+                if (Root.HasWindow(WindowName.Value))
+                    Root.SelectWindow(WindowName.Value);
+                else
+                {
+                    // The error goes into the node's validation messages under the key
+                    // WindowNotOpen; no exception is thrown.
+                    ValidationMessages.Add(new TestNodeValidationMessage("WindowNotOpen")
+                        {
+                            Text = string.Format("Não é possível seleccionar a janela \"{0}\" pois a mesma não está aberta!", WindowName.Value),
+                            MessageType = TestNodeValidationMessageType.Error
+                        }
+                    );
+                }
+            }
+        }
+
+        public SelectBrowserWindowTestAction() : base() { }
+
+        public SelectBrowserWindowTestAction(TestAction parentAction) : base(parentAction) { }
+    }
+}

@@ -1,0 +1,23 @@
+using System.Drawing.Design;
+using AnyTester.Core;
+using AnyTester.Core.Attributes;
+using Ixrora.Practices.Common.Light.GenericExceptions;
+using AnyTester.Core.Sheet;
+using AnyTester.Core.Suite.Reports;
+using AnyTester.Core.Actions;
+using AnyTester.Core.Designer;
+using AnyTester.Core.Web;
+using AnyTester.Core.Web.Attributes;
+using AnyTester.Core.Web.Types;
+
+#pragma warning disable 0105
+
+namespace AnyTester.Core.Web.Types
+{
+	#region Generated Code
+	public partial class WebSpanVariablesListSelection : TestVariableListSelection<WebSpan>
+	{
+
+	}
+	#endregion
+} // End of Namespace
