@@ -9,7 +9,6 @@
  * leaves the step with no effect.
  */
 using System;
-using AnyTester.WebTester;
 using AnyTester.SeleniumApi.FieldSetters;
 
 namespace AnyTester.SeleniumApi

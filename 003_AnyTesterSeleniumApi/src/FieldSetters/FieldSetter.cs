@@ -96,6 +96,12 @@ namespace AnyTester.SeleniumApi.FieldSetters
             return false;
         }
 
+        /// <summary>
+        /// Empties the field; the base has no value to clear, subclasses that type a value override it.
+        /// </summary>
+        public virtual void ClearValue(IWebTest test)
+        { }
+
         public virtual void AssertIsEnabled(IWebTest test)
         {
             // Visibility is checked first, so an absent element reports not found rather than not

@@ -6,7 +6,6 @@
  */
 using System;
 
-using AnyTester.WebTester;
 
 namespace AnyTester.SeleniumApi.FieldSetters
 {

@@ -6,7 +6,6 @@
  * read the live field through test.Selenium in every mode.
  */
 using System;
-using AnyTester.WebTester;
 
 namespace AnyTester.SeleniumApi.FieldSetters
 {

@@ -13,12 +13,12 @@ using System.Threading;
 using System.Linq;
 using System.Configuration;
 using Selenium;
-using Indra.Practices.Common.Light.Logging;
+using Ixrora.Practices.Common.Light.Logging;
 using AnyTester.SeleniumApi.FieldSetters;
 
 namespace AnyTester.SeleniumApi
 {
-    public class IndraSelenium : DefaultSelenium
+    public class IxroraSelenium : DefaultSelenium
     {
         /// <summary>
         /// Sent unchanged as the timeout argument by every overload that takes no timeout. Those
@@ -37,11 +37,11 @@ namespace AnyTester.SeleniumApi
         /// </summary>
         private string currentWindowName;
 
-        public IndraSelenium(ICommandProcessor processor) : base(processor)
+        public IxroraSelenium(ICommandProcessor processor) : base(processor)
         { }
 
-        public IndraSelenium(string serverHost, int serverPort, string browserString, string browserURL)
-            : base(new IndraHttpCommandProcessor(serverHost, serverPort, browserString, browserURL))
+        public IxroraSelenium(string serverHost, int serverPort, string browserString, string browserURL)
+            : base(new IxroraHttpCommandProcessor(serverHost, serverPort, browserString, browserURL))
         { }
 
         public TimeSpan TimeOut { get => _timeOut; set => _timeOut = value; }
@@ -51,11 +51,11 @@ namespace AnyTester.SeleniumApi
         /// creates. On an instance built with another processor through the first constructor, the
         /// cast throws InvalidCastException.
         /// </summary>
-        public bool Started { get => ((IndraHttpCommandProcessor)Processor).Started; }
+        public bool Started { get => ((IxroraHttpCommandProcessor)Processor).Started; }
 
         public string CurrentWindowName { get => currentWindowName; set => currentWindowName = value; }
 
-        public ThreadLogger Logger { get => ((IndraHttpCommandProcessor)Processor).Logger; set => ((IndraHttpCommandProcessor)Processor).Logger = value; }
+        public ThreadLogger Logger { get => ((IxroraHttpCommandProcessor)Processor).Logger; set => ((IxroraHttpCommandProcessor)Processor).Logger = value; }
 
         public void AssertChecked(FieldLocator element)
         {
