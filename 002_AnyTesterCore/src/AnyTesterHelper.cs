@@ -8,7 +8,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Indra.Practices.Common.Light;
+using Ixrora.Practices.Common.Light;
 using Selenium;
 using System.Linq;
 

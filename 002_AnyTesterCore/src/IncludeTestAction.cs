@@ -20,7 +20,6 @@ using System.Windows.Forms.Design;
 using System.Drawing;
 using System.Workflow.ComponentModel.Design;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Metadata;
 using AnyTester.Core.Designer;
 using AnyTester.Core.Dependencies;
 using AnyTester.Core.Runner;

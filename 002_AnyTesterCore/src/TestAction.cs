@@ -9,7 +9,6 @@
  * ExecuteTestCommands, which checks breakpoints, logs, retries assert actions, runs the subclass's
  * DoExecuteTestCommands and can save the page HTML; drawing uses GetSize and DrawImage.
  */
-using AnyTester.UI.Controls.ObjectMap;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -30,12 +29,9 @@ using AnyTester.SeleniumApi;
 using System.IO;
 using AnyTester.Core.Designer.Information;
 using System.Windows.Forms;
-using ThoughtWorks.Selenium;
+using Selenium;
 using Ixrora.Practices.Common.Light.Logging;
-using AnyTester.Core.Managers;
-using AnyTester.Language;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Managers.Plugins;
 
 namespace AnyTester.Core
 {

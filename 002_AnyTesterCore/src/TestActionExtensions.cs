@@ -6,7 +6,6 @@
 using System;
 using System.Collections.Generic;
 using AnyTester.Core.Attributes;
-using AnyTester.SeleniumApi.Elements;
 using AnyTester.Core.Language;
 using System.Workflow.ComponentModel;
 

@@ -11,7 +11,6 @@ using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
 using AnyTester.Core.Attributes;
 using AnyTester.Core.Designer;
-using AnyTester.Core.Resources;
 using System.ComponentModel;
 
 namespace AnyTester.Core

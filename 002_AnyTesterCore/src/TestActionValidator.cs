@@ -7,7 +7,7 @@
  */
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Compiler;
-using Indra.Practices.Common.Light.Collections;
+using Ixrora.Practices.Common.Light.Collections;
 
 namespace AnyTester.Core
 {

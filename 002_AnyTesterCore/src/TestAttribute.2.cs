@@ -28,7 +28,6 @@ using AnyTester.Core.Attributes;
 using AnyTester.Core.Designer;
 using AnyTester.Core.Designer.Information;
 using AnyTester.Core.Runner;
-using AnyTester.Language;
 using Ixrora.Practices.Common.Light.Reflection;
 using AnyTester.Core.Language;
 

@@ -17,15 +17,10 @@ using System.ComponentModel.Design;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Serialization;
 using System.Windows.Forms;
-using AnyTester.Core.Validators;
-using AnyTester.Core.Serializer;
 using System.Workflow.ComponentModel.Compiler;
-using AnyTester.Core.Metadata;
 using AnyTester.Core.Runner;
-using AnyTester.Core.Utility;
 using System.Media;
 using System.Runtime;
-using Ixrora.Practices.Common.Logging;
 
 namespace AnyTester.Core { 
     /// <summary>

@@ -7,7 +7,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Indra.Practices.Common.Light.Collections;
+using Ixrora.Practices.Common.Light.Collections;
 
 namespace AnyTester.Core
 {

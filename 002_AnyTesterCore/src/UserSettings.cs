@@ -10,9 +10,9 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.IO;
-using Indra.Practices.Common.Light;
+using Ixrora.Practices.Common.Light;
 using System.Linq;
-using Indra.Practices.Common.Light.Collections;
+using Ixrora.Practices.Common.Light.Collections;
 using AnyTester.Core.Runner;
 
 namespace AnyTester.Core

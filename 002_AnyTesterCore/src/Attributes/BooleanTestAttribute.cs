@@ -5,13 +5,9 @@
 using System;
 using System.Drawing.Design;
 using System.Workflow.ComponentModel.Compiler;
-using AnyTester.Core.Description;
 using AnyTester.Core.Designer;
 using System.Workflow.ComponentModel.Design;
-using AnyTester.Core.Workflow.Activities;
-using AnyTester.Core.Compare;
 using System.ComponentModel.Design;
-using AnyTester.Core.Providers;
 
 
 namespace AnyTester.Core.Attributes

@@ -12,8 +12,8 @@ using System.IO;
 using System.Linq;
 using AnyTester.Core.Attributes;
 using AnyTester.Core.Runner;
-using Indra.Practices.Common.Light.Collections;
-using Indra.Practices.ConfigurationManagement.Light.Common;
+using Ixrora.Practices.Common.Light.Collections;
+using Ixrora.Practices.ConfigurationManagement.Light.Common;
 
 namespace AnyTester.Core.Dependencies
 {

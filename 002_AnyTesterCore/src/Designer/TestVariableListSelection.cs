@@ -9,7 +9,7 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
-using Indra.Practices.ConfigurationManagement.Light.Common;
+using Ixrora.Practices.ConfigurationManagement.Light.Common;
 using System.Collections.Generic;
 using AnyTester.SeleniumApi;
 using System.Linq;

@@ -18,7 +18,6 @@ using AnyTester.Core.Designer;
 using AnyTester.Core.Attributes;
 using System.ComponentModel.Design;
 using System.Windows.Forms;
-using Ixrora.Practices.Common.Light.Serialization;
 using System.Xml;
 using System.IO;
 

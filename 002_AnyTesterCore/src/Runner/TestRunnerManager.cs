@@ -13,12 +13,9 @@ using System.Collections.Generic;
 using System.Text;
 using System.Xml.Xsl;
 using System.Web.Services.Protocols;
-using AnyTester.UI.Controls.TracIntegrationWS;
 using AnyTester.SeleniumApi;
 using System.Threading;
-using AnyTester.UI.Controls;
 
-using AnyTester.Language.DataStructures;
 using System.Security;
 using FileSet=Ixrora.Practices.ConfigurationManagement.Light.Common.FileSet;
 using FileSetFile=Ixrora.Practices.ConfigurationManagement.Light.Common.FileSetFile;

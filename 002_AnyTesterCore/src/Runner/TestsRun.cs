@@ -14,8 +14,8 @@ using System.Linq;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using Indra.Practices.Common.Light.Collections;
-using Indra.Practices.ConfigurationManagement.Light.Common;
+using Ixrora.Practices.Common.Light.Collections;
+using Ixrora.Practices.ConfigurationManagement.Light.Common;
 
 namespace AnyTester.Core.Runner
 {

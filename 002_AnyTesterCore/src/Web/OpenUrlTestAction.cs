@@ -10,7 +10,6 @@ using System.Drawing.Design;
 using System.Workflow.ComponentModel.Compiler;
 using Selenium;
 using Thread=System.Threading.Thread;
-using AnyTester.Core.Designer.Attribute;
 
 namespace AnyTester.Core.Web
 {

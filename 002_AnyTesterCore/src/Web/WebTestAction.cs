@@ -6,7 +6,6 @@ using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.ComponentModel.Compiler;
 using System.ComponentModel;
 using System.Web.Services;
-using AnyTester.Core.Reporter;
 
 namespace AnyTester.Core.Web
 {

@@ -15,7 +15,6 @@ using System.Text;
 using System.Threading;
 using System.Xml.Serialization;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Reporting;
 using AnyTester.Core.Runner;
 using AnyTester.SeleniumApi;
 

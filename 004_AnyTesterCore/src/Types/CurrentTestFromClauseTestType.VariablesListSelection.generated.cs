@@ -1,4 +1,4 @@
-using Indra.Practices.Common.Light;
+using Ixrora.Practices.Common.Light;
 using AnyTester.Core.Designer;
 
 namespace AnyTester.Core.Types

@@ -1,5 +1,4 @@
-using Indra.Practices.Common.Light;
-using AnyTester.Core.Attributes.Core;
+using Ixrora.Practices.Common.Light;
 using AnyTester.Core.Attributes;
 
 namespace AnyTester.Core.Types

@@ -12,17 +12,14 @@ using System.ComponentModel.Design.Serialization;
 using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
-using Indra.Practices.Common.Light.Collections;
+using Ixrora.Practices.Common.Light.Collections;
 using AnyTester.Core;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Definition;
 using AnyTester.Core.Actions;
 using AnyTester.Core.Types;
-using AnyTester.Core.Helpers;
 using AnyTester.Core.Designer;
 using AnyTester.Core.Web;
 using AnyTester.Core.Runner;
-using AnyTester.Core.Attributes.Core;
 
 namespace AnyTester.Core.Types
 {

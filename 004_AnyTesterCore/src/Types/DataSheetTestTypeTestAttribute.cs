@@ -1,6 +1,4 @@
-using Indra.Practices.Common.Light;
-using AnyTester.Core.Helpers;
-using AnyTester.Core.Attributes.Core;
+using Ixrora.Practices.Common.Light;
 
 namespace AnyTester.Core.Types
 {

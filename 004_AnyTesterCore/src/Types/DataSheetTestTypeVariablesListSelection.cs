@@ -1,7 +1,4 @@
-using Indra.Practices.Common.Light;
-using AnyTester.Core.Helpers;
-using AnyTester.Core.Attributes.Core;
-using AnyTester.Core.Definition;
+using Ixrora.Practices.Common.Light;
 using AnyTester.Core.Types;
 using AnyTester.Core.Designer;
 

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using Indra.Practices.Common.Light.Reflection;
+using Ixrora.Practices.Common.Light.Reflection;
 
 namespace AnyTester.Core.Types
 {

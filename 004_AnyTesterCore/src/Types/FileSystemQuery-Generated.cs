@@ -8,17 +8,14 @@
  * attribute, so it relies on initialization having filled every field.
  */
 using System;
-using Indra.Practices.Common.Light.Collections;
+using Ixrora.Practices.Common.Light.Collections;
 using System.ComponentModel.Design;
-using AnyTester.SeleniumApi.Results;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Exceptions;
 using System.ComponentModel;
 using System.Xml.Serialization;
 using AnyTester.Core.Designer;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
-using AnyTester.Core.Panels;
 namespace AnyTester.Core.Types
 {
 	public abstract partial class FileSetTestTypeGenerated : TestType

@@ -8,10 +8,9 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
-using Indra.Practices.Common.Light;
+using Ixrora.Practices.Common.Light;
 using AnyTester.Core.Attributes;
 using AnyTester.Core.Designer;
-using AnyTester.Core.Designer.TypeConverters;
 
 namespace AnyTester.Core.Types
 {

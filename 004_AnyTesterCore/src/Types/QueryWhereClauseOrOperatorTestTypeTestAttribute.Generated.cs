@@ -8,7 +8,7 @@ using System.Xml.Serialization;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
 using System.Drawing.Design;
-using Indra.Practices.Common.Light;
+using Ixrora.Practices.Common.Light;
 using AnyTester.Core.Attributes;
 
 namespace AnyTester.Core.Types

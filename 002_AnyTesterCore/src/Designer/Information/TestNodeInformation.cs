@@ -11,7 +11,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using AnyTester.Language.Values;
 using Ixrora.Practices.Common.Light.Collections;
 
 namespace AnyTester.Core.Designer.Information

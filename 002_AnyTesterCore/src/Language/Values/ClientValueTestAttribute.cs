@@ -3,7 +3,6 @@
  * members to the generic base.
  */
 using AnyTester.Core;
-using AnyTester.Language.Values;
 
 namespace AnyTester.Core.Language.Values {
 	public class DropDownValueTestAttribute : TestAttribute<DropDownValue> {}

@@ -11,7 +11,6 @@ using AnyTester.SeleniumApi.FieldSetters;
 using System.Xml;
 using AnyTester.SeleniumApi;
 using AnyTester.Core.Designer;
-using AnyTester.Core.Designer.Attribute;
 using System.ComponentModel;
 using System;
 

@@ -12,7 +12,6 @@ using System.Linq;
 using AnyTester.Core;
 using AnyTester.Core.Runner;
 using AnyTester.Core.Attributes;
-using AnyTester.SeleniumApi.Handlers.Browser;
 
 
 

@@ -13,11 +13,9 @@
 namespace AnyTester.Core.Web.Actions {
 	using System;
 	using System.ComponentModel;
-	using Indra.Practices.Common.Light.Collections;
+	using Ixrora.Practices.Common.Light.Collections;
 	using AnyTester.Core.Attributes;
-	using AnyTester.Core.BaseTestActions;
 	using AnyTester.Core.Web.Types;
-	using AnyTester.Core.Web.TestActions;
 
 		/// <summary>
 		/// Verificação para garantir que todas as mensagens de validação (ex.: preenchimento de campos obrigatórios) se encontram presentes na página, de acordo com o resultado esperado.

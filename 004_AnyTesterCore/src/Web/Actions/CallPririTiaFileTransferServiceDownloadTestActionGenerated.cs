@@ -16,7 +16,7 @@ namespace AnyTester.Core.Web.Actions
     using AnyTester.Core.Runner;
     using AnyTester.Core.Attributes;
     using AnyTester.Core.Web.Attributes;
-    using Indra.Practices.Common.Light.Collections;
+    using Ixrora.Practices.Common.Light.Collections;
     using System.ComponentModel;
     using System.Drawing.Design;
 

@@ -7,7 +7,6 @@
 namespace AnyTester.Core.Web.Actions {
   using System;
   using AnyTester.Core;
-  using AnyTester.Core.Collections;
   using System.Xml.Serialization;
 
   public class CallPririTiaMasterServiceCheckSupplierTestAction : CallPririTiaMasterServiceCheckSupplierTestActionGenerated {

@@ -9,7 +9,6 @@
 namespace AnyTester.Core.Web.Actions {
   using System;
   using AnyTester.Core;
-  using AnyTester.Core.Collections;
   using System.ComponentModel;
   
   [Description("Call Fenlalio.Connect Master Web Service CheckSupplier Method")]

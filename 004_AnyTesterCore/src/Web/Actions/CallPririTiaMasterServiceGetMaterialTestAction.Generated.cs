@@ -9,7 +9,7 @@
  */
 using System;
 using System.ComponentModel;
-using Indra.Practices.Common.Light.Collections;
+using Ixrora.Practices.Common.Light.Collections;
 using AnyTester.Core;
 using AnyTester.Core.Attributes;
 //

@@ -13,7 +13,7 @@ namespace AnyTester.Core.Web.Actions
     using System.ComponentModel;
     using System.Diagnostics.CodeAnalysis;
     using AnyTester.Core.Attributes;
-    using Indra.Practices.Common.Light.Collections;
+    using Ixrora.Practices.Common.Light.Collections;
     /// <summary>
     /// Description and DisplayName give the texts that component-model tools show for the action as
     /// a whole. Because the class is abstract, it can only be created through a subclass that

@@ -11,7 +11,7 @@ using System;
 using System.ComponentModel;
 
 using AnyTester.Core.Attributes;
-using Indra.Practices.Common.Light.Collections;
+using Ixrora.Practices.Common.Light.Collections;
 
 namespace AnyTester.Core.Web.Actions
 {

@@ -13,7 +13,6 @@ namespace AnyTester.Core.Web.Actions
 	using AnyTester.Core.Attributes;
 	using AnyTester.Core.Web;
 	using AnyTester.Core.Web.Types;
-	using AnyTester.Core.Web.Types.UIFlow;
 	
 	/// <summary>
 	/// This class has the implementation not provided by the automatic code generation.

@@ -12,7 +12,6 @@ namespace AnyTester.Core.Web.Actions
 	using AnyTester.Core;
 	using AnyTester.Core.Attributes;
 	using AnyTester.Core.Web;
-	using AnyTester.Core.Web.Types.UIFlow;
 	using AnyTester.Core.Web.Types;
 	
 	/// <summary>

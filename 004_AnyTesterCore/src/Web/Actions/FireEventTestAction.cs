@@ -4,7 +4,6 @@
  */
 using System.Drawing;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Reflection.Editors;
 using AnyTester.Core.Web.Attributes;
 using AnyTester.Core.Web.Types;
 

@@ -5,20 +5,10 @@ using System.Drawing.Design;
 using System.Reflection;
 using AnyTester.Core;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.DataBaseParameters;
-using AnyTester.Core.EditorControls;
-using AnyTester.Core.Exceptions;
-using AnyTester.Core.Extensions;
-using AnyTester.Core.Properties;
 using AnyTester.Core.Runner;
-using AnyTester.Core.Runner.TestCaseLoading;
 using AnyTester.Core.Web;
 using AnyTester.Core.Web.Types;
-using Indra.Practices.Common.Light.Concurrency;
-using Indra.Practices.Common.Light.Helpers;
-using Indra.Practices.Common.Light.Linq;
-using Indra.Practices.Common.Light.Collections;
-using Indra.Practices.Common.Light.Nullables;
+using Ixrora.Practices.Common.Light.Collections;
 namespace AnyTester.Core.Web.Actions
 {
 	[DisplayName("GenericWebElementBase")]

@@ -3,7 +3,6 @@
  * RetrieveSUTProperties on the element definition, and hides the element definition from display.
  */
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Reflection.Editors;
 
 namespace AnyTester.Core.Web.Actions
 {

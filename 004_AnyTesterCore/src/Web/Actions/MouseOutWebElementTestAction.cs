@@ -3,7 +3,6 @@
  * the root test, and keeps the element definition hidden from display.
  */
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Reflection.Editors;
 using AnyTester.SeleniumApi;
 using Selenium;
 

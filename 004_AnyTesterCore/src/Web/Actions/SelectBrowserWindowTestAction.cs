@@ -4,9 +4,7 @@
  * validation message is added instead of switching.
  */
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Handlers.Interfaces;
 using AnyTester.Core.Types;
-using AnyTester.Core.Services;
 
 namespace AnyTester.Core.Web.Actions
 {

@@ -5,7 +5,6 @@
  */
 using System;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Reflection.Editors;
 using AnyTester.Core.Web.Attributes;
 using AnyTester.Core.Web.Types;
 

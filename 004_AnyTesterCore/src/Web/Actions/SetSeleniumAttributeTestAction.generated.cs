@@ -8,9 +8,6 @@
 using System;
 using AnyTester.Core;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Collections;
-using AnyTester.Core.GenerationTime;
-using AnyTester.Core.Reflection.Editors;
 using AnyTester.Core.Runner;
 using AnyTester.Core.Web.Actions;
 using AnyTester.Core.Web.Attributes;

@@ -4,7 +4,6 @@
  */
 using System;
 using AnyTester.Core.Runner;
-using AnyTester.Core.Diagnostics;
 
 namespace AnyTester.Core.Web.Actions
 {

@@ -18,8 +18,6 @@ using AnyTester.Core;
 using AnyTester.Core.Attributes;
 using AnyTester.Core.Runner;
 using AnyTester.Core.Web.Types;
-using AnyTester.Core.Web.Types.Forms;
-using AnyTester.Core.AnyTesterHelper;
 
 namespace AnyTester.Core.Web.Actions
 {

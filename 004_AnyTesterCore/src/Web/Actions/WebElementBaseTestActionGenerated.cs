@@ -12,11 +12,9 @@
 namespace AnyTester.Core.Web.Actions {
 	using System;
 	using System.ComponentModel;
-	using Indra.Practices.Common.Light.Collections;
+	using Ixrora.Practices.Common.Light.Collections;
 	using AnyTester.Core.Attributes;
-	using AnyTester.Core.BaseTestActions;
 	using AnyTester.Core.Web.Types;
-	using AnyTester.Core.Web.TestActions;
 
 		/// <summary>
 		/// Base action for Clicking Web Element actions.

@@ -3,7 +3,7 @@
  * type name in AnyTester.Core.Web.Types.
  */
 using System.ComponentModel;
-using Indra.Practices.Common.Light.Reflection;
+using Ixrora.Practices.Common.Light.Reflection;
 
 namespace AnyTester.Core.Web.Types
 {

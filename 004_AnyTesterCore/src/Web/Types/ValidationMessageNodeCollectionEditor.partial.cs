@@ -8,12 +8,7 @@ using System.Windows.Forms;
 using System.Reflection.Emit;
 using AnyTester.Core;
 using AnyTester.Core.Attributes;
-using Ixrora.Practices.Common.Light.GenericExceptions;
-using AnyTester.Core.Sheet;
-using AnyTester.Core.UI;
 using AnyTester.Core.Designer;
-using AnyTester.Core.Suite.Reports;
-using AnyTester.Core.Migration;
 
 namespace AnyTester.Core.Web.Types
 {

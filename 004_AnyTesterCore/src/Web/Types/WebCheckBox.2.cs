@@ -6,15 +6,8 @@ using System.ComponentModel;
 using System.Drawing.Design;
 
 using AnyTester.Core;
-using AnyTester.Core.Customization.Constraints;
-using AnyTester.Core.Engine;
-using AnyTester.Core.Serialization.Converters;
-using AnyTester.Core.Utility;
 using AnyTester.Core.Web;
-using AnyTester.Core.Design;
-using AnyTester.Core.Customization;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Web.IEExtension;
 using ATLocator=AnyTester.Core.Web.Locator;
 
 namespace AnyTester.Core.Web.Types

@@ -1,9 +1,6 @@
 using System.Drawing.Design;
 using AnyTester.Core;
 using AnyTester.Core.Attributes;
-using Ixrora.Practices.Common.Light.GenericExceptions;
-using AnyTester.Core.Sheet;
-using AnyTester.Core.Suite.Reports;
 using AnyTester.Core.Actions;
 using AnyTester.Core.Designer;
 using AnyTester.Core.Web;

@@ -13,8 +13,6 @@ using AnyTester.Core.Web;
 using AnyTester.Core.Web.Types;
 using AnyTester.Core.Generated.Web.Types;
 
-using AnyTester.Core.Graphics;
-using AnyTester.Management;
 
 using AnyTester.SeleniumApi;
 using AnyTester.SeleniumApi.FieldSetters;

@@ -4,9 +4,6 @@
 using AnyTester.Core.Attributes;
 using AnyTester.SeleniumApi;
 using AnyTester.SeleniumApi.FieldSetters;
-using AnyTester.Design;
-using AnyTester.SeleniumApi.FieldSetters.Handlers;
-using AnyTester.Core.Web.ElementAttributes;
 
 namespace AnyTester.Core.Web.Types
 {

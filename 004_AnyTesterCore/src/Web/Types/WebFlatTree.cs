@@ -11,8 +11,6 @@ using System.ComponentModel;
 
 using AnyTester.Core.Attributes;
 using AnyTester.Core.Web;
-using AnyTester.Core.Graphics;
-using AnyTester.Management;
 
 using AnyTester.SeleniumApi;
 using AnyTester.SeleniumApi.FieldSetters;

@@ -13,13 +13,9 @@
 #endregion
 
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Attributes.TestAttributeValues;
 using Ixrora.Practices.Common.Light.Collections;
 using Ixrora.Practices.Common.Light.Logging;
-using Ixrora.Practices.Client.Windows;
-using Ixrora.Practices.Main.Types;
 using AnyTester.Core;
-using AnyTester.Core.CustomClientObjects;
 using System.ComponentModel;
 
 namespace AnyTester.Core.Web.Types

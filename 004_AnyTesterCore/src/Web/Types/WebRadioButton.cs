@@ -14,10 +14,7 @@
 
 using Ixrora.Practices.Common.Light.Collections;
 using Ixrora.Practices.Common.Light.Logging;
-using Ixrora.Practices.Client.Windows;
-using Ixrora.Practices.Main.Types;
 using AnyTester.Core;
-using AnyTester.Core.CustomClientObjects;
 using System.ComponentModel;
 
 namespace AnyTester.Core.Web.Types

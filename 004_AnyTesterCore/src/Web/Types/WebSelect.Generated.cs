@@ -9,8 +9,6 @@
 using System;
 using System.ComponentModel;
 using AnyTester.Core;
-using AnyTester.Core.Customization;
-using AnyTester.Core.Design;
 using AnyTester.Core.Attributes;
 
 namespace AnyTester.Core.Web.Types

@@ -5,7 +5,7 @@
 using System.Xml.Serialization;
 using System.ComponentModel;
 using System.Drawing.Design;
-using Indra.Practices.Common.Light.Reflection;
+using Ixrora.Practices.Common.Light.Reflection;
 
 namespace AnyTester.Core.Web.Types
 {

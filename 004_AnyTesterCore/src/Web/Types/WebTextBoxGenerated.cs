@@ -11,12 +11,8 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Ixrora.Practices.Common.Light.Collections;
 using Ixrora.Practices.Common.Light.Logging;
-using Ixrora.Practices.Client.Windows;
-using Ixrora.Practices.Main.Types;
 using AnyTester.Core;
-using AnyTester.Core.CustomClientObjects;
 using AnyTester.Core.Attributes;
-using AnyTester.Core.Attributes.TestAttributeValues;
 
 namespace AnyTester.Core.Web.Types
 {
