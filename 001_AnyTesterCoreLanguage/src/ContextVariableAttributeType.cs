@@ -8,7 +8,7 @@ namespace AnyTester.Core.Language {
     [XmlRootAttribute(Namespace="http://www.indracompany.com/mdastudio/models/testsModel", IsNullable=true)]
     public class ContextVariableAttributeType : ContextVariableAttributeTypeGenerated {
 
-        [XmlAttribute]
+        [XmlIgnore]
         public override bool Initialize {
             get {
                 return false;
@@ -18,7 +18,7 @@ namespace AnyTester.Core.Language {
             }
         }
 
-        [XmlAttribute]
+        [XmlIgnore]
         public override bool IsList {
             get {
                 return false;

@@ -22,7 +22,10 @@ namespace AnyTester.Core.Language {
             sw.WriteLine("            ddl.Execute(webTest);");
         }
 
-        protected override void GenerateRetrieveValueFromSUTInternal(TestActionGroupCollection groups, TestActionGroup group, StreamWriter sw, WebPageDefinition scr) {
+        /// <summary>
+        /// Reads the selected label or value, as SelectMode says; the base writes the rest once.
+        /// </summary>
+        protected override void GenerateSeleniumValue(StreamWriter sw) {
             switch (SelectMode) {
                 case DropDownListMapperSelectMode.ByLabel:
                     sw.WriteLine("            string seleniumValue = webTest.Selenium.GetSelectedLabel(new FieldLocator(\"{0}\").ToString());", this.FieldLocator.Item.ToString());
@@ -31,7 +34,11 @@ namespace AnyTester.Core.Language {
                     sw.WriteLine("            string seleniumValue = webTest.Selenium.GetValue(new FieldLocator(\"{0}\").ToString());", this.FieldLocator.Item.ToString());
                     break;
             }
+        }
+
+        protected override void GenerateRetrieveValueFromSUTInternal(TestActionGroupCollection groups, TestActionGroup group, StreamWriter sw, WebPageDefinition scr) {
             if (this.ScreenToObjectTransformations != null && this.ScreenToObjectTransformations.Item != null) {
+                GenerateSeleniumValue(sw);
                 sw.WriteLine("            if (!String.IsNullOrEmpty(seleniumValue) && !seleniumValue.Equals(DropDownListExt.NON_SELECTED_VALUE))");
                 this.ScreenToObjectTransformations.Item.GenerateTransformMethod("value", "seleniumValue", sw, this, group, groups);
             } else

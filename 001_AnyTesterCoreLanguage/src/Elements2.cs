@@ -234,27 +234,30 @@ namespace AnyTester.Core.Language
         /// <summary>
         /// Uses the row's 1-based position in Table.Rows: for table Orders, the second row gives
         /// OrdersRowNumber2. A row missing from Table.Rows gets IndexOf -1 and so the number 0.
+        /// Before validation sets Table, the defaults are empty, so an unvalidated row can be saved.
         /// </summary>
         protected override string GetDefaultName()
         {
+            if (Table == null) return base.GetDefaultName();
             return String.Format("{0}RowNumber{1}", Table.Name, Table.Rows.IndexOf(this)+1);
         }
 
         protected override string GetDefaultLabel()
         {
+            if (Table == null) return base.GetDefaultLabel();
             return String.Format("Linha {0} Tabela {1}", Table.Rows.IndexOf(this) + 1, Table.Label);
         }
 
         protected override string GetDefaultDescription()
         {
+            if (Table == null) return base.GetDefaultDescription();
             return String.Format("Linha {0} da Tabela {1}.", Table.Rows.IndexOf(this) + 1, Table.Label);
         }
 
         /// <summary>
-        /// Each cell gets this row's group, page and the row itself before it is validated. It is
-        /// then appended to Page.Elements so later steps treat it as a page element, and every call
-        /// appends it again. Cells must be non-null. The check of the Cells list as a whole runs
-        /// last.
+        /// Each cell gets this row's group, page and the row itself before it is validated. Cells
+        /// stay in the row only (Page.Elements accepts no cells, so the page can still be saved).
+        /// Cells must be non-null. The check of the Cells list as a whole runs last.
         /// </summary>
         protected override void AddValidationMessages(ValidationMessageList msgs)
         {
@@ -267,7 +270,6 @@ namespace AnyTester.Core.Language
                 c.Page = Page;
                 c.Row = this;
                 msgs.InnerMessages.Add(c.Validate());
-                Page.Elements.Add(c);
             }
 
             LanguageExtensions.AddValidationMessages((IList<WebTableCellDefinition>)Cells, "Cells", msgs);

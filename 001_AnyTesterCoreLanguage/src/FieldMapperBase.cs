@@ -115,7 +115,7 @@ namespace AnyTester.Core.Language {
 
         protected virtual void GenerateRetrieveValueFromSUTInternal(TestActionGroupCollection groups, TestActionGroup group, StreamWriter sw, WebPageDefinition scr) {
 
-            sw.WriteLine("            string seleniumValue = webTest.Selenium.GetValue(new FieldLocator(\"{0}\").ToString());", this.FieldLocator.Item.ToString());
+            GenerateSeleniumValue(sw);
             sw.WriteLine("            if (!String.IsNullOrEmpty(seleniumValue))");
             sw.WriteLine("            {");
             if (this.ScreenToObjectTransformations != null && this.ScreenToObjectTransformations.Item != null) {
@@ -155,6 +155,13 @@ namespace AnyTester.Core.Language {
                 }
             }
             sw.WriteLine("            }");
+        }
+
+        /// <summary>
+        /// Writes the line that declares seleniumValue and reads the field's value into it.
+        /// </summary>
+        protected virtual void GenerateSeleniumValue(StreamWriter sw) {
+            sw.WriteLine("            string seleniumValue = webTest.Selenium.GetValue(new FieldLocator(\"{0}\").ToString());", this.FieldLocator.Item.ToString());
         }
     }
 }

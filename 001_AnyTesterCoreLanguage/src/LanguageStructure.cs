@@ -331,6 +331,15 @@ namespace AnyTester.Core.Language
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(IDWebElementLocatorDefinition))]
     public abstract class WebElementLocatorBase : WebElementLocatorBaseGenerated
     {
+        /// <summary>
+        /// The locator value that the writers of steps and mappers emit; subclasses with an ID or
+        /// TestID return it, a table locator (found through its row and cell) returns its Name.
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
+
         public virtual void AddInitializationCommands(System.IO.StreamWriter sw)
         {
         }
@@ -638,7 +647,7 @@ namespace AnyTester.Core.Language
                 IList<WebElementDefinition> baseElements = 
                     this.GetElementsFromBaseScreens();
 
-                this.Elements.AddValidationMessages("Elements", baseElements == null, msgs);
+                this.Elements.AddValidationMessages("Elements", baseElements.Count == 0, msgs);
 
                 if (baseElements != null)
                 {

@@ -8,13 +8,13 @@ namespace AnyTester.Core.Language {
     public class WebTableDefinition : WebTableDefinitionGenerated {
         protected override void AddValidationMessages(AnyTester.Core.Language.Validation.ValidationMessageList msgs) {
             base.AddValidationMessages(msgs);
+            if (IsOverriding) return; // an override inherits the rows of the base table
             foreach (var row in Rows) {
                 row.Group = this.Group;
                 row.AllGroups = this.AllGroups;
                 row.Page = this.Page;
                 row.Table = this;
                 msgs.InnerMessages.Add(row.Validate());
-                Page.Elements.Add(row);
             }
             Rows.AddValidationMessages("Rows",msgs);
         }
@@ -380,6 +380,13 @@ namespace AnyTester.Core.Language {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.indracompany.com/mdastudio/models/testsModel")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.indracompany.com/mdastudio/models/testsModel", IsNullable=true)]
     public class TestIDWebElementLocatorDefinition : TestIDWebElementLocatorDefinitionGenerated {
+        /// <summary>
+        /// The TestID, which the writers of steps and mappers put in the generated FieldLocator.
+        /// </summary>
+        public override string ToString() {
+            return this.TestID;
+        }
+
         public override void AddInitializationCommands(System.IO.StreamWriter sw) {
             sw.WriteLine("                TestIDWebElementLocator fieldLoc = new TestIDWebElementLocator();");
             sw.WriteLine("                fieldLoc.ParentNode = att;");
@@ -412,6 +419,13 @@ namespace AnyTester.Core.Language {
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.indracompany.com/mdastudio/models/testsModel")]
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.indracompany.com/mdastudio/models/testsModel", IsNullable=true)]
     public class IDWebElementLocatorDefinition : IDWebElementLocatorDefinitionGenerated {
+        /// <summary>
+        /// The element's ID, which the writers of steps and mappers put in the generated FieldLocator.
+        /// </summary>
+        public override string ToString() {
+            return this.ID;
+        }
+
         public override void AddInitializationCommands(System.IO.StreamWriter sw) {
             sw.WriteLine("                IDWebElementLocator fieldLoc = new IDWebElementLocator();");
             sw.WriteLine("                fieldLoc.ParentNode = att;");
@@ -624,8 +638,8 @@ namespace AnyTester.Core.Language {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public override string Description {
             get {
-                if (string.IsNullOrEmpty(base.Description) && (!string.IsNullOrEmpty(this.Label))) {
-                    return this.Label;
+                if (string.IsNullOrEmpty(base.Description) && (!string.IsNullOrEmpty(base.Label))) {
+                    return base.Label;
                 }
                 return base.Description;
             }

@@ -138,14 +138,14 @@ namespace AnyTester.Core.Language
 
             // MUST BE A COMPLEXTYPE
             if (!(type is ComplexTypeDefinition))
-                throw new InvalidOperationException(String.Format("Type \"{0}\" defined on mapper \"{1}\" on screen \"{2}\" its not a ComplexType!", mapper.Name, type.Name, scr.Name));
+                throw new InvalidOperationException(String.Format("Type \"{0}\" defined on mapper \"{1}\" on screen \"{2}\" its not a ComplexType!", type.Name, mapper.Name, scr.Name));
 
             ComplexTypeDefinition ct = (ComplexTypeDefinition)type;
 
             // try to find the attribute
             TestActionAttributeDefinition ret = ct.Attributes.SingleOrDefault(inAtt => inAtt.Name.Equals(AttributeName));
             if (ret == null)
-                throw new InvalidOperationException(String.Format("Attribute defined on mapper \"{0}\" on screen \"{1}\" was not found on Type \"{2}\"!", AttributeName, mapper.Name, type.Name, scr.Name));
+                throw new InvalidOperationException(String.Format("Attribute \"{0}\" defined on mapper \"{1}\" on screen \"{3}\" was not found on Type \"{2}\"!", AttributeName, mapper.Name, type.Name, scr.Name));
 
             return ret;
         }
@@ -177,6 +177,7 @@ namespace AnyTester.Core.Language
             ret.Name = String.Format("{0}{1}", scr.Name, this.Name);
             ret.Label = ret.Name;
             ret.Description = this.Description;
+            ret.Attributes = new List<TestActionAttributeDefinition>();
 
             if (this.Value.Item is TestActionAttributeDefinition)
             {

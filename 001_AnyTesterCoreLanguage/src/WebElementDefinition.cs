@@ -50,7 +50,7 @@ namespace AnyTester.Core.Language
 
         #region Properties
 
-        [System.Xml.Serialization.XmlAttribute]
+        [System.Xml.Serialization.XmlIgnore]
         public override string Name
         {
             get
