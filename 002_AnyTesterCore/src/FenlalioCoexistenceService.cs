@@ -254,4 +254,178 @@ public partial class FenlalioCoexistenceService : System.Web.Services.Protocols.
     public event SetProductCreationCompletedEventHandler SetProductCreationCompleted;
 
     public event GetOtherContactByIdCompletedEventHandler GetOtherContactByIdCompleted;
+
+    /// <summary>
+    /// Asks the service for an entity by language and returns its reply (the entity id).
+    /// </summary>
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/IFenlalioCoexistence/GetEntityByIdAndLanguage", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public string GetEntityByIdAndLanguage([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string language) {
+        object[] results = this.Invoke("GetEntityByIdAndLanguage", new object[] {
+                    language});
+        return ((string)(results[0]));
+    }
 }
+
+// Completion handlers of the asynchronous calls whose events the proxy declares; their result types
+// are not in the code, so each receives the plain AsyncCompletedEventArgs.
+
+/// <summary>Handles the completion of an asynchronous SetOtherContactCreationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetOtherContactCreationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetOtherContactUpdateNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetOtherContactUpdateNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetOtherContactEliminationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetOtherContactEliminationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetDataToProcess call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetDataToProcessCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetEntityAddressToDeleteByIdAndAddressId call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetEntityAddressToDeleteByIdAndAddressIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetStatistics call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetStatisticsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous InvokeGenericMethodByTask call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void InvokeGenericMethodByTaskCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetEntityFromInviteByContactIdAndLanguage call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetEntityFromInviteByContactIdAndLanguageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetGenericMethodByTask call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetGenericMethodByTaskCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetEntityCategoriesByIdAndLanguage call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetEntityCategoriesByIdAndLanguageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetInsertedProspectOnlineById call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetInsertedProspectOnlineByIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetOnlineSellPaymentConfirmation call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetOnlineSellPaymentConfirmationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetOnlineSellCreditsCharge call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetOnlineSellCreditsChargeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetInsertedTransactionById call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetInsertedTransactionByIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAccountsMergedNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAccountsMergedNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAccountRelationCancellationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAccountRelationCancellationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetServicesCancellationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetServicesCancellationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetUserEliminationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetUserEliminationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAccountRemove call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAccountRemoveCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetUserRoleCreationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetUserRoleCreationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetUserRoleCancellationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetUserRoleCancellationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAddressCreation call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAddressCreationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAddressRemove call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAddressRemoveCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAddressUpdate call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAddressUpdateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAddressCreationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAddressCreationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAddressUpdateNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAddressUpdateNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAddressRemoveNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAddressRemoveNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetUserCreationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetUserCreationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetUserRoleToCreateByRoleAndUser call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetUserRoleToCreateByRoleAndUserCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetUserRoleToDeleteByRoleAndUser call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetUserRoleToDeleteByRoleAndUserCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetUserRoleCreation call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetUserRoleCreationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetUserRoleCancellation call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetUserRoleCancellationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetInsertedGuestUserByIdAndLanguage call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetInsertedGuestUserByIdAndLanguageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetUserUpdateNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetUserUpdateNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAccountRelationCreationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAccountRelationCreationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetEntityAddressByIdAndAddressId call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetEntityAddressByIdAndAddressIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetAccountRemoveNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetAccountRemoveNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetProductCreationNewArchitecture call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetProductCreationNewArchitectureCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous SetProductCreation call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetProductCreationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+
+/// <summary>Handles the completion of an asynchronous GetOtherContactById call.</summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetOtherContactByIdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);

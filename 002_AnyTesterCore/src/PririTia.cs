@@ -110,6 +110,12 @@ public class pririTia : SoapHttpClientProtocol
 }
 
 /// <summary>
+/// Handles the completion of an asynchronous ECAPISoap call.
+/// </summary>
+[GeneratedCode("wsdl", "4.0.30319.1")]
+public delegate void ECAPISoapCompletedEventHandler(object sender, ECAPISoapCompletedEventArgs e);
+
+/// <summary>
 /// Result of an asynchronous ECAPISoap call.
 /// </summary>
 [DebuggerStepThrough]

@@ -20,6 +20,7 @@ using System.Reflection;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
 using System.Workflow.ComponentModel.Serialization;
+using System.Workflow.ComponentModel.Compiler;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;

@@ -7,6 +7,7 @@ using System.ComponentModel;
 using System.Linq;
 using System;
 using AnyTester.Core.Designer.Informationer;
+using AnyTester.Core.Attributes;
 
 namespace AnyTester.Core {
 	public class TestActionContentContainerNameListSelection: ListSelectionUITypeEditor<string> {

@@ -21,6 +21,7 @@ using System.Workflow.ComponentModel.Compiler;
 using AnyTester.Core.Runner;
 using System.Media;
 using System.Runtime;
+using AnyTester.Core.Attributes;
 
 namespace AnyTester.Core { 
     /// <summary>

@@ -1828,4 +1828,164 @@ namespace AnyTester.Core.GenericMasterData {
             base.CancelAsync(userState);
         }
     }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous SetCurrencyMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void SetCurrencyMasterDataCompletedEventHandler(object sender, SetCurrencyMasterDataCompletedEventArgs e);
+    
+    /// <summary>
+    /// Result of an asynchronous SetCurrencyMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SetCurrencyMasterDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SetCurrencyMasterDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous SetUomMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void SetUomMasterDataCompletedEventHandler(object sender, SetUomMasterDataCompletedEventArgs e);
+    
+    /// <summary>
+    /// Result of an asynchronous SetUomMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SetUomMasterDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SetUomMasterDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous CheckUom call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void CheckUomCompletedEventHandler(object sender, CheckUomCompletedEventArgs e);
+    
+    /// <summary>
+    /// Result of an asynchronous CheckUom call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class CheckUomCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal CheckUomCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous GetUom call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void GetUomCompletedEventHandler(object sender, GetUomCompletedEventArgs e);
+    
+    /// <summary>
+    /// Result of an asynchronous GetUom call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GetUomCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal GetUomCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public UoMOutput[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((UoMOutput[])(this.results[0]));
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous SetUserMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void SetUserMasterDataCompletedEventHandler(object sender, SetUserMasterDataCompletedEventArgs e);
+    
+    /// <summary>
+    /// Result of an asynchronous SetUserMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SetUserMasterDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SetUserMasterDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
+        }
+    }
 }

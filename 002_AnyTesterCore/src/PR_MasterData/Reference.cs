@@ -1323,4 +1323,639 @@ namespace AnyTester.Core.PR_MasterData {
             }
         }
     }
+    
+    /// <summary>
+    /// Description of an incoterm, sent by SetIncotermMasterData.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+    public class MasterDataIncoterm_tblVCNincotermDescription {
+        
+        private string chaCompanyFKField;
+        
+        private string chaDescriptionField;
+        
+        private string chaIncotermIDField;
+        
+        private string chaLanguageIDField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaCompanyFK {
+            get {
+                return this.chaCompanyFKField;
+            }
+            set {
+                this.chaCompanyFKField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaDescription {
+            get {
+                return this.chaDescriptionField;
+            }
+            set {
+                this.chaDescriptionField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaIncotermID {
+            get {
+                return this.chaIncotermIDField;
+            }
+            set {
+                this.chaIncotermIDField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaLanguageID {
+            get {
+                return this.chaLanguageIDField;
+            }
+            set {
+                this.chaLanguageIDField = value;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Payment term, sent by SetPaymentTermMasterData with its descriptions.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+    public class MasterDataPaymentTerm_tblVCNpaymentTerm {
+        
+        private string chaAccountTypeField;
+        
+        private string chaCompanyFKField;
+        
+        private string chaDayLimitField;
+        
+        private string chaDayPaymentField;
+        
+        private string chaExtraDaysPay1Field;
+        
+        private string chaExtraDaysPay2Field;
+        
+        private string chaExtraMonthsField;
+        
+        private string chaPaymentMethodField;
+        
+        private string chaPaymentTermIDField;
+        
+        private double floDiscountPercent1Field;
+        
+        private bool floDiscountPercent1FieldSpecified;
+        
+        private double floDiscountPercent2Field;
+        
+        private bool floDiscountPercent2FieldSpecified;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaAccountType {
+            get {
+                return this.chaAccountTypeField;
+            }
+            set {
+                this.chaAccountTypeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaCompanyFK {
+            get {
+                return this.chaCompanyFKField;
+            }
+            set {
+                this.chaCompanyFKField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaDayLimit {
+            get {
+                return this.chaDayLimitField;
+            }
+            set {
+                this.chaDayLimitField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaDayPayment {
+            get {
+                return this.chaDayPaymentField;
+            }
+            set {
+                this.chaDayPaymentField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaExtraDaysPay1 {
+            get {
+                return this.chaExtraDaysPay1Field;
+            }
+            set {
+                this.chaExtraDaysPay1Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaExtraDaysPay2 {
+            get {
+                return this.chaExtraDaysPay2Field;
+            }
+            set {
+                this.chaExtraDaysPay2Field = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaExtraMonths {
+            get {
+                return this.chaExtraMonthsField;
+            }
+            set {
+                this.chaExtraMonthsField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaPaymentMethod {
+            get {
+                return this.chaPaymentMethodField;
+            }
+            set {
+                this.chaPaymentMethodField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string chaPaymentTermID {
+            get {
+                return this.chaPaymentTermIDField;
+            }
+            set {
+                this.chaPaymentTermIDField = value;
+            }
+        }
+        
+        public double floDiscountPercent1 {
+            get {
+                return this.floDiscountPercent1Field;
+            }
+            set {
+                this.floDiscountPercent1Field = value;
+            }
+        }
+    
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool floDiscountPercent1Specified {
+            get {
+                return this.floDiscountPercent1FieldSpecified;
+            }
+            set {
+                this.floDiscountPercent1FieldSpecified = value;
+            }
+        }
+        
+        public double floDiscountPercent2 {
+            get {
+                return this.floDiscountPercent2Field;
+            }
+            set {
+                this.floDiscountPercent2Field = value;
+            }
+        }
+    
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool floDiscountPercent2Specified {
+            get {
+                return this.floDiscountPercent2FieldSpecified;
+            }
+            set {
+                this.floDiscountPercent2FieldSpecified = value;
+            }
+        }
+    }
+}
+
+// Global namespace: the unit-of-measure steps name their proxy and types with global::, and
+// MasterDataOutput, the reply of every master-data operation, is reached from every proxy namespace.
+
+/// <summary>
+/// Reply of a master-data operation: an error (code and message) or an output message.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+public class MasterDataOutput {
+    
+    private AnyTester.Core.PR_MasterData.MasterDataOutput_Error outputErrorField;
+    
+    private string outputMsgField;
+    
+    [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public AnyTester.Core.PR_MasterData.MasterDataOutput_Error OutputError {
+        get {
+            return this.outputErrorField;
+        }
+        set {
+            this.outputErrorField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public string OutputMsg {
+        get {
+            return this.outputMsgField;
+        }
+        set {
+            this.outputMsgField = value;
+        }
+    }
+}
+
+/// <summary>
+/// Key of a unit of measure, sent by CheckUom and GetUom.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+public class UoMKey {
+    
+    private string chaCompanyFKField;
+    
+    private string chaLanguageIDField;
+    
+    private string chaUoMIDField;
+    
+    [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public string chaCompanyFK {
+        get {
+            return this.chaCompanyFKField;
+        }
+        set {
+            this.chaCompanyFKField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public string chaLanguageID {
+        get {
+            return this.chaLanguageIDField;
+        }
+        set {
+            this.chaLanguageIDField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public string chaUoMID {
+        get {
+            return this.chaUoMIDField;
+        }
+        set {
+            this.chaUoMIDField = value;
+        }
+    }
+}
+
+/// <summary>
+/// Reply of GetUom for one key: an error or the unit description.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.SerializableAttribute()]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Xml.Serialization.XmlTypeAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+public class UoMOutput {
+    
+    private AnyTester.Core.PR_MasterData.MasterDataOutput_Error outputErrorField;
+    
+    private AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuomDescription uoMDescriptionField;
+    
+    [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public AnyTester.Core.PR_MasterData.MasterDataOutput_Error OutputError {
+        get {
+            return this.outputErrorField;
+        }
+        set {
+            this.outputErrorField = value;
+        }
+    }
+    
+    [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuomDescription UoMDescription {
+        get {
+            return this.uoMDescriptionField;
+        }
+        set {
+            this.uoMDescriptionField = value;
+        }
+    }
+}
+
+/// <summary>
+/// Proxy of the unit-of-measure master-data service (http), typed on the cha* data classes.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+[System.Web.Services.WebServiceBindingAttribute(Name="PririTiaServiceUomEndPoint1", Namespace="http://fenlalio.biz/PririTia")]
+public class PririTiaServiceUomEndPoint1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+    
+    private System.Threading.SendOrPostCallback SetUomMasterDataOperationCompleted;
+    
+    private System.Threading.SendOrPostCallback CheckUomOperationCompleted;
+    
+    private System.Threading.SendOrPostCallback GetUomOperationCompleted;
+    
+    private SetUomMasterDataCompletedEventHandler setUomMasterDataCompletedHandler;
+    
+    private CheckUomCompletedEventHandler checkUomCompletedHandler;
+    
+    private GetUomCompletedEventHandler getUomCompletedHandler;
+    
+    public PririTiaServiceUomEndPoint1() {
+        this.Url = "http://localhost/PririTia/PririTiaService.Uom.svc";
+    }
+    
+    public PririTiaServiceUomEndPoint1(string endpoint) {
+        this.Url = endpoint;
+    }
+    
+    public event SetUomMasterDataCompletedEventHandler SetUomMasterDataCompleted {
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        add {
+            setUomMasterDataCompletedHandler += value;
+        }
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        remove {
+            setUomMasterDataCompletedHandler -= value;
+        }
+    }
+    
+    public event CheckUomCompletedEventHandler CheckUomCompleted {
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        add {
+            checkUomCompletedHandler += value;
+        }
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        remove {
+            checkUomCompletedHandler -= value;
+        }
+    }
+    
+    public event GetUomCompletedEventHandler GetUomCompleted {
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        add {
+            getUomCompletedHandler += value;
+        }
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+        remove {
+            getUomCompletedHandler -= value;
+        }
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenlalio.biz/PririTia/IPririTiaServiceUom/SetUomMasterData", RequestNamespace="http://fenlalio.biz/PririTia", ResponseNamespace="http://fenlalio.biz/PririTia", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+    public MasterDataOutput SetUomMasterData(
+                [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+                [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+                AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuom[] Input_tblVCNuom, 
+                [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+                [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+                AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuomDescription[] Input_tblVCNuomDescription) {
+        object[] results = this.Invoke("SetUomMasterData", new object[] {
+                    Input_tblVCNuom,
+                    Input_tblVCNuomDescription});
+        return ((MasterDataOutput)(results[0]));
+    }
+    
+    public System.IAsyncResult BeginSetUomMasterData(AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuom[] Input_tblVCNuom, AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuomDescription[] Input_tblVCNuomDescription, System.AsyncCallback callback, object asyncState) {
+        return this.BeginInvoke("SetUomMasterData", new object[] {
+                    Input_tblVCNuom,
+                    Input_tblVCNuomDescription}, callback, asyncState);
+    }
+    
+    public MasterDataOutput EndSetUomMasterData(System.IAsyncResult asyncResult) {
+        object[] results = this.EndInvoke(asyncResult);
+        return ((MasterDataOutput)(results[0]));
+    }
+    
+    public void SetUomMasterDataAsync(AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuom[] Input_tblVCNuom, AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuomDescription[] Input_tblVCNuomDescription) {
+        this.SetUomMasterDataAsync(Input_tblVCNuom, Input_tblVCNuomDescription, null);
+    }
+    
+    public void SetUomMasterDataAsync(AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuom[] Input_tblVCNuom, AnyTester.Core.PR_MasterData.MasterDataUom_tblVCNuomDescription[] Input_tblVCNuomDescription, object userState) {
+        if ((this.SetUomMasterDataOperationCompleted == null)) {
+            this.SetUomMasterDataOperationCompleted = new System.Threading.SendOrPostCallback(this.OnSetUomMasterDataOperationCompleted);
+        }
+        this.InvokeAsync("SetUomMasterData", new object[] {
+                    Input_tblVCNuom,
+                    Input_tblVCNuomDescription}, this.SetUomMasterDataOperationCompleted, userState);
+    }
+    
+    private void OnSetUomMasterDataOperationCompleted(object arg) {
+        if ((this.setUomMasterDataCompletedHandler != null)) {
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.setUomMasterDataCompletedHandler(this, new SetUomMasterDataCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+        }
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenlalio.biz/PririTia/IPririTiaServiceUom/CheckUom", RequestNamespace="http://fenlalio.biz/PririTia", ResponseNamespace="http://fenlalio.biz/PririTia", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+    [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+    public MasterDataOutput[] CheckUom(
+                [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+                [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+                UoMKey[] arrUoM) {
+        object[] results = this.Invoke("CheckUom", new object[] {
+                    arrUoM});
+        return ((MasterDataOutput[])(results[0]));
+    }
+    
+    public System.IAsyncResult BeginCheckUom(UoMKey[] arrUoM, System.AsyncCallback callback, object asyncState) {
+        return this.BeginInvoke("CheckUom", new object[] {
+                    arrUoM}, callback, asyncState);
+    }
+    
+    public MasterDataOutput[] EndCheckUom(System.IAsyncResult asyncResult) {
+        object[] results = this.EndInvoke(asyncResult);
+        return ((MasterDataOutput[])(results[0]));
+    }
+    
+    public void CheckUomAsync(UoMKey[] arrUoM) {
+        this.CheckUomAsync(arrUoM, null);
+    }
+    
+    public void CheckUomAsync(UoMKey[] arrUoM, object userState) {
+        if ((this.CheckUomOperationCompleted == null)) {
+            this.CheckUomOperationCompleted = new System.Threading.SendOrPostCallback(this.OnCheckUomOperationCompleted);
+        }
+        this.InvokeAsync("CheckUom", new object[] {
+                    arrUoM}, this.CheckUomOperationCompleted, userState);
+    }
+    
+    private void OnCheckUomOperationCompleted(object arg) {
+        if ((this.checkUomCompletedHandler != null)) {
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.checkUomCompletedHandler(this, new CheckUomCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+        }
+    }
+    
+    [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://fenlalio.biz/PririTia/IPririTiaServiceUom/GetUom", RequestNamespace="http://fenlalio.biz/PririTia", ResponseNamespace="http://fenlalio.biz/PririTia", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+    [return: System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+    [return: System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+    public UoMOutput[] GetUom(
+                [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+                [System.Xml.Serialization.XmlArrayItemAttribute(Namespace="http://schemas.datacontract.org/2004/07/Fenlalio.Connect.DataAccess")]
+                UoMKey[] arrUoM) {
+        object[] results = this.Invoke("GetUom", new object[] {
+                    arrUoM});
+        return ((UoMOutput[])(results[0]));
+    }
+    
+    public System.IAsyncResult BeginGetUom(UoMKey[] arrUoM, System.AsyncCallback callback, object asyncState) {
+        return this.BeginInvoke("GetUom", new object[] {
+                    arrUoM}, callback, asyncState);
+    }
+    
+    public UoMOutput[] EndGetUom(System.IAsyncResult asyncResult) {
+        object[] results = this.EndInvoke(asyncResult);
+        return ((UoMOutput[])(results[0]));
+    }
+    
+    public void GetUomAsync(UoMKey[] arrUoM) {
+        this.GetUomAsync(arrUoM, null);
+    }
+    
+    public void GetUomAsync(UoMKey[] arrUoM, object userState) {
+        if ((this.GetUomOperationCompleted == null)) {
+            this.GetUomOperationCompleted = new System.Threading.SendOrPostCallback(this.OnGetUomOperationCompleted);
+        }
+        this.InvokeAsync("GetUom", new object[] {
+                    arrUoM}, this.GetUomOperationCompleted, userState);
+    }
+    
+    private void OnGetUomOperationCompleted(object arg) {
+        if ((this.getUomCompletedHandler != null)) {
+            System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+            this.getUomCompletedHandler(this, new GetUomCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+        }
+    }
+    
+    public new void CancelAsync(object userState) {
+        base.CancelAsync(userState);
+    }
+}
+
+/// <summary>
+/// Handles the completion of an asynchronous SetUomMasterData call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetUomMasterDataCompletedEventHandler(object sender, SetUomMasterDataCompletedEventArgs e);
+
+/// <summary>
+/// Result of an asynchronous SetUomMasterData call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class SetUomMasterDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SetUomMasterDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    /// <summary>
+    /// The reply of the call.
+    /// </summary>
+    public MasterDataOutput Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((MasterDataOutput)(this.results[0]));
+        }
+    }
+}
+
+/// <summary>
+/// Handles the completion of an asynchronous CheckUom call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void CheckUomCompletedEventHandler(object sender, CheckUomCompletedEventArgs e);
+
+/// <summary>
+/// Result of an asynchronous CheckUom call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class CheckUomCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal CheckUomCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    /// <summary>
+    /// The reply of the call.
+    /// </summary>
+    public MasterDataOutput[] Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((MasterDataOutput[])(this.results[0]));
+        }
+    }
+}
+
+/// <summary>
+/// Handles the completion of an asynchronous GetUom call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void GetUomCompletedEventHandler(object sender, GetUomCompletedEventArgs e);
+
+/// <summary>
+/// Result of an asynchronous GetUom call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class GetUomCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal GetUomCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    /// <summary>
+    /// The reply of the call.
+    /// </summary>
+    public UoMOutput[] Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((UoMOutput[])(this.results[0]));
+        }
+    }
 }

@@ -116,7 +116,7 @@ namespace AnyTester.Core.Runner
             // OnTestRunExecutionException maps a IxroraSeleniumAbortException to Aborted and
             // does not mark an Aborting run as Failed.
             this.OnTestRunUpdated(testRun, TestRunState.Aborting);
-            ((IxroraHttpCommandProcessor)testRun.Selenium.IxroraSelenium.Processor).ExecutionControl = CommandProcessorExecutionControl.Abort;
+            ((IxroraHttpCommandProcessor)testRun.Selenium.IxroraSelenium.Processor).ExecutionControl = CommandProcessorExecutionControl.Stop;
         }
 
         public void Dispose()
@@ -154,7 +154,7 @@ namespace AnyTester.Core.Runner
             else
             {
                 ((IxroraHttpCommandProcessor)testRun.Selenium.IxroraSelenium.Processor).ExecutionControl =
-                    CommandProcessorExecutionControl.Continue;
+                    CommandProcessorExecutionControl.Execute;
                 this.OnTestRunUpdated(testRun, TestRunState.Executing);
             }
         }

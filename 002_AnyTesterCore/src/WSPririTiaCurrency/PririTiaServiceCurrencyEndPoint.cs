@@ -6,6 +6,7 @@ namespace WSPririTiaCurrency {
     using System.Diagnostics;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using AnyTester.Core.PR_MasterData;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -68,6 +69,38 @@ namespace WSPririTiaCurrency {
         
         public new void CancelAsync(object userState) {
             base.CancelAsync(userState);
+        }
+    }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous SetCurrencyMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void SetCurrencyMasterDataCompletedEventHandler(object sender, SetCurrencyMasterDataCompletedEventArgs e);
+    
+    /// <summary>
+    /// Result of an asynchronous SetCurrencyMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SetCurrencyMasterDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SetCurrencyMasterDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
         }
     }
 }

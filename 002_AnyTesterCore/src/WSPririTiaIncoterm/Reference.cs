@@ -6,6 +6,7 @@ namespace WSPririTiaIncoterm {
     using System.Diagnostics;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using AnyTester.Core.PR_MasterData;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -126,6 +127,38 @@ namespace WSPririTiaIncoterm {
         
         public new void CancelAsync(object userState) {
             base.CancelAsync(userState);
+        }
+    }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous SetIncotermMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void SetIncotermMasterDataCompletedEventHandler(object sender, SetIncotermMasterDataCompletedEventArgs e);
+    
+    /// <summary>
+    /// Result of an asynchronous SetIncotermMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SetIncotermMasterDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SetIncotermMasterDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
         }
     }
 }

@@ -6,6 +6,7 @@ namespace WSPririTiaPaymentTerm {
     using System.Diagnostics;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using AnyTester.Core.PR_MasterData;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -132,6 +133,38 @@ namespace WSPririTiaPaymentTerm {
         
         public new void CancelAsync(object userState) {
             base.CancelAsync(userState);
+        }
+    }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous SetPaymentTermMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void SetPaymentTermMasterDataCompletedEventHandler(object sender, SetPaymentTermMasterDataCompletedEventArgs e);
+    
+    /// <summary>
+    /// Result of an asynchronous SetPaymentTermMasterData call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class SetPaymentTermMasterDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal SetPaymentTermMasterDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
         }
     }
 }

@@ -6,6 +6,7 @@ namespace WSPririTiaSupplier {
     using System.Diagnostics;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;
+    using AnyTester.CoreApi.SelWebsService.UserClient;
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]

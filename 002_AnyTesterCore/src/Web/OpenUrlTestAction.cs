@@ -24,7 +24,11 @@ namespace AnyTester.Core.Web
 
         public OpenUrlTestAction(TestAction parentTestAction)
             : base(parentTestAction)
-        { }
+        {
+            // Made at run time by the step that owns it, and never written to the test file
+            // (its Url is not a test attribute, and it has no parameterless constructor to be read back).
+            ShouldSerialize = false;
+        }
 
         [Description("Url da página a abrir")]
         [Category("Data")]

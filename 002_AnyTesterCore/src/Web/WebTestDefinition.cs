@@ -50,8 +50,9 @@ namespace AnyTester.Core.Web
     [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
     public TestExecutionMode ExecutionMode
     {
-      // The getter always returns Manual, and the setter discards any value assigned to it.
-      get { return TestExecutionMode.Manual; }
+      // The getter always returns live execution (CSharp), and the setter discards any value
+      // assigned to it.
+      get { return TestExecutionMode.CSharp; }
       set { }
     }
 
@@ -85,6 +86,8 @@ namespace AnyTester.Core.Web
     public Int32TestAttribute Timeout
     {
       get { return _timeOut; }
+      // Set when a test file is read (the attribute element is named TimeOut).
+      set { _timeOut = value; }
     }
     #endregion
 
@@ -172,9 +175,10 @@ namespace AnyTester.Core.Web
         else
         {
           // Windows that are neither the main window nor marked IsPopUp cause no driver switch and
-          // leave CurrentWindowName unchanged.
+          // leave CurrentWindowName unchanged; a window the application does not describe is taken
+          // for a pop-up.
           SUTWindowInfo windowInfo = GetWindowSUTInfo(CurrentWindow.Name);
-          if (windowInfo.IsPopUp)
+          if (windowInfo == null || windowInfo.IsPopUp)
           {
             // Builds a name locator; a window named "Search" gives "name=Search".
             string windowTag = string.Format("name={0}", CurrentWindow.Name);

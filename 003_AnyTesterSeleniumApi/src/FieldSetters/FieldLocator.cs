@@ -62,13 +62,16 @@ namespace AnyTester.SeleniumApi.FieldSetters
                 case FieldLocatorMode.Name:
                     value = String.Format("//{0}[@name='{1}']", elementName, Value);
                     break;
+                case FieldLocatorMode.XPath:
+                    value = Value;
+                    break;
             }
 
             return value;
         }
 
         /// <summary>
-        /// TestID prefixes "tm=", e.g. "tm=btSearch"; ID, Name and None all yield the bare value,
+        /// TestID prefixes "tm=", e.g. "tm=btSearch"; ID, Name, None and XPath all yield the bare value,
         /// since a null prefix formats as empty.
         /// </summary>
         public override string ToString()

@@ -1,5 +1,6 @@
 /*
- * Chooses how a FieldLocator finds an element; TestID is the default value.
+ * Chooses how a FieldLocator finds an element; TestID is the default value. XPath means the value
+ * is already a whole XPath locator.
  */
 namespace AnyTester.SeleniumApi.FieldSetters
 {
@@ -8,6 +9,7 @@ namespace AnyTester.SeleniumApi.FieldSetters
         TestID,
         ID,
         Name,
-        None
+        None,
+        XPath
     }
 }

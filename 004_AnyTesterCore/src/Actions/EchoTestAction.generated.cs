@@ -58,8 +58,8 @@ namespace AnyTester.Core.Actions
 		public virtual void InitializeMessageAttribute(AnyTester.Core.Attributes.StringTestAttribute att)
 		{
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "Message";
-			att.NodeId.Label = "Mensagem";
+			((TestNodeIdentifier)att.NodeId).Name = "Message";
+			((TestNodeIdentifier)att.NodeId).Label = "Mensagem";
 			// Required, so the step expects a message to echo.
 			att.IsRequired = true;
 			att.IsVisible = true;

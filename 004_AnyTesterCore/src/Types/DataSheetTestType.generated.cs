@@ -54,8 +54,8 @@ namespace AnyTester.Core.Types
 		public virtual void InitializeDataTypeAttribute(StringTestAttribute att)
 		{
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "DataType";
-			att.NodeId.Label = "DataType";
+			((TestNodeIdentifier)att.NodeId).Name = "DataType";
+			((TestNodeIdentifier)att.NodeId).Label = "DataType";
 			// Both attributes are required and visible, and neither gets a default-value callback.
 			att.IsRequired = true;
 			att.IsVisible = true;
@@ -87,8 +87,8 @@ namespace AnyTester.Core.Types
 		public virtual void InitializeNameAttribute(StringTestAttribute att)
 		{
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "Name";
-			att.NodeId.Label = "Name";
+			((TestNodeIdentifier)att.NodeId).Name = "Name";
+			((TestNodeIdentifier)att.NodeId).Label = "Name";
 			att.IsRequired = true;
 			att.IsVisible = true;
 		}

@@ -1,5 +1,7 @@
 #pragma warning disable 1591
 
+using AnyTester.CoreApi.SelWebsService.UserClient;
+
 [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 [System.ComponentModel.DesignerCategoryAttribute("code")]
@@ -102,6 +104,70 @@ public partial class PririTiaServiceSupplierEndPoint : System.Web.Services.Proto
     
     public new void CancelAsync(object userState) {
         base.CancelAsync(userState);
+    }
+}
+
+/// <summary>
+/// Handles the completion of an asynchronous SetSupplierMasterData call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void SetSupplierMasterDataCompletedEventHandler(object sender, SetSupplierMasterDataCompletedEventArgs e);
+
+/// <summary>
+/// Result of an asynchronous SetSupplierMasterData call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class SetSupplierMasterDataCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal SetSupplierMasterDataCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    /// <summary>
+    /// The reply of the call.
+    /// </summary>
+    public MasterDataOutput Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((MasterDataOutput)(this.results[0]));
+        }
+    }
+}
+
+/// <summary>
+/// Handles the completion of an asynchronous CheckSupplier call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+public delegate void CheckSupplierCompletedEventHandler(object sender, CheckSupplierCompletedEventArgs e);
+
+/// <summary>
+/// Result of an asynchronous CheckSupplier call.
+/// </summary>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+[System.Diagnostics.DebuggerStepThroughAttribute()]
+[System.ComponentModel.DesignerCategoryAttribute("code")]
+public partial class CheckSupplierCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+    
+    private object[] results;
+    
+    internal CheckSupplierCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+            base(exception, cancelled, userState) {
+        this.results = results;
+    }
+    
+    /// <summary>
+    /// The reply of the call.
+    /// </summary>
+    public MasterDataOutput Result {
+        get {
+            this.RaiseExceptionIfNecessary();
+            return ((MasterDataOutput)(this.results[0]));
+        }
     }
 }
 
@@ -634,6 +700,207 @@ namespace priritia.filetransfer {
         
         public new void CancelAsync(object userState) {
             base.CancelAsync(userState);
+        }
+    }
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous GetUploadKey call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void GetUploadKeyCompletedEventHandler(object sender, GetUploadKeyCompletedEventArgs e);
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous UploadFileContent call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void UploadFileContentCompletedEventHandler(object sender, UploadFileContentCompletedEventArgs e);
+    
+    /// <summary>
+    /// Handles the completion of an asynchronous FinishFileUpload call.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void FinishFileUploadCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    /// <summary>
+    /// Kind of object a transferred file belongs to. The member names are not in the callers; these
+    /// name the entities of the master-data service, and travel as the member name.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fenlalio.biz/FileTransfer")]
+    public enum ObjectTypes {
+        
+        /// <summary>A currency.</summary>
+        Currency,
+        
+        /// <summary>An incoterm.</summary>
+        Incoterm,
+        
+        /// <summary>A material.</summary>
+        Material,
+        
+        /// <summary>A payment term.</summary>
+        PaymentTerm,
+        
+        /// <summary>A supplier.</summary>
+        Supplier,
+        
+        /// <summary>A unit of measure.</summary>
+        Uom,
+        
+        /// <summary>A user.</summary>
+        User,
+    }
+    
+    /// <summary>
+    /// Proxy of the file download service: lists the files of an object, gives a download key per
+    /// file and returns the file content in base64 chunks from a byte position.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="DownloadEndPoint1", Namespace="http://fenlalio.biz/FileTransfer")]
+    public partial class DownloadEndPoint1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <summary>
+        /// Creates the proxy for the given service address.
+        /// </summary>
+        public DownloadEndPoint1(string endpoint) {
+            this.Url = endpoint;
+        }
+        
+        /// <summary>
+        /// Lists the files of an object.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("GetFileDownloadList", RequestNamespace="http://fenlalio.biz/FileTransfer", ResponseNamespace="http://fenlalio.biz/FileTransfer", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public FileDownloadList GetFileDownloadList([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string AuthorizationId, ObjectTypes ObjectType, [System.Xml.Serialization.XmlIgnoreAttribute()] bool ObjectTypeSpecified, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string ObjectReference) {
+            object[] results = this.Invoke("GetFileDownloadList", new object[] {
+                        AuthorizationId,
+                        ObjectType,
+                        ObjectTypeSpecified,
+                        ObjectReference});
+            return ((FileDownloadList)(results[0]));
+        }
+        
+        /// <summary>
+        /// Gives the key with which the content of one file is downloaded.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("GetInterfaceFileDownloadKey", RequestNamespace="http://fenlalio.biz/FileTransfer", ResponseNamespace="http://fenlalio.biz/FileTransfer", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public FileDownloadKey GetInterfaceFileDownloadKey(long FileId, [System.Xml.Serialization.XmlIgnoreAttribute()] bool FileIdSpecified, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string AuthorizationId, ObjectTypes ObjectType, [System.Xml.Serialization.XmlIgnoreAttribute()] bool ObjectTypeSpecified, [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string ObjectReference) {
+            object[] results = this.Invoke("GetInterfaceFileDownloadKey", new object[] {
+                        FileId,
+                        FileIdSpecified,
+                        AuthorizationId,
+                        ObjectType,
+                        ObjectTypeSpecified,
+                        ObjectReference});
+            return ((FileDownloadKey)(results[0]));
+        }
+        
+        /// <summary>
+        /// Returns, in base64, the next chunk of a file from the given byte position.
+        /// </summary>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("DownloadFileContent", RequestNamespace="http://fenlalio.biz/FileTransfer", ResponseNamespace="http://fenlalio.biz/FileTransfer", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [return: System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DownloadFileContent([System.Xml.Serialization.XmlElementAttribute(IsNullable=true)] string DownloadKey, long Position, [System.Xml.Serialization.XmlIgnoreAttribute()] bool PositionSpecified) {
+            object[] results = this.Invoke("DownloadFileContent", new object[] {
+                        DownloadKey,
+                        Position,
+                        PositionSpecified});
+            return ((string)(results[0]));
+        }
+    }
+    
+    /// <summary>
+    /// Reply of GetFileDownloadList: the files of the object.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fenlalio.biz/FileTransfer")]
+    public partial class FileDownloadList {
+        
+        private FileData[] fileField;
+        
+        [System.Xml.Serialization.XmlArrayAttribute(IsNullable=true)]
+        public FileData[] File {
+            get {
+                return this.fileField;
+            }
+            set {
+                this.fileField = value;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// One downloadable file: its id, size in bytes and title (file name).
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fenlalio.biz/FileTransfer")]
+    public partial class FileData {
+        
+        private long idField;
+        
+        private long sizeField;
+        
+        private string titleField;
+        
+        public long Id {
+            get {
+                return this.idField;
+            }
+            set {
+                this.idField = value;
+            }
+        }
+        
+        public long Size {
+            get {
+                return this.sizeField;
+            }
+            set {
+                this.sizeField = value;
+            }
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string Title {
+            get {
+                return this.titleField;
+            }
+            set {
+                this.titleField = value;
+            }
+        }
+    }
+    
+    /// <summary>
+    /// Reply of GetInterfaceFileDownloadKey: the key of one file download.
+    /// </summary>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://fenlalio.biz/FileTransfer")]
+    public partial class FileDownloadKey {
+        
+        private string downloadKeyField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(IsNullable=true)]
+        public string DownloadKey {
+            get {
+                return this.downloadKeyField;
+            }
+            set {
+                this.downloadKeyField = value;
+            }
         }
     }
 }

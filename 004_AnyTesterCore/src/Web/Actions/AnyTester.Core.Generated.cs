@@ -259,7 +259,7 @@ namespace AnyTester.Core.Web.Actions
 		protected override void DoExecuteTestCommands()
 		{
 			// Asks Selenium for the names of all windows the browser currently has open.
-			string[] windowNames = Root.Selenium.GetAllWindowNames();
+			string[] windowNames = WebTestDefinition.Selenium.GetAllWindowNames();
 			// Compares names exactly with Equals. For example, with windows "main" and "popup1"
 			// and WindowName "popup1", a match is found and an error saying the window is still
 			// open is logged.
@@ -605,7 +605,7 @@ namespace AnyTester.Core.Web.Actions
 		/// </summary>
 		protected override void DoExecuteTestCommands()
 		{
-			string[] windowNames = Root.Selenium.GetAllWindowNames();
+			string[] windowNames = WebTestDefinition.Selenium.GetAllWindowNames();
 			// The inverse test of the closed check. With windows "main" and "popup1" and
 			// WindowName "popup2", nothing matches, so an error saying the window does not exist
 			// is logged.

@@ -6,7 +6,7 @@ namespace AnyTester.Core.Web.Actions
 	#region ITableRowAction
 	public interface ITableRowAction
 	{
-		Attributes.Int32TestAttribute TableRowIdx
+		AnyTester.Core.Attributes.Int32TestAttribute TableRowIdx
 		{
 			set;
 			get;

@@ -84,7 +84,7 @@ namespace AnyTester.Core.Web.Actions
 
         #region InitializeTestAttributes
 
-        public static void InitializeModeNameAttribute(StringTestAttribute att, Attributes.StringTestAttribute webPageName)
+        public static void InitializeModeNameAttribute(StringTestAttribute att, AnyTester.Core.Attributes.StringTestAttribute webPageName)
         {
             // The lambda captures the page-name attribute rather than its current value, so the
             // default mode follows whatever page is selected when the default is requested; it is
@@ -112,7 +112,7 @@ namespace AnyTester.Core.Web.Actions
             ValidatePageAttributes(this, WebPageName, ModeName);
         }
 
-        public static void ValidatePageAttributes(TestAction act, Attributes.StringTestAttribute webPageName, Attributes.StringTestAttribute modeName)
+        public static void ValidatePageAttributes(TestAction act, AnyTester.Core.Attributes.StringTestAttribute webPageName, AnyTester.Core.Attributes.StringTestAttribute modeName)
         {
             SUTScreenInfo pageInfo = null;
             if (webPageName.HasValue)

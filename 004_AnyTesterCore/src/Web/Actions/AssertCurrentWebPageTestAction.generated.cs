@@ -37,7 +37,7 @@ namespace AnyTester.Core.Web.Actions
 		/// Holds the text describing the check; it is created in OnStartingInitialization unless an
 		/// instance was assigned before then.
 		/// </summary>
-		private Attributes.StringTestAttribute _AssertMessage;
+		private AnyTester.Core.Attributes.StringTestAttribute _AssertMessage;
 		[Category("Verificação")]
 		[DefaultValue(null)]
 		[ReadOnly(true)]
@@ -45,7 +45,7 @@ namespace AnyTester.Core.Web.Actions
 		[TestAttributeMetaData(Name = "AssertMessage", Label = "Mensagem verificação", ValueType = typeof(string))]
 		[Description("Mensagem que descreve a verificação sendo feita.")]
 		[DisplayName("Mensagem verificação")]
-		public Attributes.StringTestAttribute AssertMessage
+		public AnyTester.Core.Attributes.StringTestAttribute AssertMessage
 		{
 			get { return _AssertMessage; }
 			set
@@ -69,8 +69,8 @@ namespace AnyTester.Core.Web.Actions
 			// The lines after this one dereference att, so callers must pass an instance;
 			// OnStartingInitialization always does.
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "AssertMessage";
-			att.NodeId.Label = "Mensagem verificação";
+			((TestNodeIdentifier)att.NodeId).Name = "AssertMessage";
+			((TestNodeIdentifier)att.NodeId).Label = "Mensagem verificação";
 			// Required, so the step expects an assertion message; ModeName and the two retry
 			// settings are the optional attributes.
 			att.IsRequired = true;
@@ -80,7 +80,7 @@ namespace AnyTester.Core.Web.Actions
 		/// Wait between retries in milliseconds, per its label; optional, with a default taken from
 		/// the runner configuration.
 		/// </summary>
-		private Attributes.Int32TestAttribute _HowLongToWaitToTryAgain;
+		private AnyTester.Core.Attributes.Int32TestAttribute _HowLongToWaitToTryAgain;
 		[Category("Verificação")]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		[TestAttributeMetaData(Name = "HowLongToWaitToTryAgain", Label = "Quanto tempo para voltar a tentar a verificação (ms)", ValueType = typeof(int?))]
@@ -88,7 +88,7 @@ namespace AnyTester.Core.Web.Actions
 		[DisplayName("Quanto tempo para voltar a tentar a verificação (ms)")]
 		[DefaultValue(null)]
 		[ReadOnly(true)]
-		public Attributes.Int32TestAttribute HowLongToWaitToTryAgain
+		public AnyTester.Core.Attributes.Int32TestAttribute HowLongToWaitToTryAgain
 		{
 			get { return _HowLongToWaitToTryAgain; }
 			set
@@ -107,8 +107,8 @@ namespace AnyTester.Core.Web.Actions
 		public virtual void InitializeHowLongToWaitToTryAgainAttribute(Int32TestAttribute att)
 		{
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "HowLongToWaitToTryAgain";
-			att.NodeId.Label = "Quanto tempo para voltar a tentar a verificação (ms)";
+			((TestNodeIdentifier)att.NodeId).Name = "HowLongToWaitToTryAgain";
+			((TestNodeIdentifier)att.NodeId).Label = "Quanto tempo para voltar a tentar a verificação (ms)";
 			// The default is supplied through a callback rather than a stored value, so it
 			// reflects RunnerConfiguration.Instance whenever the callback is invoked.
 			att.DefaultValueMethod = GetHowLongToWaitToTryAgainAttributeDefaultValue;
@@ -126,7 +126,7 @@ namespace AnyTester.Core.Web.Actions
 		/// Number of times to retry the verification; optional, and like the wait it defaults to a
 		/// runner configuration value.
 		/// </summary>
-		private Attributes.Int32TestAttribute _HowManyTimesToRetry;
+		private AnyTester.Core.Attributes.Int32TestAttribute _HowManyTimesToRetry;
 		[Description("Número de vezes que se deve voltar a tentar a verificação.")]
 		[DisplayName("Tentar a verificação quantas vezes")]
 		[ReadOnly(true)]
@@ -134,7 +134,7 @@ namespace AnyTester.Core.Web.Actions
 		[TestAttributeMetaData(Name = "HowManyTimesToRetry", Label = "Tentar a verificação quantas vezes", ValueType = typeof(int?))]
 		[Category("Verificação")]
 		[DefaultValue(null)]
-		public Attributes.Int32TestAttribute HowManyTimesToRetry
+		public AnyTester.Core.Attributes.Int32TestAttribute HowManyTimesToRetry
 		{
 			get { return _HowManyTimesToRetry; }
 			set
@@ -153,8 +153,8 @@ namespace AnyTester.Core.Web.Actions
 		public virtual void InitializeHowManyTimesToRetryAttribute(Int32TestAttribute att)
 		{
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "HowManyTimesToRetry";
-			att.NodeId.Label = "Tentar a verificação quantas vezes";
+			((TestNodeIdentifier)att.NodeId).Name = "HowManyTimesToRetry";
+			((TestNodeIdentifier)att.NodeId).Label = "Tentar a verificação quantas vezes";
 			att.DefaultValueMethod = GetHowManyTimesToRetryAttributeDefaultValue;
 			att.IsRequired = false;
 			att.IsVisible = true;
@@ -168,7 +168,7 @@ namespace AnyTester.Core.Web.Actions
 		/// Mode the page is expected to be in; optional, and the subclass gives it a mode picker, a
 		/// default taken from the selected page, and hides it when the page is unknown.
 		/// </summary>
-		private Attributes.StringTestAttribute _ModeName;
+		private AnyTester.Core.Attributes.StringTestAttribute _ModeName;
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		[ReadOnly(true)]
 		[Category("Data")]
@@ -176,7 +176,7 @@ namespace AnyTester.Core.Web.Actions
 		[Description("Modo em que a página deve estar.")]
 		[DisplayName("Modo da Página")]
 		[DefaultValue(null)]
-		public Attributes.StringTestAttribute ModeName
+		public AnyTester.Core.Attributes.StringTestAttribute ModeName
 		{
 			get { return _ModeName; }
 			set
@@ -195,8 +195,8 @@ namespace AnyTester.Core.Web.Actions
 		public virtual void InitializeModeNameAttribute(StringTestAttribute att)
 		{
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "ModeName";
-			att.NodeId.Label = "Modo da Página";
+			((TestNodeIdentifier)att.NodeId).Name = "ModeName";
+			((TestNodeIdentifier)att.NodeId).Label = "Modo da Página";
 			att.IsRequired = false;
 			att.IsVisible = true;
 		}
@@ -204,7 +204,7 @@ namespace AnyTester.Core.Web.Actions
 		/// Chooses between comparing only the path and comparing path plus query string; required,
 		/// with false as both the declared and the computed default.
 		/// </summary>
-		private Attributes.BooleanTestAttribute _VerifyQueryString;
+		private AnyTester.Core.Attributes.BooleanTestAttribute _VerifyQueryString;
 		[Description("Indica se deve verificar a QueryString ou somente o path.")]
 		[ReadOnly(true)]
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -212,7 +212,7 @@ namespace AnyTester.Core.Web.Actions
 		[Category("Data")]
 		[DisplayName("Verificar QueryString?")]
 		[DefaultValue(false)]
-		public Attributes.BooleanTestAttribute VerifyQueryString
+		public AnyTester.Core.Attributes.BooleanTestAttribute VerifyQueryString
 		{
 			get { return _VerifyQueryString; }
 			set
@@ -231,8 +231,8 @@ namespace AnyTester.Core.Web.Actions
 		public virtual void InitializeVerifyQueryStringAttribute(BooleanTestAttribute att)
 		{
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "VerifyQueryString";
-			att.NodeId.Label = "Verificar QueryString?";
+			((TestNodeIdentifier)att.NodeId).Name = "VerifyQueryString";
+			((TestNodeIdentifier)att.NodeId).Label = "Verificar QueryString?";
 			att.DefaultValueMethod = GetVerifyQueryStringAttributeDefaultValue;
 			att.IsRequired = true;
 			att.IsVisible = true;
@@ -250,7 +250,7 @@ namespace AnyTester.Core.Web.Actions
 		/// Name of the expected page, which the subclass looks up to find the screen type and its
 		/// modes.
 		/// </summary>
-		private Attributes.StringTestAttribute _WebPageName;
+		private AnyTester.Core.Attributes.StringTestAttribute _WebPageName;
 		[DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
 		[DefaultValue(null)]
 		[ReadOnly(true)]
@@ -258,7 +258,7 @@ namespace AnyTester.Core.Web.Actions
 		[Category("Data")]
 		[TestAttributeMetaData(Name = "WebPageName", Label = "Nome da Página", ValueType = typeof(string))]
 		[Description("Nome da página a verificar.")]
-		public Attributes.StringTestAttribute WebPageName
+		public AnyTester.Core.Attributes.StringTestAttribute WebPageName
 		{
 			get { return _WebPageName; }
 			set
@@ -277,8 +277,8 @@ namespace AnyTester.Core.Web.Actions
 		public virtual void InitializeWebPageNameAttribute(StringTestAttribute att)
 		{
 			if (att != null) { att.ParentNode = this; }
-			att.NodeId.Name = "WebPageName";
-			att.NodeId.Label = "Nome da Página";
+			((TestNodeIdentifier)att.NodeId).Name = "WebPageName";
+			((TestNodeIdentifier)att.NodeId).Label = "Nome da Página";
 			att.IsRequired = true;
 			att.IsVisible = true;
 		}

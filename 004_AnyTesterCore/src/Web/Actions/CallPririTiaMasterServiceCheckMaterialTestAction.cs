@@ -9,6 +9,8 @@ using System;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
+using AnyTester.Core.PR_MasterData;
+using AnyTester.CoreApi.SelWebsService.MaterialClient;
 
 namespace AnyTester.Core.Web.Actions
 {

@@ -8,6 +8,7 @@ namespace AnyTester.Core.Web.Actions {
   using System;
   using AnyTester.Core;
   using System.Xml.Serialization;
+  using WSPririTiaSupplier;
 
   public class CallPririTiaMasterServiceCheckSupplierTestAction : CallPririTiaMasterServiceCheckSupplierTestActionGenerated {
     protected override void DoExecuteTestCommands() {

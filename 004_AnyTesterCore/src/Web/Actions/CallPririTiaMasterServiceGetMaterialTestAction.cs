@@ -6,6 +6,8 @@
  * otherwise.
  */
 using AnyTester.Core.Attributes;
+using AnyTester.Core.PR_MasterData;
+using AnyTester.CoreApi.SelWebsService.MaterialClient;
 
 namespace AnyTester.Core.Web.Actions
 {    

@@ -14,6 +14,8 @@ using AnyTester.Core.Attributes;
 
 
 using AnyTester.Core;
+using AnyTester.Core.PR_MasterData;
+using PririTiaServiceCurrencyEndPoint1 = WSPririTiaCurrency.PririTiaServiceCurrencyEndPoint;
 
 namespace AnyTester.Core.Web.Actions
 {

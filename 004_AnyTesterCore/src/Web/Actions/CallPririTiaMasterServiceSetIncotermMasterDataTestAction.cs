@@ -8,6 +8,8 @@ namespace AnyTester.Core.Web.Actions {
     using System;
     using AnyTester.Core.Web;
     using System.Diagnostics.CodeAnalysis;
+    using AnyTester.Core.PR_MasterData;
+    using WSPririTiaIncoterm;
     
     
     /// <summary>

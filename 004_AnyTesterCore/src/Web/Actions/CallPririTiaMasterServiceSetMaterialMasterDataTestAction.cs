@@ -13,6 +13,8 @@ using System.ComponentModel;
 using System.Security.Permissions;
 using AnyTester.Core;
 using AnyTester.Core.Attributes;
+using AnyTester.Core.PR_MasterData;
+using AnyTester.CoreApi.SelWebsService.MaterialClient;
 using Ixrora.Practices.Common;
 using Ixrora.Practices.Common.Light.Collections;
 

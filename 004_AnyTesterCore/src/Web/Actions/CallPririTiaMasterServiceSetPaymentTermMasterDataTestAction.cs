@@ -8,6 +8,8 @@
  */
 using System;
 using AnyTester.Core.Attributes;
+using AnyTester.Core.PR_MasterData;
+using WSPririTiaPaymentTerm;
 
 namespace AnyTester.Core.Web.Actions
 {

@@ -5,6 +5,8 @@
  * to Root instead of throwing.
  */
 using System;
+using AnyTester.CoreApi.SelWebsService.UserClient;
+using WSPririTiaSupplier;
 
 namespace AnyTester.Core.Web.Actions
 {

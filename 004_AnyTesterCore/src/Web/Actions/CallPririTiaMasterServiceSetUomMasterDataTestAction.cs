@@ -11,6 +11,7 @@ using System.ComponentModel;
 using AnyTester.Core;
 using AnyTester.Core.Web.Actions;
 using AnyTester.Core.Attributes;
+using AnyTester.Core.PR_MasterData;
 
 namespace AnyTester.Core.Web.Actions
 {

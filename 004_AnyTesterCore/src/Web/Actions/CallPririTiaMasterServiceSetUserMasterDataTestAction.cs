@@ -14,6 +14,8 @@ using System.ComponentModel;
 using System.Web.Services.Protocols;
 
 using AnyTester.Core.Attributes;
+using AnyTester.Core.PR_MasterData;
+using AnyTester.CoreApi.SelWebsService.UserClient;
 
 namespace AnyTester.Core.Web.Actions
 {

@@ -22,5 +22,13 @@ namespace AnyTester.Core.Web.Actions
 			base(parentAction)
 		{
 		}
+
+		/// <summary>
+		/// Leaves the screen the test is on, through the test definition.
+		/// </summary>
+		protected override void DoExecuteTestCommands()
+		{
+			Root.ExitCurrentScreen();
+		}
 	}
 }

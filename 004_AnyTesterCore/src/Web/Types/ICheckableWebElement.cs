@@ -10,7 +10,7 @@ namespace AnyTester.Core.Web.Types
         /// <summary>
         /// Informa se o elemento está marcado ou não.
         /// </summary>
-        Attributes.BooleanTestAttribute IsChecked { get; }
+        AnyTester.Core.Attributes.BooleanTestAttribute IsChecked { get; }
         #endregion
     }
 	#endregion

@@ -68,7 +68,7 @@ namespace AnyTester.Core.Web.Types
 		protected override AnyTester.SeleniumApi.FieldSetters.FieldLocator CreateFieldLocator()
 		{
 			FieldLocator locator = new FieldLocator();
-			locator.Mode = FieldLocatorMode.Id;
+			locator.Mode = FieldLocatorMode.ID;
 			// ID.Value is read only once, because the base property caches the locator this method
 			// returns.
 			locator.Value = ID.Value;

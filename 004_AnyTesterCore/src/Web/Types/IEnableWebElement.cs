@@ -10,7 +10,7 @@ namespace AnyTester.Core.Web.Types
 	public interface IEnableWebElement : IWebElement
 	{
 		#region IsEnabledOnSUT
-		Attributes.BooleanTestAttribute IsEnabledOnSUT { get; }
+		AnyTester.Core.Attributes.BooleanTestAttribute IsEnabledOnSUT { get; }
 		#endregion
 	}
 	#endregion

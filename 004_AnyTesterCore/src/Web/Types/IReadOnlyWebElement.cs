@@ -13,7 +13,7 @@ namespace AnyTester.Core.Web.Types
         /// <summary>
         /// Needs a setter as well, unlike IsEnabledOnSUT.
         /// </summary>
-        Attributes.BooleanTestAttribute IsReadOnlyOnSUT { get; set; }
+        AnyTester.Core.Attributes.BooleanTestAttribute IsReadOnlyOnSUT { get; set; }
         #endregion
     }
 	#endregion

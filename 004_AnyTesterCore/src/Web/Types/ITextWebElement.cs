@@ -13,7 +13,7 @@ namespace AnyTester.Core.Web.Types
         /// <summary>
         /// Texto do elemento.
         /// </summary>
-        Attributes.StringTestAttribute Text { get; }
+        AnyTester.Core.Attributes.StringTestAttribute Text { get; }
         #endregion
     }
 	#endregion

@@ -10,7 +10,7 @@ namespace AnyTester.Core.Web.Types
         /// <summary>
         /// Valor do elemento.
         /// </summary>
-        Attributes.StringTestAttribute Value { get; }
+        AnyTester.Core.Attributes.StringTestAttribute Value { get; }
         #endregion
     }
 	#endregion

@@ -1,5 +1,5 @@
 /*
- * Locates the element in Id mode, taking the value directly from the TestID attribute, which the
+ * Locates the element in TestID mode, taking the value directly from the TestID attribute, which the
  * generated base marks as required.
  */
 using AnyTester.SeleniumApi.FieldSetters;
@@ -15,7 +15,7 @@ namespace AnyTester.Core.Web.Types
     {
         protected override FieldLocator CreateFieldLocator()
         {
-            return new FieldLocator {Mode = FieldLocatorMode.Id, Value = this.TestID.Value };
+            return new FieldLocator {Mode = FieldLocatorMode.TestID, Value = this.TestID.Value };
         }
     }
 }

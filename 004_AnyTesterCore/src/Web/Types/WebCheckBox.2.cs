@@ -8,12 +8,11 @@ using System.Drawing.Design;
 using AnyTester.Core;
 using AnyTester.Core.Web;
 using AnyTester.Core.Attributes;
-using ATLocator=AnyTester.Core.Web.Locator;
 
 namespace AnyTester.Core.Web.Types
 {
     [DisplayName("WebCheckBox")]
-    public class WebCheckBox : WebCheckBoxGenerated,
+    public partial class WebCheckBox : WebCheckBoxGenerated,
         ICheckableWebElement
         {
         #region Generator

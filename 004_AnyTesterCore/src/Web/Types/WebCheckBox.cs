@@ -19,19 +19,8 @@ using System.ComponentModel;
 
 namespace AnyTester.Core.Web.Types
 {
-    [DisplayName("CheckBox (Web)")]
     public partial class WebCheckBox : WebCheckBoxGenerated
     {
-        /// <summary>
-		/// Asserts results against state of SUT
-		/// </summary>
-		protected override void AssertInternal()
-		{
-            // Check box whose assertion asks Selenium whether the field at its locator is checked
-            // and passes the answer to AssertChecked. It does not call base.AssertInternal, so
-            // none of the inherited assertion steps run for check boxes.
-            this.AssertChecked(WebTestDefinition.Selenium.IsChecked(ElementLocator.Value.FieldLocator.ToString()));
-		}
         #region Methods
         #endregion
     }

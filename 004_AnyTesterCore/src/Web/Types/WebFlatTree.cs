@@ -72,8 +72,8 @@ namespace AnyTester.Core.Web.Types
 			{
 				if (WebFlatTreeLines.Value[i].CheckBox.Value != null)
 				{					
-					// The postback mode for clicks on row parts is set to Never.
-					WebFlatTreeLines.Value[i].CheckBox.Value.OnClickPostBackMode = AutoPostBackMode.Never;
+					// The postback mode for clicks on row parts is set to None.
+					WebFlatTreeLines.Value[i].CheckBox.Value.OnClickPostBackMode = AutoPostBackMode.None;
 					if (WebFlatTreeLines.Value[i].CheckBox.Value.ElementLocator != null)
 					{
 						WebElementLocatorTestAttribute att = WebFlatTreeLines.Value[i].CheckBox.Value.ElementLocator;
@@ -101,7 +101,7 @@ namespace AnyTester.Core.Web.Types
 				}
 				if (WebFlatTreeLines.Value[i].Span.Value != null)
 				{					
-					WebFlatTreeLines.Value[i].Span.Value.OnClickPostBackMode = AutoPostBackMode.Never;
+					WebFlatTreeLines.Value[i].Span.Value.OnClickPostBackMode = AutoPostBackMode.None;
 					if (WebFlatTreeLines.Value[i].Span.Value.ElementLocator != null)
 					{
 						WebElementLocatorTestAttribute att = WebFlatTreeLines.Value[i].Span.Value.ElementLocator;
@@ -123,7 +123,7 @@ namespace AnyTester.Core.Web.Types
 				}
 				if (WebFlatTreeLines.Value[i].TdExpand.Value != null)
 				{					
-					WebFlatTreeLines.Value[i].TdExpand.Value.OnClickPostBackMode = AutoPostBackMode.Never;
+					WebFlatTreeLines.Value[i].TdExpand.Value.OnClickPostBackMode = AutoPostBackMode.None;
 					if (WebFlatTreeLines.Value[i].TdExpand.Value.ElementLocator != null)
 					{
 						WebElementLocatorTestAttribute att = WebFlatTreeLines.Value[i].TdExpand.Value.ElementLocator;

@@ -18,7 +18,7 @@ namespace AnyTester.Core.Web.Types
 	using AnyTester.Core.Web.Actions;
 
 	[DisplayName("WebSelect")]
-	public class WebSelect : WebSelectGenerated, ITextWebElement
+	public partial class WebSelect : WebSelectGenerated, ITextWebElement
 	{
 		/// <summary>
 		/// Adapter that lets the parameterless update be attached to
@@ -135,15 +135,15 @@ namespace AnyTester.Core.Web.Types
 						string currentOptionValueDescription = null;
 						switch(Option.Value.SelectMode.Value.Value)
 						{
-							case SeleniumApi.FieldSetters.OptionLocatorMode.Index:
+							case SeleniumApi.FieldSetters.OptionLocatorMode.ByIndex:
 								currentOptionValueDescription = "O índice seleccionado";
 								currentOptionValue = WebTestDefinition.Selenium.GetSelectedIndex(ElementLocator.Value.FieldLocator.ToString());
 								break;
-							case SeleniumApi.FieldSetters.OptionLocatorMode.Value:
+							case SeleniumApi.FieldSetters.OptionLocatorMode.ByValue:
 								currentOptionValueDescription = "O valor seleccionado";
 								currentOptionValue = WebTestDefinition.Selenium.GetSelectedValue(ElementLocator.Value.FieldLocator.ToString());
 								break;
-							case SeleniumApi.FieldSetters.OptionLocatorMode.Label:
+							case SeleniumApi.FieldSetters.OptionLocatorMode.ByLabel:
 								currentOptionValueDescription = "A opção seleccionada";
 								currentOptionValue = WebTestDefinition.Selenium.GetSelectedLabel(ElementLocator.Value.FieldLocator.ToString());
 								break;
@@ -183,7 +183,7 @@ namespace AnyTester.Core.Web.Types
 						{
 							switch (opt.SelectMode.Value.Value)
 							{
-								case SeleniumApi.FieldSetters.OptionLocatorMode.Index:
+								case SeleniumApi.FieldSetters.OptionLocatorMode.ByIndex:
 									if (selectedIndexs == null)
 										selectedIndexs = WebTestDefinition.Selenium.GetSelectedIndexes(ElementLocator.Value.FieldLocator.ToString());
 									// Here matching ignores case under the current culture, unlike
@@ -194,7 +194,7 @@ namespace AnyTester.Core.Web.Types
 										sbBuffer.AppendLine(string.Format("Índice \"{0}\" deveria estar seleccionado.", opt.OptionValue.Value));
 									}
 									break;
-								case SeleniumApi.FieldSetters.OptionLocatorMode.Value:
+								case SeleniumApi.FieldSetters.OptionLocatorMode.ByValue:
 									if (selectedValues == null)
 										selectedValues = WebTestDefinition.Selenium.GetSelectedValues(ElementLocator.Value.FieldLocator.ToString());
 									if (selectedValues.Count(inItem => opt.OptionValue.Value.Equals(inItem, StringComparison.CurrentCultureIgnoreCase)) == 0)
@@ -202,7 +202,7 @@ namespace AnyTester.Core.Web.Types
 										sbBuffer.AppendLine(string.Format("Valor \"{0}\" deveria estar seleccionado.", opt.OptionValue.Value));
 									}
 									break;
-								case SeleniumApi.FieldSetters.OptionLocatorMode.Label:
+								case SeleniumApi.FieldSetters.OptionLocatorMode.ByLabel:
 									if (selectedLabels == null)
 										selectedLabels = WebTestDefinition.Selenium.GetSelectedLabels(ElementLocator.Value.FieldLocator.ToString());
 									if (selectedLabels.Count(inItem => opt.OptionValue.Value.Equals(inItem, StringComparison.CurrentCultureIgnoreCase)) == 0)

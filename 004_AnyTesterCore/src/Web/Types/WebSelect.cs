@@ -12,9 +12,7 @@ namespace AnyTester.Core.Web.Types
     /// <summary>
     /// Representação genérica de um campo de opção múltipla.
     /// </summary>
-    [DisplayName("WebSelect")]
-    public class WebSelect : WebSelectGenerated,
-        IWwbElementWithMultipleOptions
+    public partial class WebSelect : WebSelectGenerated
     {
     }
 }

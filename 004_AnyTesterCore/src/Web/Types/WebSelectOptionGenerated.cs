@@ -137,11 +137,11 @@ namespace AnyTester.Core.Web.Types
 
                 /// <summary>
                 /// Returns object to fit DefaultValueMethod. Override it to change the default
-                /// mode, which here is OptionLocatorMode.Value.
+                /// mode, which here is OptionLocatorMode.ByValue.
                 /// </summary>
                 public virtual object GetSelectModeAttributeDefaultValue()
                 {
-                    return AnyTester.SeleniumApi.FieldSetters.OptionLocatorMode.Value;
+                    return AnyTester.SeleniumApi.FieldSetters.OptionLocatorMode.ByValue;
                 }
 
                 /// <summary>

@@ -8,7 +8,6 @@ using System.Drawing.Design;
 using AnyTester.Core;
 using AnyTester.Core.Web;
 using AnyTester.Core.Attributes;
-using ATLocator=AnyTester.Core.Web.Locator;
 
 namespace AnyTester.Core.Web.Types
 {

@@ -7,6 +7,7 @@ using System.Web.Services;
 using System.Web.Services.Description;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
+using AnyTester.Core.PR_MasterData;
 
 namespace AnyTester.CoreApi.SelWebsService.MaterialClient
 {
@@ -364,6 +365,111 @@ namespace AnyTester.CoreApi.SelWebsService.MaterialClient
         {
             get { return this.uoMDescriptionField; }
             set { this.uoMDescriptionField = value; }
+        }
+    }
+
+    /// <summary>
+    /// Handles the completion of an asynchronous SetMaterialMasterData call.
+    /// </summary>
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    public delegate void SetMaterialMasterDataCompletedEventHandler(object sender, SetMaterialMasterDataCompletedEventArgs e);
+
+    /// <summary>
+    /// Result of an asynchronous SetMaterialMasterData call.
+    /// </summary>
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class SetMaterialMasterDataCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal SetMaterialMasterDataCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Handles the completion of an asynchronous CheckMaterial call.
+    /// </summary>
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    public delegate void CheckMaterialCompletedEventHandler(object sender, CheckMaterialCompletedEventArgs e);
+
+    /// <summary>
+    /// Result of an asynchronous CheckMaterial call.
+    /// </summary>
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class CheckMaterialCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal CheckMaterialCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
+        }
+    }
+
+    /// <summary>
+    /// Handles the completion of an asynchronous GetMaterial call.
+    /// </summary>
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    public delegate void GetMaterialCompletedEventHandler(object sender, GetMaterialCompletedEventArgs e);
+
+    /// <summary>
+    /// Result of an asynchronous GetMaterial call.
+    /// </summary>
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class GetMaterialCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal GetMaterialCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MaterialOutput[] Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((MaterialOutput[])(this.results[0]));
+            }
         }
     }
 }

@@ -7,6 +7,7 @@ using System.Web.Services;
 using System.Web.Services.Description;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
+using AnyTester.Core.PR_MasterData;
 
 namespace AnyTester.CoreApi.SelWebsService.UserClient
 {
@@ -217,6 +218,41 @@ namespace AnyTester.CoreApi.SelWebsService.UserClient
         {
             get { return this.chaVendorVATNumberField; }
             set { this.chaVendorVATNumberField = value; }
+        }
+    }
+
+    /// <summary>
+    /// Handles the completion of an asynchronous SetUserMasterData call.
+    /// </summary>
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    public delegate void SetUserMasterDataCompletedEventHandler(object sender, SetUserMasterDataCompletedEventArgs e);
+
+    /// <summary>
+    /// Result of an asynchronous SetUserMasterData call.
+    /// </summary>
+    [GeneratedCode("wsdl", "4.0.30319.1")]
+    [DebuggerStepThrough]
+    [DesignerCategory("code")]
+    public class SetUserMasterDataCompletedEventArgs : AsyncCompletedEventArgs
+    {
+        private object[] results;
+
+        internal SetUserMasterDataCompletedEventArgs(object[] results, Exception exception, bool cancelled, object userState)
+            : base(exception, cancelled, userState)
+        {
+            this.results = results;
+        }
+
+        /// <summary>
+        /// The reply of the call.
+        /// </summary>
+        public MasterDataOutput Result
+        {
+            get
+            {
+                this.RaiseExceptionIfNecessary();
+                return ((MasterDataOutput)(this.results[0]));
+            }
         }
     }
 }

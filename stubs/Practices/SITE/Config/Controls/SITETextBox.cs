@@ -1,0 +1,15 @@
+/*
+ * Stand-in for the maker's framework (SITE.Config.Controls, no registry serves it): the house-style
+ * TextBox; the callers use only the members of the Windows Forms control.
+ */
+using System.Windows.Forms;
+
+namespace SITE.Config.Controls
+{
+    /// <summary>
+    /// A text box in the house style: a plain Windows Forms TextBox.
+    /// </summary>
+    public class SITETextBox : TextBox
+    {
+    }
+}
