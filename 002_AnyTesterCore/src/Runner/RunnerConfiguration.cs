@@ -31,9 +31,9 @@ namespace AnyTester.Core.Runner
         /// </summary>
         protected static RunnerConfiguration _instance;
         /// <summary>
-        /// Holds the test's application's base URL.
+        /// Holds the test's application's base URL; one value for every thread, since the runs
+        /// read it on the pool threads that execute them.
         /// </summary>
-        [ThreadStatic]
         public static string _testsAppBaseUrl;
 
         /// <summary>
@@ -381,9 +381,8 @@ namespace AnyTester.Core.Runner
         }
 
         /// <summary>
-        /// The backing field is ThreadStatic, so even through the shared instance each thread reads
-        /// and writes its own copy; the constructor sets it only on the thread that first touches
-        /// Instance, and other threads read null until they assign it.
+        /// The backing field is shared by every thread: the last value set, by the constructor, a
+        /// run's start or a change of application, is what all threads read.
         /// </summary>
         public string TestsAppBaseUrl
         {

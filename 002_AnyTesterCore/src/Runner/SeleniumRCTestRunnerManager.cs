@@ -37,9 +37,9 @@ namespace AnyTester.Core.Runner
         protected override bool CanStart()
         {
             // A TestsParallelThreads of zero means no limit on busy servers; with a limit of 3 and
-            // three servers marked not available, no further run may start. A free port is always
-            // required, even when an idle server could be reused.
-            Boolean ok = _avaliablePorts.Count > 0 && (RunnerConfiguration.Instance.TestsParallelThreads == 0 || _seleniumRcs.Count(inSel => !inSel.Avaliable) < RunnerConfiguration.Instance.TestsParallelThreads);
+            // three servers marked not available, no further run may start. A free port is
+            // required only when no idle server can be reused.
+            Boolean ok = (_avaliablePorts.Count > 0 || _seleniumRcs.Any(inSel => inSel.Avaliable)) && (RunnerConfiguration.Instance.TestsParallelThreads == 0 || _seleniumRcs.Count(inSel => !inSel.Avaliable) < RunnerConfiguration.Instance.TestsParallelThreads);
             return ok;
         }
         protected override void DoDispose()
@@ -144,16 +144,15 @@ namespace AnyTester.Core.Runner
             Int32 port = _avaliablePorts.First();
             _avaliablePorts.Remove(port);
             String executable = null;
-            // With JavaHome set, bin is appended unless the path already ends with it, and the
-            // result is quoted so spaces survive on the command line, e.g. C:\Java becomes
-            // "C:\Java\bin\java"; otherwise java is found through the PATH.
+            // With JavaHome set, bin is appended unless the path already ends with it, e.g. C:\Java
+            // becomes C:\Java\bin\java (the file name needs no quotes); otherwise java is found
+            // through the PATH.
             if (RunnerConfiguration.Instance.JavaHome != null && RunnerConfiguration.Instance.JavaHome != "")
             {
                 String folder = RunnerConfiguration.Instance.JavaHome;
                 if (!folder.EndsWith("bin"))
                     folder = Path.Combine(folder, "bin");
                 executable = Path.Combine(folder, "java");
-                executable = "\"" + executable + "\"";
             }
             else
                 executable = "java";
@@ -207,6 +206,10 @@ namespace AnyTester.Core.Runner
                     else
                         psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                 }
+                // The Selenium Core user extensions that AnyTester.SeleniumApi ships beside itself: the tm=
+                // locators and the commands that IxroraSelenium sends and the server lacks.
+                psi.Arguments += String.Format(" -userExtensions \"{0}\"", Path.Combine(
+                    Path.GetDirectoryName(typeof(IxroraSelenium).Assembly.Location), "user-extensions.js"));
             }
             psi.WorkingDirectory = RunnerConfiguration.Instance.SeleniumRCFolder;
             psi.CreateNoWindow = false;

@@ -391,10 +391,10 @@ namespace AnyTester.Core.Runner
                 histEntry.EllapsedTime = EndTime.Value.Subtract(StartTime.Value);
 
             writer.WriteStartElement("TestRun");
-            // The path is split on backslashes and needs at least four segments. E.g.
+            // The path is split on either separator and needs at least four segments. E.g.
             // "C:\Tests\Shop\Cart\Checkout\Pay.xoml" gives file "Pay.xoml", functionality
             // "Checkout", component "Cart" and application "Shop".
-            string[] pathParts = TestFile.Path.Split('\\');
+            string[] pathParts = TestFile.Path.Split('\\', '/');
             string fileName = pathParts[pathParts.Length - 1];
             string functionality = pathParts[pathParts.Length - 2];
             string component = pathParts[pathParts.Length - 3];

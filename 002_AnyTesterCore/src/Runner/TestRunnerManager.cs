@@ -521,6 +521,7 @@ namespace AnyTester.Core.Runner
                 }
 
                 // Reaching Executing assigns the run's execution number and start time.
+                testRun.Executed = true;
                 this.OnTestRunUpdated(testRun, TestRunState.Executing);
 
                 // The definition's own commands run first, then each top-level action in order;
@@ -533,6 +534,11 @@ namespace AnyTester.Core.Runner
                 {
                     ExecuteTestAction(testRun, action);
                 }
+
+                // Error messages that steps recorded without throwing fail the run as well.
+                if (testRun.TestDefinition.HasExecutionErrors)
+                    throw new TestException(string.Join(Environment.NewLine, testRun.TestDefinition.ExecutionMessages
+                        .Where(inMsg => inMsg.Type == TestExecutionMessageType.Error).Select(inMsg => inMsg.Message)));
 
                 // Reached only if every action completed without throwing.
                 this.EndTestRun(testRun, TestRunState.Succeded);
