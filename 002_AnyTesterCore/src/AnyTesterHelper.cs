@@ -1,9 +1,9 @@
 /*
  * Base for per-application helpers that describe the windows and screens of the application under
  * test. Each instance starts with two known windows, the main window and a pop-up support window,
- * keyed by name, and subclasses supply the screen information. The active helper and the current
- * application name are stored per thread. The Helpers dictionary is a plain static shared by all
- * threads.
+ * keyed by name, and subclasses supply the screen information. The active helper, the current
+ * application name and the Helpers dictionary are plain statics shared by all threads, since the
+ * runner contextualizes and executes a test on different threads.
  */
 using System;
 using System.Collections;
@@ -28,12 +28,10 @@ namespace AnyTester.Core
         public const string MAIN_WINDOW_NAME = "selenium_myiframe";
 
         /// <summary>
-        /// Each thread sees its own helper, which is null until it is set on that thread.
+        /// The active helper, null until an application is chosen.
         /// </summary>
-        [ThreadStatic]
         private static AnyTesterHelper _helper;
 
-        [ThreadStatic]
         private static string _currentApplication;
 
         #endregion
@@ -48,7 +46,6 @@ namespace AnyTester.Core
         /// The window information, which is the representation of the window component in the SUT.
         /// For instance, the "selenium_myiframe" window, is the application main window.
         /// </summary>
-        [ThreadStatic]
         private Dictionary<string, SUTWindowInfo> _windows = new Dictionary<string, SUTWindowInfo>();
 
         #endregion
@@ -99,9 +96,9 @@ namespace AnyTester.Core
         }
 
         /// <summary>
-        /// Not initialized here, so it stays null until it is assigned.
+        /// The helpers loaded so far, by application name.
         /// </summary>
-        static public Dictionary<string, AnyTesterHelper> Helpers { get; set; }
+        static public Dictionary<string, AnyTesterHelper> Helpers { get; set; } = new Dictionary<string, AnyTesterHelper>();
 
         #endregion
     }

@@ -397,9 +397,11 @@ namespace AnyTester.Core
         /// Contextualizes the node and, optionally, what is below it: Contextualizing before the
         /// children and Contextualized after them; when validate is set, the validation messages
         /// are renewed (Validating before the children, Validate and Validated after them, the
-        /// children's messages becoming inner messages of the node's); when finish is set, a second
-        /// pass calls FinishedContextualization in tree order. Disabled nodes and nodes left out
-        /// of contextualization are skipped with what is below them.
+        /// children's messages becoming inner messages of the node's); when finish is set,
+        /// FinishedContextualization follows on each node as soon as it is done, before its next
+        /// sibling starts, so that a step sees what the steps before it set up (the application, the
+        /// current screen). Disabled nodes and nodes left out of contextualization are skipped with
+        /// what is below them.
         /// </summary>
         /// <param name="node">The node.</param>
         /// <param name="contextualizeChildNodes">Whether the nodes below are contextualized.</param>
@@ -409,15 +411,10 @@ namespace AnyTester.Core
         public static void Contextualize(this ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, bool validate, bool finish)
         {
             List<ITestNode> visited = new List<ITestNode>();
-            Contextualize(node, node, contextualizeChildNodes, contextualizeChildActions, validate, visited);
-            if (finish)
-            {
-                foreach (ITestNode visitedNode in visited)
-                    visitedNode.FinishedContextualization();
-            }
+            Contextualize(node, node, contextualizeChildNodes, contextualizeChildActions, validate, finish, visited);
         }
 
-        private static void Contextualize(ITestNode start, ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, bool validate, List<ITestNode> visited)
+        private static void Contextualize(ITestNode start, ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, bool validate, bool finish, List<ITestNode> visited)
         {
             if (visited.Contains(node) || !node.IsEnabled || !node.IncludeInContextualization)
                 return;
@@ -437,7 +434,7 @@ namespace AnyTester.Core
                 {
                     if (child == null || (child is TestAction && !contextualizeChildActions))
                         continue;
-                    Contextualize(start, child, contextualizeChildNodes, contextualizeChildActions, validate, visited);
+                    Contextualize(start, child, contextualizeChildNodes, contextualizeChildActions, validate, finish, visited);
                     if (validate && visited.Contains(child) && !node.ValidationMessages.InnerMessages.Contains(child.ValidationMessages))
                         node.ValidationMessages.InnerMessages.Add(child.ValidationMessages);
                 }
@@ -449,6 +446,8 @@ namespace AnyTester.Core
                 node.Validate();
                 node.Validated();
             }
+            if (finish)
+                node.FinishedContextualization();
         }
 
         /// <summary>

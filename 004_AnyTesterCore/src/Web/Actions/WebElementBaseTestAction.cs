@@ -279,6 +279,17 @@ namespace AnyTester.Core.Web.Actions
                                           (!IsRepeatedElement() || Repeater.IsValid(true));
         }
 
+        /// <summary>
+        /// Only a repeated element needs a Repeater to find its row; before the attributes are
+        /// validated, Repeater is required for those alone.
+        /// </summary>
+        protected override void OnValidating()
+        {
+            base.OnValidating();
+
+            Repeater.IsRequired = IsRepeatedElement();
+        }
+
         public override void InitializeRepeaterAttribute(SUTElementRepeaterTestAttribute att)
         {
             base.InitializeRepeaterAttribute(att);

@@ -158,8 +158,8 @@ namespace AnyTester.Core.Web.Actions {
 			TestNodeIdentifier nodeId = att.NodeId as TestNodeIdentifier;
 			nodeId.Name = "Repeater";
 			nodeId.Label = "Atributos de Localização";
-			// Also required, which means the repeater must be filled in even for elements that
-			// appear only once on a page.
+			// Required; WebElementBaseTestAction.OnValidating keeps it required only for repeated
+			// elements.
 			att.IsRequired = true;
 			att.IsVisible = true;
 
