@@ -2,7 +2,8 @@
  * Abstract base for a screen of the application under test, identified by ScreenName and carrying
  * a mode code and a mode name. By default the virtual hooks for entering, exiting, element info,
  * repeated elements and repeaters do nothing or return null, so callers must handle null.
- * ScreenTypes is one static list shared by every screen type.
+ * ScreenTypes is one static list shared by every screen type, filled with the screens of the
+ * application assemblies that ChangeToApplicationTestAction loads.
  */
 using System;
 using System.Collections.Generic;

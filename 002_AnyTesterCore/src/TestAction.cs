@@ -76,9 +76,11 @@ namespace AnyTester.Core
         #region Private
 
         /// <summary>
-        /// A list shared by all instances and exposed through ActionTypes; nothing here fills it.
+        /// A list shared by all instances and exposed through ActionTypes: the concrete action
+        /// types of the core that a test file can name, then those of the application assemblies
+        /// that ChangeToApplicationTestAction loads.
         /// </summary>
-        private static List<Type> _actionTypes = new List<Type>();
+        private static List<Type> _actionTypes = typeof(TestAction).Assembly.GetTypes().Where(inType => typeof(TestAction).IsAssignableFrom(inType) && !inType.IsAbstract && inType.GetConstructor(Type.EmptyTypes) != null).ToList();
 
         /// <summary>
         /// Caches one colour per concrete action type, filled lazily by BackGroundColor, so each
@@ -977,13 +979,21 @@ namespace AnyTester.Core
 
                     #region DoExecuteTestCommands While It Fails
                     // Each failed attempt inside the loop is swallowed. The loop ends on the first
-                    // success, or when the counter reaches 1 after retry count attempts.
+                    // success, or when the counter reaches 1 after retry count attempts. A check
+                    // that fails records an error message instead of throwing: such an attempt
+                    // failed as well, and its messages give way to the next attempt.
                     while (retriesCounter > 1 && !wasSuccessful)
                     {
                         wasSuccessful = true;
+                        int messageCount = Root.ExecutionMessages.Count;
                         try
                         {
                             DoExecuteTestCommands();
+                            if (Root.ExecutionMessages.Skip(messageCount).Any(inMsg => inMsg.Type == TestExecutionMessageType.Error))
+                            {
+                                Root.RemoveExecutionMessages(messageCount);
+                                throw new TestAssertException((IAssertTestAction)this);
+                            }
                         }
                         catch (Exception)
                         {

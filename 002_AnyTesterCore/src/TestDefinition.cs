@@ -334,6 +334,18 @@ namespace AnyTester.Core
         }
 
         /// <summary>
+        /// Removes the execution messages added from the given position on (those of a failed
+        /// try of an assert that is tried again).
+        /// </summary>
+        /// <param name="index">Number of messages to keep.</param>
+        public void RemoveExecutionMessages(int index)
+        {
+            lock (_executionMessages)
+                if (index < _executionMessages.Count)
+                    _executionMessages.RemoveRange(index, _executionMessages.Count - index);
+        }
+
+        /// <summary>
         /// Gets the execution messages added since the execution started.
         /// </summary>
         [Browsable(false)]

@@ -4,6 +4,7 @@
 using System;
 using AnyTester.Core;
 using AnyTester.Core.Web.Types;
+using AnyTester.SeleniumApi.FieldSetters;
 
 namespace AnyTester.Example
 {
@@ -12,6 +13,14 @@ namespace AnyTester.Example
     /// </summary>
     public class LoginSignIn : WebButton
     {
+        /// <summary>
+        /// Initializes the element; a click on it loads another page, which is waited for.
+        /// </summary>
+        public LoginSignIn()
+        {
+            OnClickPostBackMode = AutoPostBackMode.Normal;
+        }
+
         /// <summary>
         /// Gets the element name, as the page names it.
         /// </summary>

@@ -43,13 +43,13 @@ namespace AnyTester.Example
         }
 
         /// <summary>
-        /// Sign in
+        /// Sign in:Normal
         /// </summary>
-        [DisplayName("Sign in")]
+        [DisplayName("Sign in:Normal")]
         [Category("Data")]
         [ReadOnly(true)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [TestAttributeMetaData(Name = "SignIn", Label = "Sign in", ValueType = typeof(LoginSignIn))]
+        [TestAttributeMetaData(Name = "SignIn", Label = "Sign in:Normal", ValueType = typeof(LoginSignIn))]
         public WebButtonTestAttribute SignIn
         {
             get { return _SignIn; }
@@ -64,7 +64,7 @@ namespace AnyTester.Example
             return new List<SUTScreenElementInfo>()
             {
                 new SUTScreenElementInfo() { Name = "UserName", Label = "User name" },
-                new SUTScreenElementInfo() { Name = "SignIn", Label = "Sign in" },
+                new SUTScreenElementInfo() { Name = "SignIn", Label = "Sign in:Normal" },
             };
         }
 
@@ -89,13 +89,13 @@ namespace AnyTester.Example
         }
 
         /// <summary>
-        /// Initializes the attribute of the element "Sign in": its value is a new LoginSignIn.
+        /// Initializes the attribute of the element "Sign in:Normal": its value is a new LoginSignIn.
         /// </summary>
         public virtual void InitializeSignInAttribute(WebButtonTestAttribute att)
         {
             att.ParentNode = this;
             (att.NodeId as TestNodeIdentifier).Name = "SignIn";
-            (att.NodeId as TestNodeIdentifier).Label = "Sign in";
+            (att.NodeId as TestNodeIdentifier).Label = "Sign in:Normal";
             att.IsRequired = false;
             att.IsVisible = true;
             att.ValueMethod = delegate(TestAttribute<WebButton> inAtt)

@@ -22,11 +22,19 @@ namespace AnyTester.Core.Web
         /// </summary>
         private static readonly DependencyProperty ApplicationUrlProperty = DependencyProperty.Register("ApplicationUrl", typeof(string), typeof(OpenUrlTestAction));
 
+        /// <summary>
+        /// Initializes an instance as a test file is read (TestAction.ReadAction).
+        /// </summary>
+        public OpenUrlTestAction()
+            : base()
+        {
+        }
+
         public OpenUrlTestAction(TestAction parentTestAction)
             : base(parentTestAction)
         {
             // Made at run time by the step that owns it, and never written to the test file
-            // (its Url is not a test attribute, and it has no parameterless constructor to be read back).
+            // (its Url is not a test attribute).
             ShouldSerialize = false;
         }
 

@@ -151,12 +151,17 @@ namespace AnyTester.Core.Web.Actions {
         /// <summary>
         /// Creates one instance of every concrete type assignable to AnyTesterHelper in the
         /// assembly. Each instance is added to Helpers under its TestApplicationNameAttribute name
-        /// unless that name is already present.
+        /// unless that name is already present. The concrete screens and actions of the assembly
+        /// join SUTScreen.ScreenTypes and TestAction.ActionTypes.
         /// </summary>
         private static AnyTesterHelper AddAssemblyHelpers(Assembly assembly) {
             Type[] types = assembly.GetTypes();
             AnyTesterHelper helper = null;
             foreach (Type type in types) {
+                if (!type.IsAbstract && typeof(SUTScreen).IsAssignableFrom(type) && !SUTScreen.ScreenTypes.Contains(type))
+                    SUTScreen.ScreenTypes.Add(type);
+                if (!type.IsAbstract && typeof(TestAction).IsAssignableFrom(type) && !TestAction.ActionTypes.Contains(type))
+                    TestAction.ActionTypes.Add(type);
                 if (typeof(AnyTesterHelper).IsAssignableFrom(type)) {
                     if (!type.IsAbstract) {
                         object[] att = type.GetCustomAttributes(typeof(TestApplicationNameAttribute), false);

@@ -164,6 +164,9 @@ namespace AnyTester.Core.Web.Actions
 				}
 			}
 
+			// A mode read from the test file raised no change event, so it is applied here.
+			SetElementDefinitionClickPostBackMode();
+
 			//Clicks on the element
 			if (AssertVisible.HasValue)
 				ElementDefinition.Value.Click(AssertVisible.Value.Value);

@@ -203,7 +203,7 @@ namespace AnyTester.Core.Web.Actions
 		private AnyTester.Core.Web.Types.WebElement CreateElementDefinition(AnyTester.Core.TestAttribute<AnyTester.Core.Web.Types.WebElement> att)
 		{
 			AnyTester.Core.Web.Types.WebElement result = null;
-			if(ElementType.HasValue && ElementType.Mode == TestAttributeValueMode.NotSet && ElementType.Value.HasValue)
+			if(ElementType.HasValue && ElementType.Mode != TestAttributeValueMode.NotSet && ElementType.Value.HasValue)
 			{
 				System.Reflection.FieldInfo fieldInfo = typeof(AnyTester.Core.Web.Types.AnyTesterTypesTestEnumeration).GetField(ElementType.Value.Value.ToString());
 				object[] attribs = fieldInfo.GetCustomAttributes(true);
@@ -245,7 +245,7 @@ namespace AnyTester.Core.Web.Actions
 			AnyTester.Core.Web.Types.IDWebElementLocator result = new AnyTester.Core.Web.Types.IDWebElementLocator();
 			result.ParentNode = this;
 			result.NormalizeTree();
-			result.ID.Mode = TestAttributeValueMode.NotSet;
+			result.ID.Mode = TestAttributeValueMode.Value;
 			if(ElementLocation != null && ElementLocation.HasValue)
 			{
 			result.ID.Value = ElementLocation.Value;

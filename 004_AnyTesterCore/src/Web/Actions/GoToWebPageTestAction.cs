@@ -9,6 +9,7 @@
 using AnyTester.Core.Web.Actions;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using AnyTester.Core.Runner;
 using AnyTester.Core.Web.Attributes;
 
@@ -22,7 +23,8 @@ namespace AnyTester.Core.Web.Actions
 
 			var screenInfo = (WebPageInfo)AnyTesterHelper.Helper.GetScreenInfo(WebPageName.Value);
 
-			var openUrl = new OpenUrlTestAction(this);
+			// The child step made by an earlier run is reused, so the step keeps one child.
+			var openUrl = this.ChildNodes.OfType<OpenUrlTestAction>().FirstOrDefault() ?? new OpenUrlTestAction(this);
 
 			// The mode becomes an extra path segment only when set and non-empty; for a screen URL
 			// "orders" and mode "edit" the path is "orders/edit", otherwise just "orders".

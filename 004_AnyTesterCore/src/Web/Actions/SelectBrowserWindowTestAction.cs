@@ -1,7 +1,7 @@
 /*
  * Switches the test to a named browser window, both when contextualization finishes and again at
  * execution, through the same SelectWindow routine. If Root reports no such window, an error
- * validation message is added instead of switching.
+ * validation message is added instead of switching (at execution, an error execution message).
  */
 using AnyTester.Core.Attributes;
 using AnyTester.Core.Types;
@@ -23,7 +23,11 @@ namespace AnyTester.Core.Web.Actions
 
         protected override void DoExecuteTestCommands()
         {
-            SelectWindow();
+            // At run time a window that is not open fails the run instead of the validation.
+            if (WindowName.HasValue && !Root.HasWindow(WindowName.Value))
+                Root.AddExecutionMessage(new TestExecutionMessage() { Message = string.Format("Não é possível seleccionar a janela \"{0}\" pois a mesma não está aberta!", WindowName.Value), Type = TestExecutionMessageType.Error, Owner = this });
+            else
+                SelectWindow();
         }
 
         private void SelectWindow()

@@ -23,6 +23,9 @@ namespace AnyTester.Core.Web.Types
         /// </summary>
         public static void AssertText(this ITextWebElement textElem)
         {
+            // As for values, the check is skipped when no expected text is set.
+            if (!textElem.Text.HasValue)
+                return;
             IWebTest test = (IWebTest)textElem.Root;
             textElem.AssertText(test.Selenium.GetText(textElem.ElementLocator.Value.FieldLocator.ToString()));
         }
