@@ -52,7 +52,7 @@ namespace AnyTester.Core.Web.Actions
 
 		private void OnOnClickPostBackModeValueChanged(TestAttributeValueChangedEventArguments args)
 		{
-			SetElementDefinitionClickPostBackMode();
+			SetElementDefinitionClickPostBackMode(ElementDefinition.Value);
 		}
 
 		private void OnHasConfirmationValueChanged(TestAttributeValueChangedEventArguments args)
@@ -91,24 +91,24 @@ namespace AnyTester.Core.Web.Actions
 			}
 		}
 
-		private void SetElementDefinitionClickPostBackMode()
+		private void SetElementDefinitionClickPostBackMode(WebElement element)
 		{
 			// Nothing is changed unless both an element definition and a non-null mode are set.
 			// Example: a mode of Ajax sets the definition's OnClickPostBackMode to
 			// AutoPostBackMode.Ajax. A value outside the three cases leaves the definition
 			// unchanged.
-			if (ElementDefinition.HasValue && OnClickPostBackMode.HasValue && OnClickPostBackMode.Value != null)
+			if (element != null && OnClickPostBackMode.HasValue && OnClickPostBackMode.Value != null)
 			{
 				switch (OnClickPostBackMode.Value.Value)
 				{
 					case PostBackModesTestEnumeration.Ajax:
-						ElementDefinition.Value.OnClickPostBackMode = AnyTester.SeleniumApi.FieldSetters.AutoPostBackMode.Ajax;
+						element.OnClickPostBackMode = AnyTester.SeleniumApi.FieldSetters.AutoPostBackMode.Ajax;
 						break;
 					case PostBackModesTestEnumeration.None:
-						ElementDefinition.Value.OnClickPostBackMode = AnyTester.SeleniumApi.FieldSetters.AutoPostBackMode.None;
+						element.OnClickPostBackMode = AnyTester.SeleniumApi.FieldSetters.AutoPostBackMode.None;
 						break;
 					case PostBackModesTestEnumeration.Normal:
-						ElementDefinition.Value.OnClickPostBackMode = AnyTester.SeleniumApi.FieldSetters.AutoPostBackMode.Normal;
+						element.OnClickPostBackMode = AnyTester.SeleniumApi.FieldSetters.AutoPostBackMode.Normal;
 						break;
 				}
 			}
@@ -120,7 +120,7 @@ namespace AnyTester.Core.Web.Actions
 			// Runs during base initialization, before the ValueChanged handler is attached, so the
 			// initial mode is applied here. Later changes arrive through
 			// OnOnClickPostBackModeValueChanged.
-			SetElementDefinitionClickPostBackMode();
+			SetElementDefinitionClickPostBackMode(ElementDefinition.Value);
 		}
 
 		/// <summary>
@@ -164,14 +164,16 @@ namespace AnyTester.Core.Web.Actions
 				}
 			}
 
-			// A mode read from the test file raised no change event, so it is applied here.
-			SetElementDefinitionClickPostBackMode();
+			// The definition is computed afresh on every read (it is not shown), so the mode goes
+			// to the one element that is clicked.
+			WebElement element = ElementDefinition.Value;
+			SetElementDefinitionClickPostBackMode(element);
 
 			//Clicks on the element
 			if (AssertVisible.HasValue)
-				ElementDefinition.Value.Click(AssertVisible.Value.Value);
+				element.Click(AssertVisible.Value.Value);
 			else
-				ElementDefinition.Value.Click();
+				element.Click();
 
 			//Asserts for the expected confirmation pop up message
 			if (HasConfirmation.HasValue && HasConfirmation.Value.Value)
