@@ -23,6 +23,7 @@ namespace AnyTester.Example
         private WebSpanTestAttribute _Hover;
         private WebSpanTestAttribute _Status;
         private WebLinkTestAttribute _Help;
+        private WebSpanTestAttribute _Later;
 
         /// <summary>
         /// Gets the name of the page, as the helper lists it.
@@ -117,6 +118,20 @@ namespace AnyTester.Example
         }
 
         /// <summary>
+        /// Later message
+        /// </summary>
+        [DisplayName("Later message")]
+        [Category("Data")]
+        [ReadOnly(true)]
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        [TestAttributeMetaData(Name = "Later", Label = "Later message", ValueType = typeof(WelcomeLater))]
+        public WebSpanTestAttribute Later
+        {
+            get { return _Later; }
+            set { _Later = value; }
+        }
+
+        /// <summary>
         /// Gets the information of the page's elements.
         /// </summary>
         public override IList<SUTScreenElementInfo> GetElementsInfo()
@@ -129,6 +144,7 @@ namespace AnyTester.Example
                 new SUTScreenElementInfo() { Name = "Hover", Label = "Hover area" },
                 new SUTScreenElementInfo() { Name = "Status", Label = "Status" },
                 new SUTScreenElementInfo() { Name = "Help", Label = "Help" },
+                new SUTScreenElementInfo() { Name = "Later", Label = "Later message" },
             };
         }
 
@@ -253,6 +269,26 @@ namespace AnyTester.Example
         }
 
         /// <summary>
+        /// Initializes the attribute of the element "Later message": its value is a new WelcomeLater.
+        /// </summary>
+        public virtual void InitializeLaterAttribute(WebSpanTestAttribute att)
+        {
+            att.ParentNode = this;
+            (att.NodeId as TestNodeIdentifier).Name = "Later";
+            (att.NodeId as TestNodeIdentifier).Label = "Later message";
+            att.IsRequired = false;
+            att.IsVisible = true;
+            att.ValueMethod = delegate(TestAttribute<WebSpan> inAtt)
+            {
+                WelcomeLater element = new WelcomeLater();
+                element.ParentNode = inAtt;
+                element.NormalizeTree();
+                return element;
+            };
+            att.Mode = TestAttributeValueMode.AutoInitialized;
+        }
+
+        /// <summary>
         /// Creates the element attributes and adds them as child nodes.
         /// </summary>
         protected override void OnStartingInitialization()
@@ -282,6 +318,10 @@ namespace AnyTester.Example
                 _Help = new WebLinkTestAttribute();
             this.ChildNodes.Add(_Help);
             InitializeHelpAttribute(_Help);
+            if (_Later == null)
+                _Later = new WebSpanTestAttribute();
+            this.ChildNodes.Add(_Later);
+            InitializeLaterAttribute(_Later);
         }
     }
 }
