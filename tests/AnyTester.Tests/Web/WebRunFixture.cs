@@ -1,0 +1,184 @@
+/*
+ * Runs the web test files once through the start (AnyTester.Runner.exe under Mono) against the example
+ * pages: copies the built runner with the example application beside it to a temporary folder, points its
+ * settings at a page server on 127.0.0.1:5380 and a Selenium RC server on port 5344, serves examples/app
+ * with Python's http.server and keeps what the runner printed and logged for the tests to read.
+ */
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Xml.Linq;
+
+namespace AnyTester.Tests.Web
+{
+    /// <summary>
+    /// One runner batch of the example test files and the failure-branch files of Data/Web.
+    /// </summary>
+    public class WebRunFixture : IDisposable
+    {
+        /// <summary>
+        /// Port of the example page server.
+        /// </summary>
+        public const int PagePort = 5380;
+
+        /// <summary>
+        /// Port of the Selenium RC server that the runner starts.
+        /// </summary>
+        public const int SeleniumPort = 5344;
+
+        private static readonly string[] Files =
+        {
+            "examples/tests/WebPages.xoml", "examples/tests/ScreenElements.xoml", "examples/tests/GenericElements.xoml",
+            "examples/tests/Messages.xoml", "examples/tests/Windows.xoml", "examples/tests/Settings.xoml",
+            "tests/AnyTester.Tests/Data/Web/ElementMissing.xoml", "tests/AnyTester.Tests/Data/Web/WrongPage.xoml",
+            "tests/AnyTester.Tests/Data/Web/WrongMessageType.xoml"
+        };
+
+        private readonly string _runFolder;
+
+        /// <summary>
+        /// Runs the batch.
+        /// </summary>
+        public WebRunFixture()
+        {
+            string root = Path.GetDirectoryName(typeof(WebRunFixture).Assembly.Location);
+            while (!File.Exists(Path.Combine(root, "AnyTester.sln")))
+                root = Path.GetDirectoryName(root);
+
+            _runFolder = Path.Combine(Path.GetTempPath(), "anytester-web-" + Guid.NewGuid().ToString("N"));
+            CopyFolder(Path.Combine(root, "AnyTester.Runner", "bin", "Release", "net48"), _runFolder);
+            string example = typeof(AnyTester.Example.ExampleHelper).Assembly.Location;
+            File.Copy(example, Path.Combine(_runFolder, Path.GetFileName(example)), true);
+            Configure(root);
+
+            using (Process pages = Start("python3", string.Format("-m http.server {0} --bind 127.0.0.1 -d \"{1}\"", PagePort, Path.Combine(root, "examples", "app"))))
+            {
+                try
+                {
+                    pages.BeginOutputReadLine();
+                    pages.BeginErrorReadLine();
+                    WaitForPort(PagePort);
+                    using (Process runner = Start("mono", "AnyTester.Runner.exe " + string.Join(" ", Files.Select(inFile => "\"" + Path.Combine(root, inFile) + "\""))))
+                    {
+                        var output = new StringBuilder();
+                        runner.OutputDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
+                        runner.ErrorDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
+                        runner.BeginOutputReadLine();
+                        runner.BeginErrorReadLine();
+                        if (!runner.WaitForExit(600000))
+                            runner.Kill();
+                        runner.WaitForExit();
+                        Output = output.ToString();
+                    }
+                }
+                finally
+                {
+                    if (!pages.HasExited)
+                        pages.Kill();
+                    pages.WaitForExit();
+                }
+            }
+            Logs = string.Concat(Directory.GetFiles(Path.Combine(_runFolder, "Results"), "*.xml", SearchOption.AllDirectories).Select(File.ReadAllText));
+        }
+
+        /// <summary>
+        /// What the runner printed (standard output and error).
+        /// </summary>
+        public string Output { get; private set; }
+
+        /// <summary>
+        /// The XML logs of the runs, joined.
+        /// </summary>
+        public string Logs { get; private set; }
+
+        /// <summary>
+        /// The final state of the run of a file, e.g. "Succeded" or "Failed", from the runner's summary.
+        /// </summary>
+        public string StateOf(string fileName)
+        {
+            Match match = Regex.Match(Output, "^.*/" + Regex.Escape(fileName) + ": (\\w+)", RegexOptions.Multiline);
+            return match.Success ? match.Groups[1].Value : null;
+        }
+
+        /// <summary>
+        /// Deletes the run folder.
+        /// </summary>
+        public void Dispose()
+        {
+            try { Directory.Delete(_runFolder, true); }
+            catch (IOException) { }
+        }
+
+        /// <summary>
+        /// Points the runner's settings at the test folder, the page server and the Selenium RC port.
+        /// </summary>
+        private void Configure(string root)
+        {
+            string configPath = Path.Combine(_runFolder, "AnyTester.Runner.exe.config");
+            XDocument config = XDocument.Load(configPath);
+            var settings = new Dictionary<string, string>()
+            {
+                { "TestsAppBaseUrl", string.Format("http://localhost:{0}/", PagePort) },
+                { "SeleniumRCsPort", SeleniumPort.ToString() },
+                { "TestsFolder", Path.Combine(root, "examples", "tests") },
+                { "ExcluiveExecutionListsFilePath", Path.Combine(_runFolder, "none.tstexl") }
+            };
+            foreach (XElement add in config.Descendants("add").Where(inAdd => settings.ContainsKey((string)inAdd.Attribute("key"))))
+                add.SetAttributeValue("value", settings[(string)add.Attribute("key")]);
+            config.Save(configPath);
+
+            string applicationsPath = Path.Combine(_runFolder, "TestApplications.xml");
+            XDocument applications = XDocument.Load(applicationsPath);
+            foreach (XElement environment in applications.Descendants("TestEnvironment"))
+                environment.SetAttributeValue("url", string.Format("http://localhost:{0}/", PagePort));
+            applications.Save(applicationsPath);
+        }
+
+        private Process Start(string fileName, string arguments)
+        {
+            var info = new ProcessStartInfo(fileName, arguments)
+            {
+                WorkingDirectory = _runFolder,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true,
+                RedirectStandardInput = true
+            };
+            info.EnvironmentVariables["MONO_IOMAP"] = "all";
+            Process process = Process.Start(info);
+            process.StandardInput.Close();
+            return process;
+        }
+
+        private static void WaitForPort(int port)
+        {
+            for (int i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (var client = new TcpClient("127.0.0.1", port))
+                        return;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+        }
+
+        private static void CopyFolder(string source, string target)
+        {
+            Directory.CreateDirectory(target);
+            foreach (string file in Directory.GetFiles(source))
+                File.Copy(file, Path.Combine(target, Path.GetFileName(file)), true);
+            foreach (string folder in Directory.GetDirectories(source))
+                CopyFolder(folder, Path.Combine(target, Path.GetFileName(folder)));
+        }
+    }
+}
