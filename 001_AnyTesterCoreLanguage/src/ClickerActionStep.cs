@@ -10,7 +10,7 @@ namespace AnyTester.Core.Language {
         protected override void DoAddExecutionCommands(StreamWriter sw, TestActionDefinition act, TestActionGroupCollection groups, TestActionGroup currentGroup) {
             base.DoAddExecutionCommands(sw, act, groups, currentGroup);
             sw.Write("            ElementClicker element = new ElementClicker {");
-            sw.Write("FieldLocator = \"{0}\", PostBackMode = AutoPostBackMode.{1}", this.FieldLocator.Item.ToString(), this.PostBackMode.ToString());
+            sw.Write("FieldLocator = {0}, PostBackMode = AutoPostBackMode.{1}", this.FieldLocator.Item.ToFieldLocatorCode(), this.PostBackMode.ToString());
             sw.WriteLine("};");
             sw.WriteLine("            element.Execute((IWebTest)Root);");
         }

@@ -15,7 +15,7 @@ namespace AnyTester.Core.Language {
             } else
                 sw.WriteLine("            screenValue = att.Value.ToString();");
             sw.WriteLine("            DropDownListFieldSetter ddl = new DropDownListFieldSetter();");
-            sw.WriteLine("            ddl.FieldLocator = \"{0}\";", this.FieldLocator.Item.ToString());
+            sw.WriteLine("            ddl.FieldLocator = {0};", this.FieldLocator.Item.ToFieldLocatorCode());
             sw.WriteLine("            ddl.OptionLocator = new OptionLocator();");
             sw.WriteLine("            ddl.OptionLocator.Mode = OptionLocatorMode.{0};", this.SelectMode.ToString());
             sw.WriteLine("            ddl.OptionLocator.Value = screenValue;");
@@ -28,10 +28,10 @@ namespace AnyTester.Core.Language {
         protected override void GenerateSeleniumValue(StreamWriter sw) {
             switch (SelectMode) {
                 case DropDownListMapperSelectMode.ByLabel:
-                    sw.WriteLine("            string seleniumValue = webTest.Selenium.GetSelectedLabel(new FieldLocator(\"{0}\").ToString());", this.FieldLocator.Item.ToString());
+                    sw.WriteLine("            string seleniumValue = webTest.Selenium.GetSelectedLabel({0}.ToString());", this.FieldLocator.Item.ToFieldLocatorCode());
                     break;
                 case DropDownListMapperSelectMode.ByValue:
-                    sw.WriteLine("            string seleniumValue = webTest.Selenium.GetValue(new FieldLocator(\"{0}\").ToString());", this.FieldLocator.Item.ToString());
+                    sw.WriteLine("            string seleniumValue = webTest.Selenium.GetValue({0}.ToString());", this.FieldLocator.Item.ToFieldLocatorCode());
                     break;
             }
         }

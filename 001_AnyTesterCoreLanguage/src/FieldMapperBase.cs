@@ -22,11 +22,11 @@ namespace AnyTester.Core.Language {
             sw.WriteLine();
             GenerateIsEnabledAssert(sw, scr);
             sw.WriteLine("                throw new TestAssertException(string.Format(\"O campo \\\"{0}\\\" do atributo \\\"{1}\\\" da entidade \\\"{2}\\\" no ecrã \\\"{3}\\\" deveria estar habilitado!\",");
-            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.Name));", this.FieldLocator.Item.ToString());
+            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.ScreenName));", this.FieldLocator.Item.ToString());
         }
 
         protected virtual void GenerateIsEnabledAssert(StreamWriter sw, WebPageDefinition scr) {
-            sw.WriteLine("            if (!webTest.Selenium.IsEnabled(new FieldLocator(\"{0}\").ToString()))", this.FieldLocator.Item.ToString());
+            sw.WriteLine("            if (!webTest.Selenium.IsEnabled({0}.ToString()))", this.FieldLocator.Item.ToFieldLocatorCode());
         }
 
         public override void GenerateIsNotEnabled(StreamWriter sw, WebPageDefinition scr) {
@@ -34,11 +34,11 @@ namespace AnyTester.Core.Language {
             sw.WriteLine();
             GenerateIsNotEnabledAssert(sw, scr);
             sw.WriteLine("                throw new TestAssertException(string.Format(\"O campo \\\"{0}\\\" do atributo \\\"{1}\\\" da entidade \\\"{2}\\\" no ecrã \\\"{3}\\\" NÃO deveria estar habilitado!\",");
-            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.Name));", this.FieldLocator.Item.ToString());
+            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.ScreenName));", this.FieldLocator.Item.ToString());
         }
 
         protected virtual void GenerateIsNotEnabledAssert(StreamWriter sw, WebPageDefinition scr) {
-            sw.WriteLine("            if (webTest.Selenium.IsEnabled(new FieldLocator(\"{0}\").ToString()))", this.FieldLocator.Item.ToString());
+            sw.WriteLine("            if (webTest.Selenium.IsEnabled({0}.ToString()))", this.FieldLocator.Item.ToFieldLocatorCode());
         }
 
         public override void GenerateIsNotRequired(StreamWriter sw, WebPageDefinition scr) {
@@ -46,11 +46,11 @@ namespace AnyTester.Core.Language {
             sw.WriteLine();
             GenerateIsNotRequiredAssert(sw, scr);
             sw.WriteLine("                throw new TestAssertException(string.Format(\"O campo \\\"{0}\\\" do atributo \\\"{1}\\\" da entidade \\\"{2}\\\" no ecrã \\\"{3}\\\" NÃO deveria ser obrigatório!\",");
-            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.Name));", this.FieldLocator.Item.ToString());
+            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.ScreenName));", this.FieldLocator.Item.ToString());
         }
 
         protected virtual void GenerateIsNotRequiredAssert(StreamWriter sw, WebPageDefinition scr) {
-            sw.WriteLine("            if (webTest.Selenium.IsRequired(new FieldLocator(\"{0}\").ToString()))", this.FieldLocator.Item.ToString());
+            sw.WriteLine("            if (webTest.Selenium.IsRequired({0}.ToString()))", this.FieldLocator.Item.ToFieldLocatorCode());
         }
 
         public override void GenerateIsNotVisible(StreamWriter sw, WebPageDefinition scr) {
@@ -58,11 +58,11 @@ namespace AnyTester.Core.Language {
             sw.WriteLine();
             GenerateIsNotVisibleAssert(sw, scr);
             sw.WriteLine("                throw new TestAssertException(string.Format(\"O campo \\\"{0}\\\" do atributo \\\"{1}\\\" da entidade \\\"{2}\\\" no ecrã \\\"{3}\\\" NÃO deveria estar visível!\",");
-            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.Name));", this.FieldLocator.Item.ToString());
+            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.ScreenName));", this.FieldLocator.Item.ToString());
         }
 
         protected virtual void GenerateIsNotVisibleAssert(StreamWriter sw, WebPageDefinition scr) {
-            sw.WriteLine("            FieldLocator fldLoc = new FieldLocator(\"{0}\");", this.FieldLocator.Item.ToString());
+            sw.WriteLine("            FieldLocator fldLoc = {0};", this.FieldLocator.Item.ToFieldLocatorCode());
             sw.WriteLine("            if (webTest.Selenium.IsElementPresent(fldLoc.ToString()) && webTest.Selenium.IsVisible(fldLoc.ToString()))");
         }
 
@@ -71,11 +71,11 @@ namespace AnyTester.Core.Language {
             sw.WriteLine();
             GenerateIsRequiredAssert(sw, scr);
             sw.WriteLine("                throw new TestAssertException(string.Format(\"O campo \\\"{0}\\\" do atributo \\\"{1}\\\" da entidade \\\"{2}\\\" no ecrã \\\"{3}\\\" deveria ser obrigatório!\",");
-            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.Name));", this.FieldLocator.Item.ToString());
+            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.ScreenName));", this.FieldLocator.Item.ToString());
         }
 
         protected virtual void GenerateIsRequiredAssert(StreamWriter sw, WebPageDefinition scr) {
-            sw.WriteLine("            if (!webTest.Selenium.IsRequired(new FieldLocator(\"{0}\").ToString()))", this.FieldLocator.Item.ToString());
+            sw.WriteLine("            if (!webTest.Selenium.IsRequired({0}.ToString()))", this.FieldLocator.Item.ToFieldLocatorCode());
         }
 
         public override void GenerateIsVisible(StreamWriter sw, WebPageDefinition scr) {
@@ -83,11 +83,11 @@ namespace AnyTester.Core.Language {
             sw.WriteLine();
             GenerateIsVisibleAssert(sw, scr);
             sw.WriteLine("                throw new TestAssertException(string.Format(\"O campo \\\"{0}\\\" do atributo \\\"{1}\\\" da entidade \\\"{2}\\\" no ecrã \\\"{3}\\\" deveria estar visível!\",");
-            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.Name));", this.FieldLocator.Item.ToString());
+            sw.WriteLine("                    \"{0}\", NodeId.Label, \"TODO\", Root.CurrentScreen.ScreenName));", this.FieldLocator.Item.ToString());
         }
 
         protected virtual void GenerateIsVisibleAssert(StreamWriter sw, WebPageDefinition scr) {
-            sw.WriteLine("            if (!webTest.Selenium.IsVisible(new FieldLocator(\"{0}\").ToString()))", this.FieldLocator.Item.ToString());
+            sw.WriteLine("            if (!webTest.Selenium.IsVisible({0}.ToString()))", this.FieldLocator.Item.ToFieldLocatorCode());
         }
 
         public override void GenerateAssertHasNoValueOnSUT(StreamWriter sw, WebPageDefinition scr) {
@@ -161,7 +161,7 @@ namespace AnyTester.Core.Language {
         /// Writes the line that declares seleniumValue and reads the field's value into it.
         /// </summary>
         protected virtual void GenerateSeleniumValue(StreamWriter sw) {
-            sw.WriteLine("            string seleniumValue = webTest.Selenium.GetValue(new FieldLocator(\"{0}\").ToString());", this.FieldLocator.Item.ToString());
+            sw.WriteLine("            string seleniumValue = webTest.Selenium.GetValue({0}.ToString());", this.FieldLocator.Item.ToFieldLocatorCode());
         }
     }
 }

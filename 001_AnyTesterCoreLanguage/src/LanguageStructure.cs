@@ -332,12 +332,21 @@ namespace AnyTester.Core.Language
     public abstract class WebElementLocatorBase : WebElementLocatorBaseGenerated
     {
         /// <summary>
-        /// The locator value that the writers of steps and mappers emit; subclasses with an ID or
-        /// TestID return it, a table locator (found through its row and cell) returns its Name.
+        /// The locator value; subclasses with an ID or TestID return it, a table locator (found
+        /// through its row and cell) returns its Name.
         /// </summary>
         public override string ToString()
         {
             return Name;
+        }
+
+        /// <summary>
+        /// The C# expression of the FieldLocator that the writers of steps and mappers emit: the
+        /// value in FieldLocator's default TestID mode; an ID locator gives ID mode.
+        /// </summary>
+        public virtual string ToFieldLocatorCode()
+        {
+            return string.Format("new FieldLocator(\"{0}\")", this);
         }
 
         public virtual void AddInitializationCommands(System.IO.StreamWriter sw)

@@ -20,7 +20,7 @@ namespace AnyTester.Core.Language
             
             var page = this.Page.GetScreen(currentGroup, groups);
             
-            sw.WriteLine("            Root.EnterScreen(new {0}WebPage());", page.Name);
+            sw.WriteLine("            Root.EnterScreen(new {0}WebPage(), null);", page.Name);
         }
 
         protected override void DoAddContextualizingCommands(StreamWriter sw, TestActionDefinition act, TestActionGroupCollection groups, TestActionGroup currentGroup)
@@ -40,7 +40,7 @@ namespace AnyTester.Core.Language
                 sw.WriteLine("            openUrl.ExecuteTestCommands();");
             }
 
-            sw.WriteLine("            Root.EnterScreen(new {0}WebPage());", page.Name);                    
+            sw.WriteLine("            Root.EnterScreen(new {0}WebPage(), null);", page.Name);                    
         }
 
     }

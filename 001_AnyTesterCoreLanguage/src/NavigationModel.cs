@@ -420,10 +420,17 @@ namespace AnyTester.Core.Language {
     [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.indracompany.com/mdastudio/models/testsModel", IsNullable=true)]
     public class IDWebElementLocatorDefinition : IDWebElementLocatorDefinitionGenerated {
         /// <summary>
-        /// The element's ID, which the writers of steps and mappers put in the generated FieldLocator.
+        /// The element's ID.
         /// </summary>
         public override string ToString() {
             return this.ID;
+        }
+
+        /// <summary>
+        /// A FieldLocator in ID mode, as 004's IDWebElementLocator builds at run time.
+        /// </summary>
+        public override string ToFieldLocatorCode() {
+            return string.Format("new FieldLocator {{Mode = FieldLocatorMode.ID, Value = \"{0}\"}}", this.ID);
         }
 
         public override void AddInitializationCommands(System.IO.StreamWriter sw) {

@@ -144,7 +144,7 @@ namespace AnyTester.Core.Language
 
         protected override void GenerateRetrieveValueFromSUTInternal(TestActionGroupCollection groups, TestActionGroup group, System.IO.StreamWriter sw, WebPageDefinition scr)
         {
-            sw.WriteLine("            value = webTest.Selenium.IsChecked(\"{0}\");", FieldLocator.Item.ToString());
+            sw.WriteLine("            value = webTest.Selenium.IsChecked({0}.ToString());", FieldLocator.Item.ToFieldLocatorCode());
         }
 
         protected override void ValidateInternal()
@@ -163,7 +163,7 @@ namespace AnyTester.Core.Language
             sw.WriteLine("            if (att.HasValue)");
             sw.WriteLine("            {");
             sw.Write("                CheckBoxFieldSetter txt = new CheckBoxFieldSetter {");
-            sw.Write("FieldLocator = \"{0}\"", FieldLocator.Item.ToString());
+            sw.Write("FieldLocator = {0}", FieldLocator.Item.ToFieldLocatorCode());
             sw.WriteLine(", Checked = att.Value.Value };");
             sw.WriteLine("                txt.Execute(webTest);");
             sw.WriteLine("            }");
@@ -180,7 +180,7 @@ namespace AnyTester.Core.Language
         protected override void GenerateSetValueOnSUTInternal(System.IO.StreamWriter sw, WebPageDefinition scr, TestActionGroup group, TestActionGroupCollection groups)
         {
             sw.WriteLine("            TextBoxFieldSetter txt = new TextBoxFieldSetter();");
-            sw.WriteLine("            txt.FieldLocator = \"{0}\";", FieldLocator.Item.ToString());
+            sw.WriteLine("            txt.FieldLocator = {0};", FieldLocator.Item.ToFieldLocatorCode());
             if (ObjectToScreenTransformations != null && ObjectToScreenTransformations.Item != null)
                 ObjectToScreenTransformations.Item.GenerateTransformMethod("txt.Value", "att.Value", sw, this, group, groups);
             else

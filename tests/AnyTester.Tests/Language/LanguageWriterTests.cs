@@ -52,7 +52,7 @@ namespace AnyTester.Tests.Language
             Assert.Contains("IDWebElementLocator fieldLoc = new IDWebElementLocator();", Write(id.AddInitializationCommands));
             Assert.Contains("fieldLoc.ID.Value = \"txtUser\";", Write(id.AddInitializationCommands));
             Assert.Contains("fieldLoc.TestID.Value = \"chkRemember\";", Write(testId.AddInitializationCommands));
-            Assert.Contains("fieldLoc.ID.Value = String.Format(\"txtQty_{0}_{1}\", (Repeater.HasValue) ? Repeater.Value.Line.Value : null, Index);", Write(repeated.AddInitializationCommands));
+            Assert.Contains("fieldLoc.ID.Value = String.Format(\"txtQty_{0}_{1}\", (Repeater.HasValue) ? Repeater.Value.Line.Value : null, Repeater.Value.Line.Value - 1);", Write(repeated.AddInitializationCommands));
             Assert.Contains("TableWebElementLocator fieldLoc = new TableWebElementLocator();", Write(row.AddInitializationCommands));
         }
 
@@ -66,9 +66,9 @@ namespace AnyTester.Tests.Language
             string click = Write(sw => clicker.AddExecutionCommands(sw, signIn, groups, Shop));
             string open = Write(sw => navigate.AddOnAfterTestCommandsExecution(sw, signIn, groups, Shop));
 
-            Assert.Contains("ElementClicker element = new ElementClicker {FieldLocator = \"btLogin\", PostBackMode = AutoPostBackMode.Ajax};", click);
+            Assert.Contains("ElementClicker element = new ElementClicker {FieldLocator = new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"btLogin\"}, PostBackMode = AutoPostBackMode.Ajax};", click);
             Assert.Contains("openUrl.Url = \"orders.html\";", open);
-            Assert.Contains("Root.EnterScreen(new OrdersWebPage());", open);
+            Assert.Contains("Root.EnterScreen(new OrdersWebPage(), null);", open);
         }
 
         [Fact]
@@ -89,11 +89,11 @@ namespace AnyTester.Tests.Language
             string set = Write(sw => mapper.GenerateSetValueOnSUT(sw, page, Shop, groups));
             string get = Write(sw => mapper.GenerateRetrieveValueFromSUT(groups, Shop, sw, page));
 
-            Assert.Contains("if (!webTest.Selenium.IsEnabled(new FieldLocator(\"txtUser\").ToString()))", enabled);
-            Assert.Contains("txt.FieldLocator = \"txtUser\";", set);
+            Assert.Contains("if (!webTest.Selenium.IsEnabled(new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"txtUser\"}.ToString()))", enabled);
+            Assert.Contains("txt.FieldLocator = new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"txtUser\"};", set);
             Assert.Contains("txt.Value = att.Value;", set);
             Assert.Contains("int? value = null;", get);
-            Assert.Contains("string seleniumValue = webTest.Selenium.GetValue(new FieldLocator(\"txtUser\").ToString());", get);
+            Assert.Contains("string seleniumValue = webTest.Selenium.GetValue(new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"txtUser\"}.ToString());", get);
             Assert.Contains("value = Convert.ToInt32(seleniumValue);", get);
         }
 
@@ -111,12 +111,12 @@ namespace AnyTester.Tests.Language
             string set = Write(sw => mapper.GenerateSetValueOnSUT(sw, page, Shop, groups));
 
             Assert.Single(Regex.Matches(plain, "string seleniumValue"));
-            Assert.Contains("string seleniumValue = webTest.Selenium.GetSelectedLabel(new FieldLocator(\"ddlStatus\").ToString());", plain);
+            Assert.Contains("string seleniumValue = webTest.Selenium.GetSelectedLabel(new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"ddlStatus\"}.ToString());", plain);
             Assert.Single(Regex.Matches(transformed, "string seleniumValue"));
-            Assert.Contains("webTest.Selenium.GetValue(new FieldLocator(\"ddlStatus\")", transformed);
+            Assert.Contains("webTest.Selenium.GetValue(new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"ddlStatus\"}", transformed);
             Assert.Contains("value = (OrderStatusTestEnumeration?)Convert.ToInt32(seleniumValue);", transformed);
             Assert.Contains("screenValue = Convert.ToInt32(att.Value).ToString();", set);
-            Assert.Contains("ddl.FieldLocator = \"ddlStatus\";", set);
+            Assert.Contains("ddl.FieldLocator = new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"ddlStatus\"};", set);
             Assert.Contains("ddl.OptionLocator.Mode = OptionLocatorMode.ByValue;", set);
         }
 
@@ -130,9 +130,9 @@ namespace AnyTester.Tests.Language
 
             string get = Write(sw => mapper.GenerateRetrieveValueFromSUT(groups, Shop, sw, page));
 
-            Assert.Contains("CheckBoxFieldSetter txt = new CheckBoxFieldSetter {FieldLocator = \"chkRemember\", Checked = att.Value.Value };", Write(sw => mapper.GenerateSetValueOnSUT(sw, page, Shop, groups)));
+            Assert.Contains("CheckBoxFieldSetter txt = new CheckBoxFieldSetter {FieldLocator = new FieldLocator(\"chkRemember\"), Checked = att.Value.Value };", Write(sw => mapper.GenerateSetValueOnSUT(sw, page, Shop, groups)));
             Assert.Contains("bool? value = null;", get);
-            Assert.Contains("value = webTest.Selenium.IsChecked(\"chkRemember\");", get);
+            Assert.Contains("value = webTest.Selenium.IsChecked(new FieldLocator(\"chkRemember\").ToString());", get);
         }
 
         [Fact]
