@@ -184,7 +184,7 @@ namespace AnyTester.Core.Language
             if (ObjectToScreenTransformations != null && ObjectToScreenTransformations.Item != null)
                 ObjectToScreenTransformations.Item.GenerateTransformMethod("txt.Value", "att.Value", sw, this, group, groups);
             else
-                sw.WriteLine("            txt.Value = att.Value;");
+                sw.WriteLine("            txt.Value = Convert.ToString(att.Value);");
             sw.WriteLine("            txt.Execute(webTest);");
         }
 

@@ -97,8 +97,9 @@ namespace AnyTester.Tests.Language
         [Fact]
         public void FragmentsOfTheModelCompileAgainstTheCore()
         {
+            TestActionAttributeDefinition quantity = Shop.Actions.Single().Attributes.Single(a => a.Name == "Quantity");
             TestActionAttributeDefinition status = Shop.Actions.Single().Attributes.Single(a => a.Name == "Status");
-            status.Owner = Shop.Actions.Single();
+            quantity.Owner = status.Owner = Shop.Actions.Single();
             WebPageDefinition login = Shop.GetScreen("Login"), orders = Shop.GetScreen("Orders");
             Func<string, string, FieldLocatorChoice> locator = (page, element) => LanguageDerivationTests.AllElements(Shop.GetScreen(page)).Single(e => e.Name == element).Locator;
 
@@ -132,7 +133,7 @@ namespace AnyTester.Tests.Language
                         Write("}} }}");
                     }
                 }
-                WriteMapper(login, new TextBoxMapper { Name = "UserNameMapper", FieldLocator = locator("Login", "UserName"), SUTAttribute = Attribute("User", PrimitiveType.String) });
+                WriteMapper(login, new TextBoxMapper { Name = "UserNameMapper", FieldLocator = locator("Login", "UserName"), SUTAttribute = quantity });
                 WriteMapper(login, new CheckBoxMapper { Name = "RememberMeMapper", FieldLocator = locator("Login", "RememberMe"), SUTAttribute = Attribute("Remember", PrimitiveType.Boolean) });
                 WriteMapper(orders, new DropDownListMapper { Name = "StatusByValue", FieldLocator = locator("Orders", "Status"), SUTAttribute = status, SelectMode = DropDownListMapperSelectMode.ByValue,
                     ScreenToObjectTransformations = new ScreenToObjectSingleChoice { Item = new IntegerToEnumerationTransformation() },

@@ -91,7 +91,7 @@ namespace AnyTester.Tests.Language
 
             Assert.Contains("if (!webTest.Selenium.IsEnabled(new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"txtUser\"}.ToString()))", enabled);
             Assert.Contains("txt.FieldLocator = new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"txtUser\"};", set);
-            Assert.Contains("txt.Value = att.Value;", set);
+            Assert.Contains("txt.Value = Convert.ToString(att.Value);", set);
             Assert.Contains("int? value = null;", get);
             Assert.Contains("string seleniumValue = webTest.Selenium.GetValue(new FieldLocator {Mode = FieldLocatorMode.ID, Value = \"txtUser\"}.ToString());", get);
             Assert.Contains("value = Convert.ToInt32(seleniumValue);", get);
