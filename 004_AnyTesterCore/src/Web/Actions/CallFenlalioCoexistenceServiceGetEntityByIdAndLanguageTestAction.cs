@@ -33,8 +33,9 @@ namespace AnyTester.Core.Web.Actions
                 });
             }       
             
-            // After a failed call result is still null, so this else branch adds its Info message
-            // as well. A matching response adds no message at all.
+            // After a failed call result is still null, so this else branch adds its Error message
+            // as well; a null reply differs from EntityId, so it fails the step too. A matching
+            // response adds no message at all.
             if (result != null)
             {
                 // The comparison is ordinal and case-sensitive. For example, "42" against an
@@ -55,7 +56,7 @@ namespace AnyTester.Core.Web.Actions
                 Root.AddExecutionMessage(new TestExecutionMessage()
                 {
                     Message = "EntityId was null",
-                    Type = TestExecutionMessageType.Info,
+                    Type = TestExecutionMessageType.Error,
                 });
             }
         }

@@ -1,0 +1,106 @@
+/*
+ * Runs the SOAP service steps from test files against the stand-in services (stubs/ServiceStandIn,
+ * started in-process on port 5201), the way the runner does: the run loads the definition
+ * (deserialize, contextualize, validate), then executes the definition and each step in tree
+ * order. A run fails when a step records an error.
+ */
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using AnyTester.Core;
+using AnyTester.Core.Runner;
+using Ixrora.Practices.Common.Light.Logging;
+using ServiceStandIn;
+using Xunit;
+
+namespace AnyTester.Tests.Services
+{
+    [Collection("RunnerConfiguration")]
+    public class ServiceStepTests : IDisposable
+    {
+        private static readonly string Folder = Path.GetFullPath(Path.Combine("Data", "Services")) + Path.DirectorySeparatorChar;
+
+        private readonly SoapServer server = new SoapServer(5201);
+
+        /// <summary>
+        /// Request and file paths are relative to the tests folder. When RunnerConfiguration cannot be
+        /// built from the test process's settings, an empty one is put in its place.
+        /// </summary>
+        public ServiceStepTests()
+        {
+            RunnerConfiguration configuration;
+            try
+            {
+                configuration = RunnerConfiguration.Instance;
+            }
+            catch (ArgumentNullException)
+            {
+                configuration = (RunnerConfiguration)FormatterServices.GetUninitializedObject(typeof(RunnerConfiguration));
+                typeof(RunnerConfiguration).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, configuration);
+            }
+            configuration.TestsFolder = Folder;
+            server.Start();
+        }
+
+        public void Dispose()
+        {
+            server.Dispose();
+        }
+
+        private static TestDefinition Run(string file)
+        {
+            TestRun run = new TestRun(Folder + file);
+            run.Logger = new ThreadLogger(Path.Combine(Path.GetTempPath(), "ServiceStepTests.log"), FileMode.Create, LogLevel.Verbose, LogFormat.Xml);
+            run.ReloadTestDefinition(true);
+            run.TestDefinition.ExecuteTestCommands();
+            foreach (TestAction step in run.TestDefinition.GetChildNodes<TestAction>(false))
+                step.ExecuteTestCommands();
+            run.Logger.Dispose();
+            return run.TestDefinition;
+        }
+
+        private static string Messages(TestDefinition test)
+        {
+            return string.Join("\n", test.ExecutionMessages.Select(message => message.Type + ": " + message.Message));
+        }
+
+        [Fact]
+        public void MasterDataSetThenCheckAndLookUp()
+        {
+            TestDefinition test = Run("MasterData.xoml");
+            Assert.False(test.HasExecutionErrors, Messages(test));
+        }
+
+        [Fact]
+        public void UploadThenDownloadGivesTheSameBytes()
+        {
+            if (Directory.Exists(Folder + "Downloaded"))
+                Directory.Delete(Folder + "Downloaded", true);
+            Directory.CreateDirectory(Folder + "Downloaded");
+            TestDefinition test = Run("UploadDownload.xoml");
+            Assert.False(test.HasExecutionErrors, Messages(test));
+            Assert.Equal(File.ReadAllBytes(Folder + "Upload.txt"), File.ReadAllBytes(Path.Combine(Folder + "Downloaded", "Upload.txt")));
+        }
+
+        [Theory]
+        [InlineData("XmlCompare.xoml", false)]
+        [InlineData("XmlCompareFails.xoml", true)]
+        public void ReplyIsComparedWithTheExpectedXml(string file, bool fails)
+        {
+            TestDefinition test = Run(file);
+            Assert.True(test.HasExecutionErrors == fails, Messages(test));
+        }
+
+        // An OutputError for a record without its key, and no entity found by the lookup.
+        [Theory]
+        [InlineData("SetMissingKey.xoml")]
+        [InlineData("LookUpUnknown.xoml")]
+        public void ErrorReplyFailsTheRun(string file)
+        {
+            TestDefinition test = Run(file);
+            Assert.True(test.HasExecutionErrors, Messages(test));
+        }
+    }
+}
