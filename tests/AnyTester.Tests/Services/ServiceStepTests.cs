@@ -73,15 +73,16 @@ namespace AnyTester.Tests.Services
             Assert.False(test.HasExecutionErrors, Messages(test));
         }
 
+        // The download replaces a longer file of the same name left by an earlier run.
         [Fact]
         public void UploadThenDownloadGivesTheSameBytes()
         {
-            if (Directory.Exists(Folder + "Downloaded"))
-                Directory.Delete(Folder + "Downloaded", true);
+            string downloaded = Path.Combine(Folder + "Downloaded", "Upload.txt");
             Directory.CreateDirectory(Folder + "Downloaded");
+            File.WriteAllText(downloaded, File.ReadAllText(Folder + "Upload.txt") + "left by an earlier run");
             TestDefinition test = Run("UploadDownload.xoml");
             Assert.False(test.HasExecutionErrors, Messages(test));
-            Assert.Equal(File.ReadAllBytes(Folder + "Upload.txt"), File.ReadAllBytes(Path.Combine(Folder + "Downloaded", "Upload.txt")));
+            Assert.Equal(File.ReadAllBytes(Folder + "Upload.txt"), File.ReadAllBytes(downloaded));
         }
 
         [Theory]

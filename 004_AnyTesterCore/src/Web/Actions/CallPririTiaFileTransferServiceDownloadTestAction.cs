@@ -88,8 +88,8 @@ namespace AnyTester.Core.Web.Actions
                     string data = null;
 
                     // Path.GetFileName keeps only the last part of the service's title, so any
-                    // directory part of the title is dropped.
-                    FileStream f = File.OpenWrite(directory + FolderPath.Value + Path.DirectorySeparatorChar + Path.GetFileName(file.Title));
+                    // directory part of the title is dropped. A file already there is replaced.
+                    FileStream f = File.Create(directory + FolderPath.Value + Path.DirectorySeparatorChar + Path.GetFileName(file.Title));
                     var key = vc.GetInterfaceFileDownloadKey(file.Id, true, AuthorizationId.Value, ObjectType.Value.Value, true, this.ObjectReference.Value);
                     // position is sent as the offset of the next chunk and grows by each decoded
                     // length. If the service returns 100000 bytes per call, a 250000-byte file
