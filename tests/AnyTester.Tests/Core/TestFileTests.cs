@@ -5,8 +5,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Xml.Linq;
 using AnyTester.Core;
 using AnyTester.Core.Actions;
@@ -22,23 +20,11 @@ namespace AnyTester.Tests.Core
         private static readonly string Folder = Path.GetFullPath(Path.Combine("Data", "Core"));
 
         /// <summary>
-        /// Object-map paths are relative to the tests folder. The test process has no settings
-        /// (the runner uses -noappdomain), so when RunnerConfiguration cannot be built from them an
-        /// empty one is put in its place.
+        /// Object-map paths are relative to the tests folder.
         /// </summary>
         public TestFileTests()
         {
-            RunnerConfiguration configuration;
-            try
-            {
-                configuration = RunnerConfiguration.Instance;
-            }
-            catch (ArgumentNullException)
-            {
-                configuration = (RunnerConfiguration)FormatterServices.GetUninitializedObject(typeof(RunnerConfiguration));
-                typeof(RunnerConfiguration).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, configuration);
-            }
-            configuration.TestsFolder = Folder;
+            RunnerConfiguration.Instance.TestsFolder = Folder;
         }
 
         /// <summary>

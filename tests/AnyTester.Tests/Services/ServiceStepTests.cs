@@ -7,8 +7,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Runtime.Serialization;
 using AnyTester.Core;
 using AnyTester.Core.Runner;
 using Ixrora.Practices.Common.Light.Logging;
@@ -25,22 +23,11 @@ namespace AnyTester.Tests.Services
         private readonly SoapServer server = new SoapServer(5201);
 
         /// <summary>
-        /// Request and file paths are relative to the tests folder. When RunnerConfiguration cannot be
-        /// built from the test process's settings, an empty one is put in its place.
+        /// Request and file paths are relative to the tests folder.
         /// </summary>
         public ServiceStepTests()
         {
-            RunnerConfiguration configuration;
-            try
-            {
-                configuration = RunnerConfiguration.Instance;
-            }
-            catch (ArgumentNullException)
-            {
-                configuration = (RunnerConfiguration)FormatterServices.GetUninitializedObject(typeof(RunnerConfiguration));
-                typeof(RunnerConfiguration).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, configuration);
-            }
-            configuration.TestsFolder = Folder;
+            RunnerConfiguration.Instance.TestsFolder = Folder;
             server.Start();
         }
 
