@@ -116,7 +116,8 @@ namespace AnyTester.SeleniumApi
 
         public string DoCommand(string command, string[] args)
         {
-            if (Started)
+            // An abort while no command runs stops the session; the next command still reports it.
+            if (Started || _isAborting)
             {
                 string processorOutput = null;
 
@@ -141,6 +142,10 @@ namespace AnyTester.SeleniumApi
                             {
                                 Thread.Sleep(1000);
                             }
+
+                            // An abort during the pause skips the command.
+                            if (_isAborting)
+                                return null;
 
                             // Step lets exactly this one command through and pauses again before
                             // the next.

@@ -128,7 +128,7 @@ namespace AnyTester.SeleniumApi
             // throw FormatException.
             string hasErrors = base.commandProcessor.DoCommand("getTestVar", new string[] { "hasErrors" });
             var isValid = false;
-            if (hasErrors.StartsWith("OK,"))
+            if (hasErrors != null && hasErrors.StartsWith("OK,"))
                 isValid = bool.Parse(hasErrors.Substring(3));
             return isValid;
         }
@@ -158,8 +158,8 @@ namespace AnyTester.SeleniumApi
         {
             string selectOptionsValues = base.commandProcessor.DoCommand("getSelectOptionsValues", new string[] { selectLocator });
             // A reply without the "OK," prefix is returned whole, so callers may receive either
-            // form.
-            if (selectOptionsValues.StartsWith("OK,"))
+            // form; the null that follows an error under Continue or Pause is returned as it is.
+            if (selectOptionsValues != null && selectOptionsValues.StartsWith("OK,"))
                 selectOptionsValues = selectOptionsValues.Substring(3);
             return selectOptionsValues;
         }
@@ -206,7 +206,7 @@ namespace AnyTester.SeleniumApi
 
         public void AssertValid(FieldLocator field, bool isValid)
         {
-            base.commandProcessor.DoCommand("isValid", new string[] { field.ToString(), isValid.ToString().ToLower() });
+            base.commandProcessor.DoCommand(isValid ? "assertValid" : "assertNotValid", new string[] { field.ToString() });
         }
 
         public void AssertValue(string element, string value)
@@ -337,8 +337,9 @@ namespace AnyTester.SeleniumApi
             try
             {
                 // True only when the current window's document reports readyState complete and it
-                // has no current event. The reply must be exactly the text true.
-                return "true" == this.GetEval("((\"complete\" == selenium.browserbot.getCurrentWindow().document.readyState) && (null == selenium.browserbot.getCurrentWindow().event))");
+                // has no current event. The reply must be exactly the text true. getEval names the
+                // current window "window", so the script needs no browser bot of its own.
+                return "true" == this.GetEval("((\"complete\" == window.document.readyState) && (null == window.event))");
             }
             catch (SeleniumException)
             {
@@ -370,10 +371,10 @@ namespace AnyTester.SeleniumApi
         {
             string testVar = base.commandProcessor.DoCommand("getTestVar", new string[] { varName });
             // Unlike GetSelectOptionsValues, a reply without the "OK," prefix is treated as an
-            // error here.
-            if (testVar.StartsWith("OK,"))
+            // error here; the null that follows an error under Continue or Pause is returned as it is.
+            if (testVar == null || testVar.StartsWith("OK,"))
             {
-                return testVar.Substring(3);
+                return testVar?.Substring(3);
             }
             throw new InvalidOperationException(string.Format("Could not get the test var named \"{0}\"! Returned: {1}", varName, testVar));
         }

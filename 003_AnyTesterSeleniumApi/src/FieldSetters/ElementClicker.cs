@@ -57,6 +57,9 @@ namespace AnyTester.SeleniumApi.FieldSetters
             }
 
            // No wait here, because the page only posts back once the confirmation is answered.
+           // RC answers a JavaScript confirm with OK unless Cancel is chosen before the click.
+           if (ConfirmationWindowType == ConfirmationWindowType.JavascriptConfirm && ConfirmationButtonToPress == ConfirmationButtons.No)
+               test.Selenium.ChooseCancelOnNextConfirmation();
            AddButtonClickCommands(test, FieldLocator, AutoPostBackMode.None);
             switch (ConfirmationWindowType)
             {
@@ -84,14 +87,17 @@ namespace AnyTester.SeleniumApi.FieldSetters
                     AddButtonClickCommands(test, new FieldLocator { Value = confirmationButtonId, Mode = FieldLocatorMode.ID }, PostBackMode);
                     break;
                 // GetConfirmation consumes the JavaScript confirm, which Selenium RC answers with
-                // OK by default, and the PostBackMode wait follows. This branch always calls the
-                // client directly.
+                // OK by default, and for Yes the PostBackMode wait follows. This branch always
+                // calls the client directly.
                 case ConfirmationWindowType.JavascriptConfirm:
                     switch(ConfirmationButtonToPress)
                     {
                         case ConfirmationButtons.Yes:
                             test.Selenium.GetConfirmation();
                             test.Selenium.WaitForPageToLoad(PostBackMode);
+                            break;
+                        case ConfirmationButtons.No:
+                            test.Selenium.GetConfirmation();
                             break;
                     }
                     break;

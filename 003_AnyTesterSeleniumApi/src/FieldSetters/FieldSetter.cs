@@ -78,7 +78,7 @@ namespace AnyTester.SeleniumApi.FieldSetters
             // The checks run before the click, so a missing element fails here with the not-found
             // message rather than at the click.
             AddAssertFieldCommands(test);
-            test.Selenium.Click(FieldLocator.ToString(), ClickPostBackMode);
+            test.Selenium.Click(FieldLocator, ClickPostBackMode);
         }
 
         public void Execute(IWebTest test)

@@ -86,7 +86,7 @@ namespace AnyTester.SeleniumApi.FieldSetters
 
         public override void AssertIsVisible(IWebTest test)
         {
-            RadioButton.AssertIsEnabled(test);
+            RadioButton.AssertIsVisible(test);
         }
 
         /// <summary>
