@@ -121,6 +121,13 @@ namespace AnyTester.SeleniumApi.FieldSetters
                     test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", FieldLocator));
                     test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", OptionLocator));
                     test.TestBuilder.AppendLine("                </tr>");
+                    // Stores the value the page selected under the variable that the recorded
+                    // assert reads, as a live run reads it back into Value.
+                    test.TestBuilder.AppendLine("                <tr>");
+                    test.TestBuilder.AppendLine("                    <td>storeSelectedValuesGlobal</td>");
+                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", FieldLocator));
+                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", Id.ToString().Replace("-", "_")));
+                    test.TestBuilder.AppendLine("                </tr>");
                     break;
                 case TestExecutionMode.CSharp:
                     test.Selenium.Select(FieldLocator, OptionLocator.ToString(), PostBackMode);
