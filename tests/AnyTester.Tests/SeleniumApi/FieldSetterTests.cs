@@ -135,6 +135,7 @@ namespace AnyTester.Tests.SeleniumApi
             popup.Fields.Add(new ElementClicker { FieldLocator = "btOk", PostBackMode = AutoPostBackMode.None });
             popup.Execute(test);
             Assert.Equal("call back", test.Selenium.GetValue("tm=note"));
+            Assert.True(test.Selenium.IsBrowserLoaded());
         }
 
         [Fact]
