@@ -580,6 +580,9 @@ namespace AnyTester.SeleniumApi
             switch (test.ExecutionMode)
             {
                 case TestExecutionMode.Selenium:
+                    // None waits for nothing, as in direct mode, so it writes no row.
+                    if (postBackMode == AutoPostBackMode.None)
+                        break;
                     test.TestBuilder.AppendLine("                <tr>");
                     // Normal gives waitForPageToLoad and Ajax gives waitForAjaxScript; the timeout
                     // cells that follow are the same for both.

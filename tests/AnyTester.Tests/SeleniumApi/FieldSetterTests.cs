@@ -161,6 +161,7 @@ namespace AnyTester.Tests.SeleniumApi
         public void RecordedRunWritesSeleneseRowsThatReplay()
         {
             var test = _fixture.Open(TestExecutionMode.Selenium);
+            test.AddAssertToFields = false;
             var colors = new ListBoxFieldSetter { FieldLocator = "lstColors" };
             colors.Options.Add(new OptionLocator { Mode = OptionLocatorMode.ByValue, Value = "G" });
             var setters = new FieldSetter[]
@@ -180,12 +181,17 @@ namespace AnyTester.Tests.SeleniumApi
                 setter.Execute(test);
             foreach (var setter in setters)
                 setter.Assert(test);
+            var customer = new LookUpFieldSetter { FieldLocator = "customer", RecordToSelectIndex = 1, PostBackMode = AutoPostBackMode.None };
+            customer.Filters.Add(new TextBoxFieldSetter { FieldLocator = "txtFilter", Value = "B" });
+            customer.Execute(test);
             SeleniumTestsHelper.StoreVariable(test, "who", "Ann");
             SeleniumTestsHelper.AssertValue(test, "txtName", "${who}");
             Assert.Equal("", test.Selenium.GetValue("tm=txtName"));
 
-            var rows = Regex.Matches(test.TestBuilder.ToString(), @"<tr>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*</tr>");
-            Assert.Equal(18, rows.Count);
+            var recorded = test.TestBuilder.ToString();
+            var rows = Regex.Matches(recorded, @"<tr>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*</tr>");
+            Assert.Equal(27, rows.Count);
+            Assert.Equal(27, Regex.Matches(recorded, "<tr>").Count);
             Assert.Equal("selectAndWait tm=ddlCountry value=PT", rows[0].Result("$1 $2 $3"));
             // Replayed through the RC server, which knows every command but the script runner's echo.
             foreach (Match row in rows)
@@ -193,6 +199,7 @@ namespace AnyTester.Tests.SeleniumApi
                     test.Selenium.Processor.DoCommand(row.Groups[1].Value, new[] { row.Groups[2].Value, row.Groups[3].Value });
             Assert.Equal("Hello Ann", test.Selenium.GetText("tm=lblGreeting"));
             Assert.Equal("2", test.Selenium.GetValue("tm=btCount"));
+            Assert.Equal("3", test.Selenium.GetValue("tm=customer_hdn"));
         }
     }
 }
