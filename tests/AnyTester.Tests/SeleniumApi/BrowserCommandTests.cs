@@ -32,6 +32,12 @@ namespace AnyTester.Tests.SeleniumApi
             selenium.AssertSelected("lstColors", "value=R");
             selenium.AssertPageWithoutErrors();
 
+            // An Ajax click waits while the window named CurrentWindowName shows a request running;
+            // the RC server names the main window selenium_main_app_window.
+            selenium.CurrentWindowName = "selenium_main_app_window";
+            selenium.Click(new FieldLocator("btLoad"), AutoPostBackMode.Ajax);
+            selenium.AssertText("lblGreeting", "Loaded");
+
             selenium.Type("tm=txtName", "Bob");
             selenium.FireEvent("txtName", "blur");
             selenium.WaitForTextPresent("Hello Bob");
