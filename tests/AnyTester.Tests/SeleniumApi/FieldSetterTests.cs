@@ -155,6 +155,17 @@ namespace AnyTester.Tests.SeleniumApi
             delete.ConfirmationButtonToPress = ConfirmationButtons.Yes;
             delete.Execute(test);
             Assert.Equal("deleted", test.Selenium.GetText("tm=lblStatus"));
+
+            var archive = new ElementClicker
+            {
+                FieldLocator = "btArchive",
+                PostBackMode = AutoPostBackMode.None,
+                HasConfirmation = true,
+                ConfirmationWindowType = ConfirmationWindowType.Extended
+            };
+            archive.ConfirmationFields.Add(new TextBoxFieldSetter { FieldLocator = "txtReason", Value = "old" });
+            archive.Execute(test);
+            Assert.Equal("archived old", test.Selenium.GetText("tm=lblStatus"));
         }
 
         [Fact]
