@@ -18,7 +18,8 @@ using System.Xml.Linq;
 namespace AnyTester.Tests.Web
 {
     /// <summary>
-    /// One runner batch of the example test files and the failure-branch files of Data/Web.
+    /// One runner batch of the example test files and the failure-branch files of Data/Web, shared by the
+    /// collection "Web".
     /// </summary>
     public class WebRunFixture : IDisposable
     {
@@ -35,7 +36,7 @@ namespace AnyTester.Tests.Web
         private static readonly string[] Files =
         {
             "examples/tests/WebPages.xoml", "examples/tests/ScreenElements.xoml", "examples/tests/GenericElements.xoml",
-            "examples/tests/Messages.xoml", "examples/tests/Windows.xoml", "examples/tests/Settings.xoml",
+            "examples/tests/Messages.xoml", "examples/tests/Windows.xoml", "examples/tests/Settings.xoml", "examples/tests/Suite.tstsuite",
             "tests/AnyTester.Tests/Data/Web/ElementMissing.xoml", "tests/AnyTester.Tests/Data/Web/WrongPage.xoml",
             "tests/AnyTester.Tests/Data/Web/WrongMessageType.xoml"
         };
@@ -75,6 +76,7 @@ namespace AnyTester.Tests.Web
                             runner.Kill();
                         runner.WaitForExit();
                         Output = output.ToString();
+                        ExitCode = runner.ExitCode;
                     }
                 }
                 finally
@@ -85,7 +87,18 @@ namespace AnyTester.Tests.Web
                 }
             }
             Logs = string.Concat(Directory.GetFiles(Path.Combine(_runFolder, "Results"), "*.xml", SearchOption.AllDirectories).Select(File.ReadAllText));
+            Report = XDocument.Load(Path.Combine(_runFolder, "Results", "TestsRun.xml"));
         }
+
+        /// <summary>
+        /// The runner's exit code.
+        /// </summary>
+        public int ExitCode { get; private set; }
+
+        /// <summary>
+        /// The batch report that the runner wrote last (Results/TestsRun.xml).
+        /// </summary>
+        public XDocument Report { get; private set; }
 
         /// <summary>
         /// What the runner printed (standard output and error).

@@ -8,7 +8,7 @@ using Xunit;
 namespace AnyTester.Tests.Web
 {
     [Collection("Web")]
-    public class WebStepsTests : IClassFixture<WebRunFixture>
+    public class WebStepsTests
     {
         private readonly WebRunFixture _run;
 
