@@ -33,6 +33,9 @@ namespace AnyTester.Tests.SeleniumApi
         /// <summary>Starts the display, the servers and the session.</summary>
         public SeleniumFixture()
         {
+            // Settings are read before any browser command, as the start does: on Mono the HTTP client's
+            // threads must not be the first to load the configuration, or the settings read empty.
+            AnyTester.Core.Runner.RunnerConfiguration.Instance.ToString();
             _root = Path.GetDirectoryName(typeof(SeleniumFixture).Assembly.Location);
             while (!File.Exists(Path.Combine(_root, "AnyTester.sln")))
                 _root = Path.GetDirectoryName(_root);

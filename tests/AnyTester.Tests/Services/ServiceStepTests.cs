@@ -20,7 +20,7 @@ namespace AnyTester.Tests.Services
     {
         private static readonly string Folder = Path.GetFullPath(Path.Combine("Data", "Services")) + Path.DirectorySeparatorChar;
 
-        private readonly SoapServer server = new SoapServer(5201);
+        private readonly SoapServer server;
 
         /// <summary>
         /// Request and file paths are relative to the tests folder.
@@ -28,6 +28,7 @@ namespace AnyTester.Tests.Services
         public ServiceStepTests()
         {
             RunnerConfiguration.Instance.TestsFolder = Folder;
+            server = new SoapServer(5201);
             server.Start();
         }
 
