@@ -1372,6 +1372,12 @@ namespace AnyTester.Core
                 return null;
             };
 
+            // The position is picked from the root's variables of type T, through the list
+            // selection that the language generates beside each type (T's name + VariablesListSelection).
+            Type listSelectionType = typeof(T).Assembly.GetType(typeof(T).FullName + "VariablesListSelection");
+            if (listSelectionType != null)
+                this._contextVariablePosition.ValueEditor = Activator.CreateInstance(listSelectionType);
+
             ChildNodes.Add(this._contextVariablePosition);
             this._contextVariablePosition.NormalizeTree();
         }

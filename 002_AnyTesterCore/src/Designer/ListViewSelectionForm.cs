@@ -1,7 +1,7 @@
 /*
  * Filterable pick list: a text box above a list view, laid out in a horizontal split container.
- * Items is the master list. Every paint reloads the list view with all of Items and sets
- * Initialized. Typing refills the list view with only the items whose text matches the typed text
+ * Items is the master list. Each time the control is shown, the list view is reloaded with all of
+ * Items and Initialized is set. Typing refills the list view with only the items whose text matches the typed text
  * and clears Initialized. RegisteredServices is a list that callers fill and read.
  */
 using System;
@@ -40,9 +40,15 @@ namespace AnyTester.Core.Designer
         #endregion
 
         #region Métodos
-        protected override void OnPaint(PaintEventArgs e)
+        protected override void OnVisibleChanged(EventArgs e)
         {
-            base.OnPaint(e);
+            base.OnVisibleChanged(e);
+
+            // Loaded when shown, not on paint: the split container covers the whole control, so
+            // its OnPaint may never run (Mono), and a repaint would undo the filter. Hiding keeps
+            // the selection for the editor to read.
+            if (!this.Visible)
+                return;
 
             try
             {

@@ -104,10 +104,11 @@ namespace AnyTester.Core.Designer
                         else
                             currentTreeNodes = null;
                     }
-                    // A missing step leaves resultNode null and throws; if a leaf is reached
-                    // before the path ends, the last matched node is selected instead.
+                    // A node missing from the tree (e.g. no longer among a mirror's previous
+                    // actions) leaves nothing selected; if a leaf is reached before the path
+                    // ends, the last matched node is selected instead.
                     if (resultNode == null)
-                        throw new System.ArgumentException(String.Format("The node \"{0}\" was not found on the tree!", nodeId.ToString()));
+                        return;
                     // HideSelection is turned off so the selection stays visible when the tree
                     // loses focus.
                     HideSelection = false;
