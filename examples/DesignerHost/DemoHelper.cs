@@ -1,6 +1,7 @@
 /*
- * The application helper of the example: one application with one web page (Sales -> Orders, modes
- * "new" and "edit"), which the screen and mode pick lists offer. It stands in for the helper that a
+ * The application helper of the example: the web pages of one application (Sales -> Orders, modes
+ * "new" and "edit", and Sales -> Customers), which the screen and mode pick lists offer. It stands in
+ * for the helper that a
  * test-language assembly supplies.
  */
 using System.Collections.Generic;
@@ -26,6 +27,11 @@ namespace AnyTester.Examples.DesignerHost
                     new SUTScreenMode { Name = "new", Description = "A new order." },
                     new SUTScreenMode { Name = "edit", Description = "An existing order." }
                 }
+            },
+            new WebPageInfo
+            {
+                Name = "Customers", Label = "Customers", GroupName = "Sales", Description = "Customer list.",
+                Url = "customers", Modes = new List<SUTScreenMode> { new SUTScreenMode { Name = "list" } }
             }
         };
 

@@ -1,7 +1,7 @@
 /*
  * Filterable pick list: a text box above a list view, laid out in a horizontal split container.
- * Items is the master list. Each time the control is shown, the list view is reloaded with all of
- * Items and Initialized is set. Typing refills the list view with only the items whose text matches the typed text
+ * Items is the master list. When the control is shown while not Initialized, the list view is
+ * reloaded with all of Items and Initialized is set. Typing refills the list view with only the items whose text matches the typed text
  * and clears Initialized. RegisteredServices is a list that callers fill and read.
  */
 using System;
@@ -44,10 +44,10 @@ namespace AnyTester.Core.Designer
         {
             base.OnVisibleChanged(e);
 
-            // Loaded when shown, not on paint: the split container covers the whole control, so
-            // its OnPaint may never run (Mono), and a repaint would undo the filter. Hiding keeps
-            // the selection for the editor to read.
-            if (!this.Visible)
+            // Loaded once when shown, not on paint: the split container covers the whole control,
+            // so its OnPaint may never run (Mono), and a repaint would undo the filter. Hiding or
+            // removing the shown list keeps the selection for the editor to read.
+            if (!this.Visible || this.Initialized)
                 return;
 
             try

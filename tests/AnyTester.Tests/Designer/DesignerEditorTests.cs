@@ -1,0 +1,105 @@
+/*
+ * The designer editors on a loaded test file, driven as the PropertyGrid drives them: the attribute
+ * mode pick list, the node picker of a mirror step, the context-variable pick list and the
+ * information block of a step.
+ */
+using System.ComponentModel;
+using System.Drawing;
+using System.Drawing.Design;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using AnyTester.Core;
+using AnyTester.Core.Designer;
+using AnyTester.Core.Web.Actions;
+using Xunit;
+
+namespace AnyTester.Tests.Designer
+{
+    public class DesignerEditorTests
+    {
+        private static TestAction Load(string idName)
+        {
+            TestDefinition definition = TestDefinition.Deserialize("Data/Designer/Editors.xoml");
+            definition.IsInDesigner = true;
+            return definition.GetChildNodes<TestAction>(true).Single(inStep => inStep.NodeId.Name == idName);
+        }
+
+        [Fact]
+        public void ModePickListListsTheModesAndWritesTheChosenOne()
+        {
+            var message = (ITestAttribute)((AnyTester.Core.Actions.EchoTestAction)Load("Echo")).Message;
+            PropertyDescriptor mode = TypeDescriptor.GetProperties(message, new System.Attribute[] { BrowsableAttribute.Yes })["Mode"];
+            var editor = (UITypeEditor)mode.GetEditor(typeof(UITypeEditor));
+
+            // Closing without a choice keeps the current mode.
+            object kept = editor.EditValue(new EditorService(message, inControl => DialogResult.None), new EditorService(message, inControl => DialogResult.None), message.Mode);
+            Assert.Equal(TestAttributeValueMode.Value, kept);
+
+            var svc = new EditorService(message, inControl =>
+            {
+                ListView list = ((ListViewSelectionForm)inControl).ListView;
+                list.Items.Cast<ListViewItem>().First(inItem => inItem.Text == "Code").Selected = true;
+                return DialogResult.None;
+            });
+            object chosen = editor.EditValue(svc, svc, message.Mode);
+            mode.SetValue(message, chosen);
+
+            Assert.True(svc.Closed);
+            Assert.Equal(TestAttributeValueMode.Code, message.Mode);
+        }
+
+        [Fact]
+        public void NodePickerOfAMirrorReturnsTheChosenStepAndCancelKeepsTheOld()
+        {
+            var mirror = (MirrorTestAction)Load("Mirror");
+            var editor = (TestNodeUITypeEditor)mirror.ActionName.ValueEditor;
+            TestNodeQualifiedIdentifier old = mirror.ActionName.Value;
+            TestAction echo = mirror.Root.GetChildNodes<TestAction>().First();
+
+            // The stored step (Later) is not among the previous steps that the picker lists.
+            object cancelled = editor.EditValue(new EditorService(mirror.ActionName, inDialog => DialogResult.Cancel), new EditorService(mirror.ActionName, inDialog => DialogResult.Cancel), old);
+            Assert.Same(old, cancelled);
+
+            var svc = new EditorService(mirror.ActionName, inDialog =>
+            {
+                TestNodeSelectorControl tree = ((TestNodeUITypeEditorForm)inDialog).TestNodeSelector;
+                tree.SelectedTestNode = echo;
+                return DialogResult.OK;
+            });
+            var chosen = (TestNodeQualifiedIdentifier)editor.EditValue(svc, svc, old);
+
+            Assert.Equal(echo.GetFullName().ToSerializationString(), chosen.ToSerializationString());
+            Assert.Same(echo, chosen.ReferencedTestNode);
+        }
+
+        [Fact]
+        public void ContextModePicksThePositionFromTheVariablesOfTheType()
+        {
+            var click = (ClickWebElementTestAction)Load("Later");
+            click.ElementDefinition.Mode = TestAttributeValueMode.Context;
+
+            Assert.IsType<AnyTester.Core.Web.Types.WebElementVariablesListSelection>(click.ElementDefinition.ContextVariablePosition.ValueEditor);
+        }
+
+        [Fact]
+        public void InformationBlockOfALoadedStepIsDrawn()
+        {
+            TestAction echo = Load("Echo");
+            // The workflow designer attaches its designer to each step (IDesigner.Initialize), expanded.
+            var designer = new TestActionDesigner();
+            typeof(System.Workflow.ComponentModel.Design.ActivityDesigner).GetMethod("Initialize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(designer, new object[] { echo });
+            designer.IsExpanded = true;
+            Size size = echo.GetSize();
+            using (var bitmap = new Bitmap(size.Width + 10, size.Height + 10))
+            using (Graphics g = Graphics.FromImage(bitmap))
+            {
+                g.Clear(Color.White);
+                echo.DrawImage(g, 5, 5);
+
+                Assert.True(size.Width > 0 && size.Height > 0);
+                Assert.Contains(Enumerable.Range(0, bitmap.Width), inX => bitmap.GetPixel(inX, 5 + size.Height / 2).ToArgb() != Color.White.ToArgb());
+            }
+        }
+    }
+}
