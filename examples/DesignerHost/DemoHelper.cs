@@ -1,8 +1,7 @@
 /*
  * The application helper of the example: the web pages of one application (Sales -> Orders, modes
  * "new" and "edit", and Sales -> Customers), which the screen and mode pick lists offer. It stands in
- * for the helper that a
- * test-language assembly supplies.
+ * for the helper that a test-language assembly supplies.
  */
 using System.Collections.Generic;
 using System.Linq;
