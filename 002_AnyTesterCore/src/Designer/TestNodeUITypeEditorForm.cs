@@ -48,6 +48,17 @@ namespace AnyTester.Core.Designer
             base.Dispose(disposing);
         }
 
+        /// <summary>
+        /// Keeps the chosen node when the handles go: Mono destroys them as ShowDialog returns, and
+        /// its tree without a handle reports another selection.
+        /// </summary>
+        protected override void DestroyHandle()
+        {
+            TreeNode selected = testNodeSelectorControl1.SelectedNode;
+            base.DestroyHandle();
+            testNodeSelectorControl1.SelectedNode = selected;
+        }
+
         private void ButtonCancel_Click(object sender, EventArgs e)
         {
             this.DialogResult = DialogResult.Cancel;

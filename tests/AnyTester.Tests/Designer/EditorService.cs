@@ -50,8 +50,14 @@ namespace AnyTester.Tests.Designer
         /// <summary>Records the close.</summary>
         public void CloseDropDown() { Closed = true; }
 
-        /// <summary>Lets the user answer the dialog.</summary>
-        public DialogResult ShowDialog(Form dialog) { return _user(dialog); }
+        /// <summary>Shows the dialog modally; once loaded, the user's answer closes it.</summary>
+        public DialogResult ShowDialog(Form dialog)
+        {
+            EventHandler shown = null;
+            shown = (sender, e) => { dialog.Load -= shown; dialog.DialogResult = _user(dialog); };
+            dialog.Load += shown;
+            return dialog.ShowDialog();
+        }
 
         /// <summary>Returns itself as the editor service.</summary>
         public object GetService(Type serviceType) { return serviceType == typeof(IWindowsFormsEditorService) ? this : null; }
