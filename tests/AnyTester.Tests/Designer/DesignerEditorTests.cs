@@ -74,12 +74,25 @@ namespace AnyTester.Tests.Designer
         }
 
         [Fact]
-        public void ContextModePicksThePositionFromTheVariablesOfTheType()
+        public void ContextPositionPicksAVariableOfTheAttributesTypeAndStoresItsIndex()
         {
             var click = (ClickWebElementTestAction)Load("Later");
             click.ElementDefinition.Mode = TestAttributeValueMode.Context;
+            ITestAttribute position = click.ElementDefinition.ContextVariablePosition;
+            position.Mode = TestAttributeValueMode.Value;
+            var editor = (UITypeEditor)TypeDescriptor.GetProperties(position, new System.Attribute[] { BrowsableAttribute.Yes })["Value"].GetEditor(typeof(UITypeEditor));
 
-            Assert.IsType<AnyTester.Core.Web.Types.WebElementVariablesListSelection>(click.ElementDefinition.ContextVariablePosition.ValueEditor);
+            var svc = new EditorService(position, inControl =>
+            {
+                ListView list = ((ListViewSelectionForm)inControl).ListView;
+                Assert.Equal(1, list.Items.Count);
+                list.Items[0].Selected = true;
+                return DialogResult.None;
+            });
+            position.Value = editor.EditValue(svc, svc, null);
+
+            Assert.Equal(0, position.Value);
+            Assert.IsType<AnyTester.Core.Web.Types.WebTextBox>(click.ElementDefinition.Value);
         }
 
         [Fact]
