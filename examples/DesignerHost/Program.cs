@@ -1,12 +1,14 @@
 /*
  * Example host of the designer editors: loads a test file, finds the node whose IdName is given and
  * shows it in a PropertyGrid, where its attributes open their editors (pick lists, node picker, file
- * name dialog). Each value written through the grid is printed as "path = value".
+ * name dialog). Each value written through the grid is printed as "path = value"; the button below
+ * the grid prints the node's XML as it would be saved.
  */
 using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using AnyTester.Core;
 using AnyTester.Core.Runner;
 
@@ -65,6 +67,14 @@ namespace AnyTester.Examples.DesignerHost
             };
             var form = new Form { Text = "DesignerHost: " + args[1], Width = 600, Height = 700 };
             form.Controls.Add(grid);
+            var print = new Button { Text = "XML", Dock = DockStyle.Bottom };
+            form.Controls.Add(print);
+            print.Click += (sender, e) =>
+            {
+                using (XmlWriter writer = XmlWriter.Create(Console.Out, new XmlWriterSettings { Indent = true, ConformanceLevel = ConformanceLevel.Fragment }))
+                    node.WriteXml(writer);
+                Console.WriteLine();
+            };
             Application.Run(form);
             return 0;
         }

@@ -1,7 +1,8 @@
 /*
  * Property-grid editor of a TestTypeCollection<T> value: the standard collection editor dialog,
  * where the items (test types) are added, removed, ordered and edited. The collection type given to
- * the constructor decides, through its indexer, which item type new entries get.
+ * the constructor decides, through its indexer, which item type new entries get; a new entry is
+ * placed under the edited collection and initialized, so that its attributes exist to be edited.
  */
 using System;
 using System.ComponentModel.Design;
@@ -19,6 +20,18 @@ namespace AnyTester.Core
         public TestTypeCollectionEditor(Type collectionType)
             : base(collectionType)
         {
+        }
+
+        /// <summary>
+        /// Creates a new item under the collection being edited (the value of the edited
+        /// attribute) and brings it to the collection's initialization stage.
+        /// </summary>
+        protected override object CreateInstance(Type itemType)
+        {
+            ITestNode item = (ITestNode)base.CreateInstance(itemType);
+            item.ParentNode = (ITestNode)((ITestAttribute)Context.Instance).Value;
+            item.NormalizeTree();
+            return item;
         }
     }
 }
