@@ -1,6 +1,6 @@
 /*
- * Property-grid editor for a test definition file path; it shows the standard file-name dialog and
- * returns whatever the base editor returns, unchanged.
+ * Property-grid editor for a test definition file path; it shows the standard open-file dialog and
+ * returns the chosen path, or the value unchanged when the dialog is cancelled.
  */
 using System.ComponentModel;
 using System;
@@ -17,8 +17,14 @@ namespace AnyTester.Core.Designer
 		#region EditValue
 		public override object EditValue(System.ComponentModel.ITypeDescriptorContext context, System.IServiceProvider provider, object value)
 		{
-			object o = base.EditValue(context, provider, value);
-			return o;
+			// The open-file dialog of the base editor, shown here: Mono's FileNameEditor.EditValue
+			// is not implemented.
+			using (System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog())
+			{
+				dialog.FileName = value as string;
+				object o = dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dialog.FileName : value;
+				return o;
+			}
 		}
 		#endregion
 	}
