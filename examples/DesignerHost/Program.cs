@@ -55,6 +55,8 @@ namespace AnyTester.Examples.DesignerHost
                 Console.Error.WriteLine("No node " + args[1]);
                 return 1;
             }
+            // The shown node is validated once the previous steps have set the context (screen).
+            node.Contextualize(true, false, true, false);
 
             var grid = new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = node };
             grid.PropertyValueChanged += (sender, e) =>
