@@ -1,8 +1,8 @@
 /*
  * Filterable pick list: a text box above a list view, laid out in a horizontal split container.
  * Items is the master list. When the control is shown while not Initialized, the list view is
- * reloaded with all of Items and Initialized is set. Typing refills the list view with only the items whose text matches the typed text
- * and clears Initialized. RegisteredServices is a list that callers fill and read.
+ * reloaded with all of Items and Initialized is set. Typing refills the list view with only the
+ * items whose text matches the typed text and clears Initialized. RegisteredServices is a list that callers fill and read.
  */
 using System;
 using System.Collections.Generic;
