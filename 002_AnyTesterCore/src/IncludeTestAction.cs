@@ -67,9 +67,9 @@ namespace AnyTester.Core
                     RemoveIncludedActivitiesFromChildNodes();
 
                 //Caso o caminho do ficheiro de teste tenha sido fornecido de forma absoluta 
-                //este é normalizado
+                //este é normalizado (sem notificar a alteração, que voltaria a incluir o ficheiro)
                 if (System.IO.Path.IsPathRooted(_testFilePath.Value))
-                    _testFilePath.Value = _testFilePath.Value.Replace(RunnerConfiguration.Instance.TestsFolder, string.Empty);
+                    _testFilePath.SetAttributeValue(_testFilePath.Value.Replace(RunnerConfiguration.Instance.TestsFolder, string.Empty), false, false);
 
                 // A rooted path has the tests folder text removed before this point, so the path
                 // is always combined relative to that folder. For example, with tests folder
@@ -424,6 +424,11 @@ namespace AnyTester.Core
         public static bool ShouldClearAttributeOverridesCollection = true;
 
         /// <summary>
+        /// Identificadores e critérios de pesquisa das sobreposições de atributos que não encontraram atributos
+        /// </summary>
+        private List<string> _attributesNotFound = new List<string>();
+
+        /// <summary>
         /// Atributo do número de iterações de inclusão do teste
         /// </summary>
         private Int32TestAttribute _numberOfIterations;
@@ -504,6 +509,14 @@ namespace AnyTester.Core
                 //limpeza de atributos a sobrepor
                 if (ShouldClearAttributeOverridesCollection && AttributeOverrides.HasValue)
                 {
+                    // The overrides that found no attribute (an identifier left unresolved, a query
+                    // that matches nothing) are remembered first, so that validation reports them.
+                    _attributesNotFound = AttributeOverrides.Value
+                        .Select(inOverride => inOverride.OverrideMode.Value == TestAttributeOverrideMode.Search ?
+                            (inOverride.AttributeQuery.Value.Find(this).Count == 0 ? inOverride.AttributeQuery.Value.Expression.Value : null) :
+                            inOverride.AttributeToOverrideIdentifierString)
+                        .Where(inName => !string.IsNullOrEmpty(inName)).ToList();
+
                     // Switching the mode to None discards any stored overrides while the static
                     // flag is set; the flag is shared by every instance.
                     AttributeOverrides.Mode = TestAttributeValueMode.None;
@@ -536,10 +549,10 @@ namespace AnyTester.Core
             {
                 if (!this.IsOnDesignMode())
                 {
-                    //Caso o Teste incluído seja nulo, lançar excepção que indica que o ficheiro do teste não foi carregado 
-                    // a partir do caminho indicado no teste
+                    //Caso o Teste incluído seja nulo, não há árvore a reconstruir: a validação (OnValidate) indica
+                    // que o ficheiro do teste não foi carregado a partir do caminho indicado no teste
                     if (this.IncludedTestDefinition == null)
-                        throw new InvalidOperationException(string.Format("Ação de inclusão de teste \"{0}\" não conseguiu carregar o ficheiro de teste referênciado! O caminho especificado foi: {1}!", this.Name, IncludedTestFilePath.Value));
+                        return;
 
                     IList<TestActionContainer> list = IncludedTestDefinition.TestActionContainers;
 
@@ -565,15 +578,20 @@ namespace AnyTester.Core
                         }
                     }
 
+                    // The action overrides change the included steps before they are grafted.
+                    if (ActionOverrides.HasValue)
+                        foreach (TestActionOverride actionOverride in ActionOverrides.Value)
+                            ApplyActionOverride(actionOverride);
+
                     // This step's activities are replaced by the included test's activities after
                     // the container swap, so the contents now appear in place of their containers.
                     this.Activities.Clear();
                     this.Activities.AddRange(IncludedTestDefinition.Activities);
 
-                    // Only the first four child nodes are kept; every later child is removed and
+                    // Only the attributes are kept among the child nodes; every step is removed and
                     // the new activities are appended after them.
-                    this.ChildNodes.RemoveRange(4,
-                                                this.ChildNodes.Count - 4);
+                    foreach (TestAction action in this.ChildNodes.OfType<TestAction>().ToList())
+                        this.ChildNodes.Remove(action);
 
                     foreach (ITestNode action in this.Activities)
                     {
@@ -683,8 +701,9 @@ namespace AnyTester.Core
             InitializeNumberOfIterationsAttribute(this.NumberOfIterations);
 
             // Por não ser ainda completamente suportado este comportamento, 
-            // decidimos retirar este campo para não alterar os testes existentes.
+            // decidimos retirar este campo para não alterar os testes existentes (nem a sua validação).
             NumberOfIterations.IsVisible = false;
+            NumberOfIterations.IsRequired = false;
 
             // Included steps are attached only outside a run, because during execution the rebuilt
             // tree is already in place.
@@ -732,6 +751,44 @@ namespace AnyTester.Core
             }
         }
 
+
+        /// <summary>
+        /// Applies an action override to the steps of the included test: Add puts the new action
+        /// after the referenced one, Change puts it in its place and Remove takes the referenced
+        /// one out. The referenced action is named by its path from this step.
+        /// </summary>
+        private void ApplyActionOverride(TestActionOverride actionOverride)
+        {
+            TestAction target = (actionOverride.ActionToOverrideIdentifier.HasValue ?
+                actionOverride.ActionToOverrideIdentifier.Value.ReferencedTestNode :
+                this.GetChildNode(actionOverride.ActionToOverrideIdentifierString)) as TestAction;
+            int index = target != null ? IncludedTestDefinition.Activities.IndexOf(target) : -1;
+            if (index < 0)
+                return;
+
+            if (actionOverride.OverrideMode.Value != TestActionOverrideMode.Add)
+                IncludedTestDefinition.Activities.RemoveAt(index);
+            else
+                index++;
+
+            if (actionOverride.OverrideMode.Value != TestActionOverrideMode.Remove)
+                IncludedTestDefinition.Activities.Insert(index, actionOverride.NewAction.Value);
+        }
+
+        /// <summary>
+        /// Reports an included test that could not be loaded from the path given.
+        /// </summary>
+        protected override void OnValidate()
+        {
+            base.OnValidate();
+
+            if (this.IncludedTestDefinition == null && !this.IsOnDesignMode() && !this.Root.IsExecuting && !ValidationMessages.ContainsMessage("IncludedTestNotLoaded"))
+                ValidationMessages.Add(new TestNodeValidationMessage("IncludedTestNotLoaded") { MessageType = TestNodeValidationMessageType.Error, Text = string.Format("Ação de inclusão de teste \"{0}\" não conseguiu carregar o ficheiro de teste referênciado! O caminho especificado foi: {1}!", this.Name, IncludedTestFilePath.Value) });
+
+            foreach (string name in _attributesNotFound)
+                if (!ValidationMessages.ContainsMessage("AttributeNotFound:" + name))
+                    ValidationMessages.Add(new TestNodeValidationMessage("AttributeNotFound:" + name) { MessageType = TestNodeValidationMessageType.Error, Text = String.Format("Atributo \"{0}\" não foi encontrado!", name) });
+        }
 
         private object GetCreateDependencyDefaultValue()
         {

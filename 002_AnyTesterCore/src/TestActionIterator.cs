@@ -42,6 +42,7 @@ namespace AnyTester.Core
 
             //tornar visivel o atributo do nº de iterações
             this.NumberOfIterations.IsVisible = true;
+            this.NumberOfIterations.IsRequired = true;
         }
         
     }

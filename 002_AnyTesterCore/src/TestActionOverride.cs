@@ -12,6 +12,8 @@ using System.Workflow.ComponentModel.Compiler;
 using AnyTester.Core.Attributes;
 using AnyTester.Core.Designer;
 using System.ComponentModel;
+using System.Linq;
+using System.Xml;
 
 namespace AnyTester.Core
 {
@@ -225,6 +227,36 @@ namespace AnyTester.Core
 		/// </summary>
 		private void OnActionTypeNameChanged(TestAttributeValueChangedEventArguments<string> args) {
 			_newAction.Mode = TestAttributeValueMode.None;
+		}
+
+		/// <summary>
+		/// Reads the override: the action to override comes from the actionToOverride attribute of
+		/// the &lt;Type&gt; element (its path from the include step), the rest as for every test type.
+		/// </summary>
+		public override void ReadXml(XmlReader reader) {
+			ActionToOverrideIdentifierString = reader.GetAttribute("actionToOverride");
+			base.ReadXml(reader);
+		}
+
+		/// <summary>
+		/// Writes the override as every test type is written, with the name of the action to
+		/// override (an action of the included test) in the actionToOverride attribute.
+		/// </summary>
+		public override void WriteXml(XmlWriter writer) {
+			BeforeSerialize();
+			if (ShouldSerialize) {
+				writer.WriteStartElement("Type");
+				writer.WriteAttributeString("type", GetType().AssemblyQualifiedName);
+				if (_actionToOverrideIdentifier.HasValue)
+					writer.WriteAttributeString("actionToOverride", _actionToOverrideIdentifier.Value.ReferencedTestNode.NodeId.Name);
+				else if (!String.IsNullOrEmpty(ActionToOverrideIdentifierString))
+					writer.WriteAttributeString("actionToOverride", ActionToOverrideIdentifierString);
+				foreach (TestAttribute attribute in ChildNodes.OfType<TestAttribute>())
+					if (!(attribute is TestNodeQualifiedIdentifierTestAttribute))
+						attribute.WriteXml(writer);
+				writer.WriteEndElement();
+			}
+			AfterSerialize();
 		}
     }
 }

@@ -452,7 +452,7 @@ namespace AnyTester.Core
                     if (wasMirroring)
                         ClearCache();
 
-                    this.OnValueChanged(previousValue, this.Value);
+                    this.OnValueChanged(this.Value, previousValue);
                 }
             }
             get
@@ -1048,7 +1048,7 @@ namespace AnyTester.Core
             // The source changed, so the cached copy is dropped and the change is passed on to
             // this attribute's own subscribers. That lets a chain of mirrors update in turn.
             ClearCache();
-            OnValueChanged(args.OldValue, args.NewValue);
+            OnValueChanged(args.NewValue, args.OldValue);
         }        
 
         protected override void OnStartedInitialization()
@@ -1543,7 +1543,18 @@ namespace AnyTester.Core
             if (name == "Value")
             {
                 this.Mode = TestAttributeValueMode.Value;
-                if (!isEmptyElement)
+                // A test action value is written as its own <Action> element (TestAction.WriteXml)
+                // and is read back as the steps are: created from its type, named, then read.
+                if (!isEmptyElement && typeof(TestAction).IsAssignableFrom(AttributeValueType))
+                {
+                    reader.Read();
+                    TestAction action = (TestAction)Activator.CreateInstance(Type.GetType(reader.GetAttribute("type"), true));
+                    action.IdName = action.Name = reader.GetAttribute("idName");
+                    SetValue(action);
+                    if (!reader.IsEmptyElement)
+                        action.ReadXml(reader);
+                }
+                else if (!isEmptyElement)
                 {
                     // For test types this moves onto <Type> or <TypeCollection>. GetValue then
                     // parses primitive text or creates the named type, and SetValue assigns it

@@ -443,9 +443,9 @@ namespace AnyTester.Core
                 // The definition's type is the attribute type the query names, and it is created
                 // through its parameterless constructor.
                 _attributeDefinition = (TestAttribute)Activator.CreateInstance(_attributeQuery.Value.GetAttributeType());
-                // Looks at most two levels above this object's runtime type for a generic base
+                // Looks at most two levels above the definition's runtime type for a generic base
                 // class, whose first type argument is taken as the value type.
-                Type baseType = GetType().BaseType;
+                Type baseType = _attributeDefinition.GetType().BaseType;
                 if (!baseType.IsGenericType) baseType = baseType.BaseType;
 
                 if (baseType.IsGenericType)
