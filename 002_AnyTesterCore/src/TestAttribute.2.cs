@@ -1457,6 +1457,16 @@ namespace AnyTester.Core
                             MethodInfo wrt = this.Value.GetType().GetMethod("WriteXml");
                             wrt.Invoke(this.Value, new object[] { writer });
                         }
+                        else if (this.Value is AnyTester.Core.Language.Values.DropDownValueCollection)
+                        {
+                            // Written as the test type collections are, one <Type> per option, which
+                            // is the form ReadXml expects for a collection.
+                            writer.WriteStartElement("TypeCollection");
+                            writer.WriteAttributeString("type", this.Value.GetType().AssemblyQualifiedName);
+                            foreach (AnyTester.Core.Language.Values.DropDownValue option in (IEnumerable)this.Value)
+                                option.WriteXml(writer);
+                            writer.WriteEndElement();
+                        }
                         else if (this.Value != null)
                         {
                             if (this.Value is string)
@@ -1595,6 +1605,18 @@ namespace AnyTester.Core
                             {
                                 MethodInfo valueRead = objType.GetMethod("ReadXml");
                                 valueRead.Invoke(obj, new object[] { reader });
+                            }
+                            else if (obj is AnyTester.Core.Language.Values.DropDownValueCollection)
+                            {
+                                // The options, one <Type> each, as WriteXml writes them.
+                                reader.Read();
+                                while (reader.NodeType == XmlNodeType.Element)
+                                {
+                                    var option = (AnyTester.Core.Language.Values.DropDownValue)Activator.CreateInstance(Type.GetType(reader.GetAttribute("type"), true));
+                                    option.ReadXml(reader);
+                                    ((AnyTester.Core.Language.Values.DropDownValueCollection)obj).Add(option);
+                                    reader.Read();
+                                }
                             }
                         }
                         ValidateEndElement(reader);
