@@ -4,9 +4,11 @@
  * path, dependency, override and iteration attributes as child nodes and loads the file. Each
  * later path change reloads through the value-changed handler, swapping the old included steps for
  * the new ones and clearing the cache. When the tree is not executing, OnStartedInitialization
- * puts this step's contents in place of the matching containers of the included test and rebuilds
- * Activities and ChildNodes from it. Outside the designer, OnEndedInitialization may register a
- * dependency on the included test and reset the attribute overrides.
+ * puts this step's contents in place of the matching containers of the included test, applies the
+ * action overrides and rebuilds Activities and ChildNodes from it. Outside the designer,
+ * OnEndedInitialization may register a dependency on the included test and reset the attribute
+ * overrides, remembering those that found no attribute for validation to report, as it reports an
+ * included test that could not be loaded.
  */
 using System;
 using System.Xml.Serialization;

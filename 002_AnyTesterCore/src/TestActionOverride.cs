@@ -3,8 +3,9 @@
  * target action, an override mode of Add, Change or Remove, the type name of a new action, and the
  * new action itself. OnStartingInitialization creates any missing attribute, parents and names it,
  * and wires its editor or value source. OnClearCache then shows, hides and resets the new-action
- * attributes to match the mode. The new action is not stored; GetNewAction builds it from the
- * chosen type name.
+ * attributes to match the mode. Unless a new action is stored (Value mode), GetNewAction builds it
+ * from the chosen type name. The include step (IncludeTestAction) applies the override to the
+ * included test; the action to override is written as its name, in the actionToOverride attribute.
  */
 using System;
 using System.Workflow.ComponentModel;
