@@ -30,6 +30,8 @@ namespace AnyTester.Tests.Composition
             return runs.Lines(file).Where(inLine => echoes.Contains(inLine)).ToArray();
         }
 
+        // The second include of Include.xoml is skipped: its IF mirrors a false value, which needs the
+        // include's own attributes to stay in its tree.
         [Fact]
         public void IncludedTestRunsWithTheContentInItsContainerAndIterates()
         {
