@@ -1285,9 +1285,10 @@ namespace AnyTester.Core
         /// </summary>
         public void StartingInitialization()
         {
-            // Builds the identity and the two built-in attributes; it has no flag of its own and
-            // depends on StartedInitialization to stop later runs.
-            if (!_startedInitialization)
+            // Builds the identity and the two built-in attributes, once: the identity it builds
+            // first marks it as run (a step moved while its tree starts initialization is
+            // normalized again), and StartedInitialization stops later runs.
+            if (!_startedInitialization && _id == null)
             {
                 #region Criando a identidade do elemento
                 // The identifier reads IdName and Title through delegates, so later changes to

@@ -1,6 +1,7 @@
 /*
  * Pieces of composition checked without the runner: an include path given rooted (as the file editor
- * gives it) loads the included test once, and values of type TestAction (the new action of an action
+ * gives it) loads the included test once, a content and a new action moved into the included test
+ * while the tree initializes are initialized once, and values of type TestAction (the new action of an action
  * override) and DropDownValueCollection are read back from the form they are written in.
  */
 using System.IO;
@@ -29,12 +30,23 @@ namespace AnyTester.Tests.Composition
         public void RootedIncludePathIsMadeRelativeAndLoadedOnce()
         {
             TestDefinition definition = TestDefinition.Deserialize(Folder + "Include.xoml");
-            IncludeTestAction include = definition.GetChildNodes<IncludeTestAction>(false).Single();
+            IncludeTestAction include = definition.GetChildNodes<IncludeTestAction>(false).First();
 
             include.IncludedTestFilePath.Value = Folder + "Included.xoml";
 
             Assert.Equal("Included.xoml", include.IncludedTestFilePath.Value);
             Assert.Single(include.ChildNodes.OfType<TestAction>(), inAction => inAction.IdName == "First");
+        }
+
+        [Theory]
+        [InlineData("Include.xoml", "Filled")]
+        [InlineData("OverrideActions.xoml", "Added")]
+        public void StepMovedIntoTheIncludedTestIsInitializedOnce(string file, string step)
+        {
+            TestDefinition definition = TestDefinition.Deserialize(Folder + file);
+            EchoTestAction echo = definition.GetChildNodes<EchoTestAction>(true).First(inAction => inAction.IdName == step);
+
+            Assert.Single(echo.ChildNodes, inNode => inNode == echo.Message);
         }
 
         [Fact]
