@@ -15,6 +15,9 @@ namespace AnyTester.Tests.Composition
     {
         private readonly CompositionBatch runs;
 
+        /// <summary>
+        /// The batch is run once for all the tests of the class.
+        /// </summary>
         public CompositionTests(CompositionBatch runs)
         {
             this.runs = runs;

@@ -21,6 +21,9 @@ namespace AnyTester.Tests.Composition
     {
         private static readonly string Folder = Path.GetFullPath(Path.Combine("Data", "Composition")) + Path.DirectorySeparatorChar;
 
+        /// <summary>
+        /// Include paths are relative to the tests folder.
+        /// </summary>
         public IncludeAndValueTests()
         {
             RunnerConfiguration.Instance.TestsFolder = Folder;
