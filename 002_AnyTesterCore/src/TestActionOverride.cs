@@ -3,8 +3,9 @@
  * target action, an override mode of Add, Change or Remove, the type name of a new action, and the
  * new action itself. OnStartingInitialization creates any missing attribute, parents and names it,
  * and wires its editor or value source. OnClearCache then shows, hides and resets the new-action
- * attributes to match the mode. The new action is not stored; GetNewAction builds it from the
- * chosen type name.
+ * attributes to match the mode. Unless a new action is stored (Value mode), GetNewAction builds it
+ * from the chosen type name. The include step (IncludeTestAction) applies the override to the
+ * included test; the action to override is written as its name, in the actionToOverride attribute.
  */
 using System;
 using System.Workflow.ComponentModel;
@@ -12,6 +13,8 @@ using System.Workflow.ComponentModel.Compiler;
 using AnyTester.Core.Attributes;
 using AnyTester.Core.Designer;
 using System.ComponentModel;
+using System.Linq;
+using System.Xml;
 
 namespace AnyTester.Core
 {
@@ -225,6 +228,36 @@ namespace AnyTester.Core
 		/// </summary>
 		private void OnActionTypeNameChanged(TestAttributeValueChangedEventArguments<string> args) {
 			_newAction.Mode = TestAttributeValueMode.None;
+		}
+
+		/// <summary>
+		/// Reads the override: the action to override comes from the actionToOverride attribute of
+		/// the &lt;Type&gt; element (its path from the include step), the rest as for every test type.
+		/// </summary>
+		public override void ReadXml(XmlReader reader) {
+			ActionToOverrideIdentifierString = reader.GetAttribute("actionToOverride");
+			base.ReadXml(reader);
+		}
+
+		/// <summary>
+		/// Writes the override as every test type is written, with the name of the action to
+		/// override (an action of the included test) in the actionToOverride attribute.
+		/// </summary>
+		public override void WriteXml(XmlWriter writer) {
+			BeforeSerialize();
+			if (ShouldSerialize) {
+				writer.WriteStartElement("Type");
+				writer.WriteAttributeString("type", GetType().AssemblyQualifiedName);
+				if (_actionToOverrideIdentifier.HasValue)
+					writer.WriteAttributeString("actionToOverride", _actionToOverrideIdentifier.Value.ReferencedTestNode.NodeId.Name);
+				else if (!String.IsNullOrEmpty(ActionToOverrideIdentifierString))
+					writer.WriteAttributeString("actionToOverride", ActionToOverrideIdentifierString);
+				foreach (TestAttribute attribute in ChildNodes.OfType<TestAttribute>())
+					if (!(attribute is TestNodeQualifiedIdentifierTestAttribute))
+						attribute.WriteXml(writer);
+				writer.WriteEndElement();
+			}
+			AfterSerialize();
 		}
     }
 }

@@ -452,7 +452,7 @@ namespace AnyTester.Core
                     if (wasMirroring)
                         ClearCache();
 
-                    this.OnValueChanged(previousValue, this.Value);
+                    this.OnValueChanged(this.Value, previousValue);
                 }
             }
             get
@@ -1048,7 +1048,7 @@ namespace AnyTester.Core
             // The source changed, so the cached copy is dropped and the change is passed on to
             // this attribute's own subscribers. That lets a chain of mirrors update in turn.
             ClearCache();
-            OnValueChanged(args.OldValue, args.NewValue);
+            OnValueChanged(args.NewValue, args.OldValue);
         }        
 
         protected override void OnStartedInitialization()
@@ -1463,6 +1463,16 @@ namespace AnyTester.Core
                             MethodInfo wrt = this.Value.GetType().GetMethod("WriteXml");
                             wrt.Invoke(this.Value, new object[] { writer });
                         }
+                        else if (this.Value is AnyTester.Core.Language.Values.DropDownValueCollection)
+                        {
+                            // Written as the test type collections are, one <Type> per option, which
+                            // is the form ReadXml expects for a collection.
+                            writer.WriteStartElement("TypeCollection");
+                            writer.WriteAttributeString("type", this.Value.GetType().AssemblyQualifiedName);
+                            foreach (AnyTester.Core.Language.Values.DropDownValue option in (IEnumerable)this.Value)
+                                option.WriteXml(writer);
+                            writer.WriteEndElement();
+                        }
                         else if (this.Value != null)
                         {
                             if (this.Value is string)
@@ -1549,7 +1559,18 @@ namespace AnyTester.Core
             if (name == "Value")
             {
                 this.Mode = TestAttributeValueMode.Value;
-                if (!isEmptyElement)
+                // A test action value is written as its own <Action> element (TestAction.WriteXml)
+                // and is read back as the steps are: created from its type, named, then read.
+                if (!isEmptyElement && typeof(TestAction).IsAssignableFrom(AttributeValueType))
+                {
+                    reader.Read();
+                    TestAction action = (TestAction)Activator.CreateInstance(Type.GetType(reader.GetAttribute("type"), true));
+                    action.IdName = action.Name = reader.GetAttribute("idName");
+                    SetValue(action);
+                    if (!reader.IsEmptyElement)
+                        action.ReadXml(reader);
+                }
+                else if (!isEmptyElement)
                 {
                     // For test types this moves onto <Type> or <TypeCollection>. GetValue then
                     // parses primitive text or creates the named type, and SetValue assigns it
@@ -1590,6 +1611,18 @@ namespace AnyTester.Core
                             {
                                 MethodInfo valueRead = objType.GetMethod("ReadXml");
                                 valueRead.Invoke(obj, new object[] { reader });
+                            }
+                            else if (obj is AnyTester.Core.Language.Values.DropDownValueCollection)
+                            {
+                                // The options, one <Type> each, as WriteXml writes them.
+                                reader.Read();
+                                while (reader.NodeType == XmlNodeType.Element)
+                                {
+                                    var option = (AnyTester.Core.Language.Values.DropDownValue)Activator.CreateInstance(Type.GetType(reader.GetAttribute("type"), true));
+                                    option.ReadXml(reader);
+                                    ((AnyTester.Core.Language.Values.DropDownValueCollection)obj).Add(option);
+                                    reader.Read();
+                                }
                             }
                         }
                         ValidateEndElement(reader);
