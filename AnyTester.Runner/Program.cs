@@ -2,7 +2,9 @@
  * The start of the runner: runs the test files (*.xoml) and suites (*.tstsuite) given on the command line
  * as one batch, through the manager that the TestRunnerManager setting names, then prints each run's final
  * state and exits 0 only when the batch succeeded. "-b IdName" sets a breakpoint on the step IdName of every
- * test. While the batch runs, a line typed on standard input acts on the run in progress: "p" pauses or
+ * test; execution sheets (*.tstexec) given are merged into every test; "-f" runs only the tests that failed
+ * before. The batch reads the history that the earlier batches wrote and the user settings (their parallel
+ * tests limit), which it saves back. While the batch runs, a line typed on standard input acts on the run in progress: "p" pauses or
  * resumes it, "s" steps it, "a" aborts it. Relative settings are read against the folder of the exe.
  */
 using System;
@@ -10,7 +12,9 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using AnyTester.Core;
 using AnyTester.Core.Runner;
 using AnyTester.SeleniumApi;
 
@@ -25,16 +29,22 @@ namespace AnyTester.Runner
         {
             var files = new List<string>();
             var breakpoints = new List<string>();
+            var sheets = new List<string>();
+            bool onlyFailed = false;
             for (int i = 0; i < args.Length; i++)
             {
                 if (args[i] == "-b" && i + 1 < args.Length)
                     breakpoints.Add(args[++i]);
+                else if (args[i] == "-f")
+                    onlyFailed = true;
+                else if (args[i].EndsWith(".tstexec", StringComparison.OrdinalIgnoreCase))
+                    sheets.Add(Path.GetFullPath(args[i]));
                 else
                     files.Add(Path.GetFullPath(args[i]));
             }
             if (files.Count == 0)
             {
-                Console.Error.WriteLine("Usage: AnyTester.Runner.exe [-b IdName]... test.xoml|suite.tstsuite...");
+                Console.Error.WriteLine("Usage: AnyTester.Runner.exe [-b IdName]... [-f] [sheet.tstexec]... test.xoml|suite.tstsuite...");
                 return 2;
             }
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
@@ -42,21 +52,37 @@ namespace AnyTester.Runner
             RunnerConfiguration cfg = RunnerConfiguration.Instance;
             cfg.TestApplications = RunnerConfiguration.LoadTestApplications(null);
             cfg.CurrentUserSettings = RunnerConfiguration.LoadFromXml(cfg.UserSettingsFilePath);
+            UserSettings.SaveToXml(cfg.CurrentUserSettings, cfg.UserSettingsFilePath);
             if (File.Exists(cfg.ExcluiveExecutionListsFilePath))
                 cfg.ExcluiveExecutionLists = RunnerConfiguration.LoadExclusiveExecutionLists();
             cfg.AssemblyFiles = Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll");
 
             Type managerType = typeof(TestRunnerManager).Assembly.GetType(
                 "AnyTester.Core.Runner." + ConfigurationManager.AppSettings["TestRunnerManager"], true);
-            using (var manager = (TestRunnerManager)Activator.CreateInstance(managerType))
+            TestRunnerManager created;
+            try
+            {
+                created = (TestRunnerManager)Activator.CreateInstance(managerType);
+            }
+            catch (TargetInvocationException ex)
+            {
+                // The manager prepares its servers when created (the grid's hub and RCs).
+                Console.Error.WriteLine("{0} did not start: {1}", managerType.Name, ex.InnerException.Message);
+                return 1;
+            }
+            using (var manager = created)
             {
                 var batch = new TestsRun();
                 batch.Arguments = new TestsRunArguments(batch)
                 {
                     ResultsFolder = cfg.TestsResultsFolder,
                     SvnRevision = string.Empty,
+                    ParallelTestsLimit = cfg.CurrentUserSettings.ParallelTestsLimit,
                     OnErrorAction = IxroraSeleniumOnErrorAction.Stop
                 };
+                batch.ExecuteOnlyFailed = onlyFailed;
+                if (File.Exists(cfg.TestsInformationFilePath))
+                    batch.TestsInformation = RunnerConfiguration.LoadTestsInformation();
                 foreach (string file in files)
                 {
                     IEnumerable<string> tests = file.EndsWith(".tstsuite", StringComparison.OrdinalIgnoreCase)
@@ -65,6 +91,7 @@ namespace AnyTester.Runner
                     {
                         var run = new TestRun(test, batch);
                         run.Breakpoints.AddRange(breakpoints);
+                        run.ExecutionSheets.AddRange(sheets);
                         batch.Tests.Add(run);
                     }
                 }

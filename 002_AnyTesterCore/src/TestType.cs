@@ -283,7 +283,9 @@ namespace AnyTester.Core
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public TestDefinition Root
         {
-            get { return _root; }
+            // A node read before its holder joined a tree (an execution sheet's overrides) has no
+            // root of its own yet, so it takes the one above its parents.
+            get { return _root ?? this.GetRoot(); }
         }
 
         /// <summary>

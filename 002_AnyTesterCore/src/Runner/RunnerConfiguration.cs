@@ -3,12 +3,13 @@
  * copies every run option from the application's appSettings section, turns relative folder and
  * file settings into absolute paths against the current working directory and makes sure the
  * temporary folder exists. Integer settings read without a guard become 0 when their key is
- * missing, while guarded boolean, port and retry settings keep their defaults. Three static
+ * missing, while guarded boolean, port and retry settings keep their defaults. Four static
  * loaders read XML through XmlSerializer: test applications from TestApplicationsFilePath,
- * exclusive execution lists whose test entries are then rooted under TestsFolder, and user
- * settings, which are repaired or defaulted and reconciled against the loaded applications. The
- * loaders rely on Instance being built first, and LoadFromXml also needs TestApplications assigned
- * beforehand and writes JavaHome and Debug back into the shared instance.
+ * exclusive execution lists whose test entries are then rooted under TestsFolder, the tests
+ * information (the history) from TestsInformationFilePath, and user settings, which are
+ * repaired or defaulted and reconciled against the loaded applications. The loaders rely on
+ * Instance being built first, and LoadFromXml also needs TestApplications assigned beforehand and
+ * writes JavaHome and Debug back into the shared instance.
  */
 using System;
 using System.Collections.Generic;
@@ -626,6 +627,19 @@ namespace AnyTester.Core.Runner
 
 
         /// <summary>
+        /// Loads the tests information (the execution history that TestsRun.Save writes) from
+        /// TestsInformationFilePath, for the next batch to order and filter its tests by it.
+        /// </summary>
+        public static TestFileInformationCollection LoadTestsInformation()
+        {
+            using (System.IO.FileStream fileStream = new System.IO.FileStream(Instance.TestsInformationFilePath, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.Read))
+            {
+                XmlSerializer xmlSerializer = new XmlSerializer(typeof(TestFileInformationCollection));
+                return (TestFileInformationCollection)xmlSerializer.Deserialize(fileStream);
+            }
+        }
+
+        /// <summary>
         /// Loads an UserSetting from xml file. If something fails, creates a new one.
         /// </summary>
         /// <param name="path"></param>
@@ -649,10 +663,9 @@ namespace AnyTester.Core.Runner
                 }
                 catch (Exception) //if some error, reset and create a default settings.
                 {
-                    // Keeps the unreadable file beside the original before deleting it; if a file
-                    // named path plus .backup already exists, File.Copy throws because it is
-                    // called without overwrite, and that exception is not caught here.
-                    System.IO.File.Copy(path, path + ".backup");
+                    // Keeps the unreadable file beside the original before deleting it, in place
+                    // of the backup of an earlier repair.
+                    System.IO.File.Copy(path, path + ".backup", true);
                     File.Delete(path);
                     userSettings = UserSettings.GetDefaultSettings();
                     // Only this branch writes defaults to disk, so the next start reads a valid

@@ -114,17 +114,25 @@ namespace AnyTester.Core.Runner
 			// by the new RCs and not a stale one. The hub is started before the RCs because they
 			// are given its URL.
 			File.Delete(RunnerConfiguration.Instance.SeleniumRCsFilePath);
-			StartSeleniumGrid();
-			StartSeleniumRCS();
+			try {
+				StartSeleniumGrid();
+				StartSeleniumRCS();
+			} catch {
+				// The constructor fails with this error, so no Dispose will end the hub started here.
+				if (_seleniumGridProcess != null && !_seleniumGridProcess.HasExited)
+					_seleniumGridProcess.Kill();
+				throw;
+			}
 			this.CanStart();
 		}
 		
 		protected override void OnInitializeTest(TestRun testRun)
 		{
 			base.OnInitializeTest(testRun);
-			// Each test run gets a new SeleniumRC client set to the shared RC port.
+			// Each test run gets a new SeleniumRC client set to the hub's port; the hub hands the
+			// session to one of the RCs.
 			testRun.Selenium = new SeleniumRC();
-			testRun.Selenium.Port = RunnerConfiguration.Instance.SeleniumRCsPort;
+			testRun.Selenium.Port = RunnerConfiguration.Instance.SeleniumGridPort;
 		}
 		
 		private void OnRCSListChanged(object sender, FileSystemEventArgs e)
@@ -203,11 +211,14 @@ namespace AnyTester.Core.Runner
 			startInfo.UseShellExecute = false;
 			startInfo.RedirectStandardError = true;
 			startInfo.RedirectStandardOutput = true;
-			startInfo.WorkingDirectory = Path.Combine(RunnerConfiguration.Instance.BaseDir, @"1_Tools\Developer_Tools\Pstools");
-			startInfo.FileName = Path.Combine(RunnerConfiguration.Instance.BaseDir, @"1_Tools\Developer_Tools\Pstools\psexec.exe");
+			startInfo.WorkingDirectory = Path.Combine(RunnerConfiguration.Instance.BaseDir, "1_Tools", "Developer_Tools", "Pstools");
+			startInfo.FileName = Path.Combine(RunnerConfiguration.Instance.BaseDir, "1_Tools", "Developer_Tools", "Pstools", "psexec.exe");
+			// The hosts keep the tools under the same BaseDir as this machine.
 			startInfo.Arguments = string.Format(
-				@"\\{0} -d -u {0}\RunnerUser -p PASSWORD_PLACEHOLDER -w D:\\@work\\TTP062-PELROTRA\\ D:\\@work\\TTP062-PELROTRA\\1_Tools\\Developer_Tools\\NAnt\\bin\\nant.exe -f:D:\\@work\\TTP062-PELROTRA\\0_Scripts\\PELROTRA.build LaunchSeleniumRCOnGrid /D:SeleniumGridHubUrl=http://{1}:{2} /D:SeleniumRCPort={3}",
-			    name, Environment.MachineName, RunnerConfiguration.Instance.SeleniumGridPort, RunnerConfiguration.Instance.SeleniumRCsPort);
+				@"\\{0} -d -u {0}\RunnerUser -p PASSWORD_PLACEHOLDER -w {4} {5} -f:{6} LaunchSeleniumRCOnGrid /D:SeleniumGridHubUrl=http://{1}:{2} /D:SeleniumRCPort={3}",
+			    name, Environment.MachineName, RunnerConfiguration.Instance.SeleniumGridPort, RunnerConfiguration.Instance.SeleniumRCsPort, RunnerConfiguration.Instance.BaseDir,
+			    Path.Combine(RunnerConfiguration.Instance.BaseDir, "1_Tools", "Developer_Tools", "NAnt", "bin", "nant.exe"),
+			    Path.Combine(RunnerConfiguration.Instance.BaseDir, "0_Scripts", "PELROTRA.build"));
 			
 			Process process = new Process();
 			process.StartInfo = startInfo;
@@ -229,7 +240,7 @@ namespace AnyTester.Core.Runner
 			try {
 				Console.WriteLine("Trying to stop Selenium Grid...");
 				// post the request
-				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(string.Format(@"http://localhost:{0}/lifecycle-manager", RunnerConfiguration.Instance.SeleniumRCsPort));
+				HttpWebRequest request = (HttpWebRequest)WebRequest.Create(string.Format(@"http://localhost:{0}/lifecycle-manager", RunnerConfiguration.Instance.SeleniumGridPort));
 				request.Method = "POST";
 				request.ContentType = "application/x-www-form-urlencoded";
 				ASCIIEncoding encoder = new ASCIIEncoding();
@@ -246,10 +257,14 @@ namespace AnyTester.Core.Runner
 			
 			// starting selenium grid
 			ProcessStartInfo startInfo = new ProcessStartInfo();
-			startInfo.WorkingDirectory = Path.Combine(RunnerConfiguration.Instance.BaseDir, @"0_Scripts");
-			startInfo.FileName = Path.Combine(RunnerConfiguration.Instance.BaseDir, @"1_Tools\Developer_Tools\NAnt\bin\nant.exe");
-			startInfo.Arguments = string.Format(@"-f:{0}0_Scripts\\PELROTRA.build LaunchSeleniumGrid /D:SeleniumGridPort={1} /D:SeleniumGridReadyFilePath={2} /D:SeleniumRCsFilePath={3}",
-			                                    RunnerConfiguration.Instance.BaseDir, RunnerConfiguration.Instance.SeleniumGridPort, RunnerConfiguration.Instance.SeleniumGridReadyFilePath,
+			// OnSeleniumGridProcessExited reads the output, so it is redirected.
+			startInfo.UseShellExecute = false;
+			startInfo.RedirectStandardError = true;
+			startInfo.RedirectStandardOutput = true;
+			startInfo.WorkingDirectory = Path.Combine(RunnerConfiguration.Instance.BaseDir, "0_Scripts");
+			startInfo.FileName = Path.Combine(RunnerConfiguration.Instance.BaseDir, "1_Tools", "Developer_Tools", "NAnt", "bin", "nant.exe");
+			startInfo.Arguments = string.Format(@"-f:{0} LaunchSeleniumGrid /D:SeleniumGridPort={1} /D:SeleniumGridReadyFilePath={2} /D:SeleniumRCsFilePath={3}",
+			                                    Path.Combine(RunnerConfiguration.Instance.BaseDir, "0_Scripts", "PELROTRA.build"), RunnerConfiguration.Instance.SeleniumGridPort, RunnerConfiguration.Instance.SeleniumGridReadyFilePath,
 			                                    RunnerConfiguration.Instance.SeleniumRCsFilePath);
 			
 			_seleniumGridProcess = new Process();

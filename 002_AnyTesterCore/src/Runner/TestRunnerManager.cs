@@ -1168,7 +1168,7 @@ namespace AnyTester.Core.Runner
             return exclusiveExecutionListsList;
         }
 
-        private void _workflowRuntime_WorkflowCreated(object sender, WorkflowEventArgs e)
+        protected void _workflowRuntime_WorkflowCreated(object sender, WorkflowEventArgs e)
         {
             // When a workflow instance is created, its definition tree is normalized.
             TestDefinition definition = (TestDefinition)e.WorkflowInstance.GetWorkflowDefinition();
@@ -1201,8 +1201,9 @@ namespace AnyTester.Core.Runner
                     while (exclusiveExecutionLists.Exists(inList => inList.TestRunList.Count > 0) ||
                         exclusiveExecutionLists.Exists(inList => inList.IsExecuting))
                     {
+                        bool heldBack = false;
 
-                        while (exclusiveExecutionLists.Exists(inList => !inList.IsExecuting && inList.TestRunList.Count > 0) && this.CanStart())
+                        while (!heldBack && exclusiveExecutionLists.Exists(inList => !inList.IsExecuting && inList.TestRunList.Count > 0) && this.CanStart())
                         {
                             ExclusiveExecutionListToRun testList = null;
                             TestRun testToStart = null;
@@ -1225,6 +1226,15 @@ namespace AnyTester.Core.Runner
                                 testList.TestRunList.Remove(testToStart);
 
                                 this.StartInternal(testToStart);
+
+                                // A run that the parallel limit held back goes back to its list,
+                                // which is freed, and the loop waits for a running test to end.
+                                if (testToStart.State == TestRunState.NonExecuted && !testList.TestRunList.Contains(testToStart))
+                                {
+                                    testList.TestRunList.Add(testToStart);
+                                    testList.IsExecuting = false;
+                                    heldBack = true;
+                                }
                             }
 
                         }
@@ -1232,7 +1242,7 @@ namespace AnyTester.Core.Runner
                         // With runs in progress and nothing startable, the loop waits up to 60000
                         // ms for a signal; the handle is reset first, and the timeout bounds the
                         // wait even if no signal comes.
-                        if (this.IsRunning && (!this.CanStart() || 
+                        if (this.IsRunning && (heldBack || !this.CanStart() || 
                             !exclusiveExecutionLists.Exists(inList => !inList.IsExecuting && inList.TestRunList.Count > 0)))
                         {
                             this._handle.Reset();
@@ -1299,12 +1309,12 @@ namespace AnyTester.Core.Runner
                             testToStart.Arguments = testToStart.TestsRun.Arguments;
                         }
 
-                        // A ParallelTestsLimit of 0 means no limit; otherwise runs in Initializing
-                        // or Executing are counted, so with a limit of 4 and four such runs this
-                        // run stays NonExecuted for a later pass.
+                        // A ParallelTestsLimit of 0 means no limit; otherwise runs in Initializing,
+                        // Starting or Executing are counted, so with a limit of 4 and four such runs
+                        // this run stays NonExecuted for a later pass.
                         if (testToStart.TestsRun.Arguments.ParallelTestsLimit != 0)
                         {
-                            canStart = this._tests.Count(inTest => inTest.State == TestRunState.Initializing || inTest.State == TestRunState.Executing)
+                            canStart = this._tests.Count(inTest => inTest.State == TestRunState.Initializing || inTest.State == TestRunState.Starting || inTest.State == TestRunState.Executing)
                                 < testToStart.TestsRun.Arguments.ParallelTestsLimit;
                         }
                     }

@@ -38,6 +38,8 @@ namespace AnyTester.Core.Runner
             // termination is missed.
             _workflowRuntime.WorkflowCompleted += OnWorkflowCompleted;
             _workflowRuntime.WorkflowTerminated += OnWorkflowTerminated;
+            // Each created definition has its tree normalized before it runs.
+            _workflowRuntime.WorkflowCreated += _workflowRuntime_WorkflowCreated;
         }
         protected override void DoDispose()
         {
@@ -56,12 +58,12 @@ namespace AnyTester.Core.Runner
                 testRun.Logger.WriteInfo(message);
 
                 // Connects to a server on localhost at this run's own port, using the
-                // "*firefoxproxy" browser string and the configured application base URL.
+                // configured browser string and application base URL.
                 testRun.Selenium.IxroraSelenium =
                     new IxroraSelenium(new IxroraHttpCommandProcessor(
                         "localhost",
                         testRun.Selenium.Port,
-                        "*firefoxproxy",
+                        RunnerConfiguration.Instance.TestsBrowser,
                         RunnerConfiguration.Instance.TestsAppBaseUrl));
                 // The client writes to the run's own log, and the processor takes the error action
                 // chosen in the run arguments.
@@ -81,6 +83,7 @@ namespace AnyTester.Core.Runner
                     };
                 testRun.Selenium.IxroraSelenium.Start();
                
+                testRun.Executed = true;
                 OnTestRunUpdated(testRun, TestRunState.Executing);
 
                 // The run is registered before Start so that the completion or termination handler
@@ -100,6 +103,10 @@ namespace AnyTester.Core.Runner
         protected override void OnInitializeTest(TestRun testRun)
         {
             base.OnInitializeTest(testRun);
+
+            // The run's session goes to the Selenium RC server listening on SeleniumRCsPort.
+            testRun.Selenium = new SeleniumRC();
+            testRun.Selenium.Port = RunnerConfiguration.Instance.SeleniumRCsPort;
 
             string tempTestDefPath = CreateTemporaryTestDefinition(testRun);
             CreateWorkflowInstance(testRun, tempTestDefPath);
