@@ -13,6 +13,7 @@ using System.Xml;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
+using System.Linq;
 using System.Workflow.Runtime;
 using System.Workflow.ComponentModel.Compiler;
 using AnyTester.SeleniumApi;
@@ -170,7 +171,15 @@ namespace AnyTester.Core.Runner
         private void OnWorkflowCompleted(object sender, WorkflowCompletedEventArgs e)
         {
             // The indexer throws if the instance was never registered in ExecuteTest.
-            EndTestRun(_runsDic[e.WorkflowInstance.InstanceId], TestRunState.Succeded);
+            TestRun testRun = _runsDic[e.WorkflowInstance.InstanceId];
+            // Error messages that steps recorded without throwing fail the run, as they do in
+            // the base class's ExecuteTest.
+            TestDefinition definition = (TestDefinition)e.WorkflowInstance.GetWorkflowDefinition();
+            if (definition.HasExecutionErrors)
+                OnTestRunExecutionException(testRun, new TestException(string.Join(Environment.NewLine, definition.ExecutionMessages
+                    .Where(inMsg => inMsg.Type == TestExecutionMessageType.Error).Select(inMsg => inMsg.Message))));
+            else
+                EndTestRun(testRun, TestRunState.Succeded);
         }
         private void OnWorkflowTerminated(object sender, WorkflowTerminatedEventArgs e)
         {
