@@ -4,7 +4,7 @@
  * ready file. It then asks every configured RC host to shut down, relaunches each one remotely on
  * its own thread, and waits for the status file to appear before watching it. CanStart reads that
  * XML status file and reports whether any host is available, and OnInitializeTest points each test
- * run at the configured RC port.
+ * run at the hub's port.
  */
 using System;
 using System.IO;
