@@ -3,9 +3,10 @@
  * Selenium server. OnInitializeTest gives the run the RC server listening on SeleniumRCsPort,
  * serializes the run's test definition to a temporary file and builds the workflow instance from
  * it, passing the TestRun in as the "Run" parameter. ExecuteTest then connects the Selenium client
- * and wires its error handling. It registers the instance id in _runsDic and starts the workflow. The runtime's completion and termination events use that id to
- * find the run and end it (recorded step errors fail it). Initialize must run before any test,
- * because it creates the shared runtime and subscribes to its events (creation normalizes the tree).
+ * and wires its error handling. It registers the instance id in _runsDic and starts the workflow.
+ * The runtime's completion and termination events use that id to find the run and end it (recorded
+ * step errors fail it). Initialize must run before any test, because it creates the shared runtime
+ * and subscribes to its events (creation normalizes the tree).
  */
 using System;
 using System.IO;
