@@ -1,11 +1,12 @@
 /*
  * Runs each test as a Windows Workflow Foundation instance that drives a browser through a
- * Selenium server. OnInitializeTest serializes the run's test definition to a temporary file and
- * builds the workflow instance from it, passing the TestRun in as the "Run" parameter. ExecuteTest
- * then connects the Selenium client and wires its error handling. It registers the instance id in
- * _runsDic and starts the workflow. The runtime's completion and termination events use that id to
- * find the run and end it. Initialize must run before any test, because it creates the shared
- * runtime and subscribes to its events.
+ * Selenium server. OnInitializeTest gives the run the RC server listening on SeleniumRCsPort,
+ * serializes the run's test definition to a temporary file and builds the workflow instance from
+ * it, passing the TestRun in as the "Run" parameter. ExecuteTest then connects the Selenium client
+ * and wires its error handling. It registers the instance id in _runsDic and starts the workflow.
+ * The runtime's completion and termination events use that id to find the run and end it (recorded
+ * step errors fail it). Initialize must run before any test, because it creates the shared runtime
+ * and subscribes to its events (creation normalizes the tree).
  */
 using System;
 using System.IO;
@@ -13,6 +14,7 @@ using System.Xml;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Collections.Generic;
+using System.Linq;
 using System.Workflow.Runtime;
 using System.Workflow.ComponentModel.Compiler;
 using AnyTester.SeleniumApi;
@@ -38,6 +40,8 @@ namespace AnyTester.Core.Runner
             // termination is missed.
             _workflowRuntime.WorkflowCompleted += OnWorkflowCompleted;
             _workflowRuntime.WorkflowTerminated += OnWorkflowTerminated;
+            // Each created definition has its tree normalized before it runs.
+            _workflowRuntime.WorkflowCreated += _workflowRuntime_WorkflowCreated;
         }
         protected override void DoDispose()
         {
@@ -56,12 +60,12 @@ namespace AnyTester.Core.Runner
                 testRun.Logger.WriteInfo(message);
 
                 // Connects to a server on localhost at this run's own port, using the
-                // "*firefoxproxy" browser string and the configured application base URL.
+                // configured browser string and application base URL.
                 testRun.Selenium.IxroraSelenium =
                     new IxroraSelenium(new IxroraHttpCommandProcessor(
                         "localhost",
                         testRun.Selenium.Port,
-                        "*firefoxproxy",
+                        RunnerConfiguration.Instance.TestsBrowser,
                         RunnerConfiguration.Instance.TestsAppBaseUrl));
                 // The client writes to the run's own log, and the processor takes the error action
                 // chosen in the run arguments.
@@ -81,6 +85,7 @@ namespace AnyTester.Core.Runner
                     };
                 testRun.Selenium.IxroraSelenium.Start();
                
+                testRun.Executed = true;
                 OnTestRunUpdated(testRun, TestRunState.Executing);
 
                 // The run is registered before Start so that the completion or termination handler
@@ -100,6 +105,10 @@ namespace AnyTester.Core.Runner
         protected override void OnInitializeTest(TestRun testRun)
         {
             base.OnInitializeTest(testRun);
+
+            // The run's session goes to the Selenium RC server listening on SeleniumRCsPort.
+            testRun.Selenium = new SeleniumRC();
+            testRun.Selenium.Port = RunnerConfiguration.Instance.SeleniumRCsPort;
 
             string tempTestDefPath = CreateTemporaryTestDefinition(testRun);
             CreateWorkflowInstance(testRun, tempTestDefPath);
@@ -163,7 +172,15 @@ namespace AnyTester.Core.Runner
         private void OnWorkflowCompleted(object sender, WorkflowCompletedEventArgs e)
         {
             // The indexer throws if the instance was never registered in ExecuteTest.
-            EndTestRun(_runsDic[e.WorkflowInstance.InstanceId], TestRunState.Succeded);
+            TestRun testRun = _runsDic[e.WorkflowInstance.InstanceId];
+            // Error messages that steps recorded without throwing fail the run, as they do in
+            // the base class's ExecuteTest.
+            TestDefinition definition = (TestDefinition)e.WorkflowInstance.GetWorkflowDefinition();
+            if (definition.HasExecutionErrors)
+                OnTestRunExecutionException(testRun, new TestException(string.Join(Environment.NewLine, definition.ExecutionMessages
+                    .Where(inMsg => inMsg.Type == TestExecutionMessageType.Error).Select(inMsg => inMsg.Message))));
+            else
+                EndTestRun(testRun, TestRunState.Succeded);
         }
         private void OnWorkflowTerminated(object sender, WorkflowTerminatedEventArgs e)
         {
