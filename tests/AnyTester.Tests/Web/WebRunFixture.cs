@@ -18,7 +18,7 @@ using System.Xml.Linq;
 namespace AnyTester.Tests.Web
 {
     /// <summary>
-    /// One runner batch of the example test files and the failure-branch files of Data/Web, shared by the
+    /// One runner batch of the example test files and the files of Data/Web, shared by the
     /// collection "Web".
     /// </summary>
     public class WebRunFixture : IDisposable
@@ -38,7 +38,7 @@ namespace AnyTester.Tests.Web
             "examples/tests/WebPages.xoml", "examples/tests/ScreenElements.xoml", "examples/tests/GenericElements.xoml",
             "examples/tests/Messages.xoml", "examples/tests/Windows.xoml", "examples/tests/Settings.xoml", "examples/tests/Suite.tstsuite",
             "tests/AnyTester.Tests/Data/Web/ElementMissing.xoml", "tests/AnyTester.Tests/Data/Web/WrongPage.xoml",
-            "tests/AnyTester.Tests/Data/Web/WrongMessageType.xoml"
+            "tests/AnyTester.Tests/Data/Web/WrongMessageType.xoml", "tests/AnyTester.Tests/Data/Web/ContextElement.xoml"
         };
 
         private readonly string _runFolder;

@@ -1,6 +1,7 @@
 /*
  * The web steps (004 Web/Actions) run from test files by the runner against the example pages, with the
- * example application (examples/ExampleApplication): each family passes on the right page, and the failure
+ * example application (examples/ExampleApplication): each family passes on the right page, an element
+ * definition taken from the context (attribute value mode Context) is the earlier step's, and the failure
  * branches the families share fail the run with their reason.
  */
 using Xunit;
@@ -27,6 +28,12 @@ namespace AnyTester.Tests.Web
         public void FamilyPassesOnTheRightPage(string file)
         {
             Assert.Equal("Succeded", _run.StateOf(file));
+        }
+
+        [Fact]
+        public void ElementDefinitionFromTheContextIsTheEarlierStepsOne()
+        {
+            Assert.Equal("Succeded", _run.StateOf("ContextElement.xoml"));
         }
 
         [Fact]
