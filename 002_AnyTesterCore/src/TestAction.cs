@@ -90,11 +90,12 @@ namespace AnyTester.Core
 
 
         /// <summary>
-        /// Reads one nested &lt;Action&gt; element and turns it into a child action of this node.
+        /// Reads one nested &lt;Action&gt; element and turns it into a child action of parent (an
+        /// action, or the test definition for the top-level actions).
         /// The reader must sit on the start tag; for an element with content, it is left on the
         /// matching end tag so the caller's next Read moves past it.
         /// </summary>
-        private void ReadAction(XmlReader reader)
+        internal static void ReadAction<T>(XmlReader reader, T parent) where T : CompositeActivity, ITestNode
         {
             // Rejects any other element so a malformed file fails with a message naming what was
             // found.
@@ -147,8 +148,8 @@ namespace AnyTester.Core
 
             // The child joins the workflow Activities before ParentNode is set, and setting
             // ParentNode also caches the child's Root through GetRoot.
-            this.Activities.Add(action);
-            action.ParentNode = this;
+            parent.Activities.Add(action);
+            action.ParentNode = parent;
 
             // Despite its name, this local is true when the element has content, so it selects the
             // end-tag checks below.
@@ -177,11 +178,12 @@ namespace AnyTester.Core
         }
         
         /// <summary>
-        /// Reads one attribute element whose tag name is the name of a public property on this
-        /// action, for example &lt;IF type="..."&gt; fills the IF property. The new TestAttribute
-        /// instance replaces whatever value the property held.
+        /// Reads one attribute element whose tag name is the name of a public property on parent,
+        /// for example &lt;IF type="..."&gt; fills the IF property of an action. The new TestAttribute
+        /// instance replaces whatever value the property held. getProperty gives the property of
+        /// parent for the tag name, or throws an XmlException when parent has none.
         /// </summary>
-        private void ReadAttribute(XmlReader reader)
+        internal static void ReadAttribute(XmlReader reader, ITestNode parent, Func<string, PropertyInfo> getProperty)
         {
             // The element name is kept before any further reads so that the end tag can be matched
             // against it later.
@@ -199,15 +201,10 @@ namespace AnyTester.Core
             TestAttribute attribute = Activator.CreateInstance(t) as TestAttribute;
             // The attribute is linked to this node before its content is read, so its ReadXml can
             // already reach the owning action.
-            attribute.ParentNode = this;
+            attribute.ParentNode = parent;
 
-            // Property lookup is by exact, case-sensitive name on the runtime type, so an
-            // attribute element only loads into a subclass that declares or inherits that
-            // property.
-            PropertyInfo pi = this.GetType().GetProperty(attributeElementName);
-            if (pi == null)
-                throw new XmlException(string.Format("Invalid test file! The test definition does not contain the specified test attribute '{0}'!", attributeElementName));
-            pi.SetValue(this, attribute, null);
+            PropertyInfo pi = getProperty(attributeElementName);
+            pi.SetValue(parent, attribute, null);
 
             // An empty element such as <IF type="..."/> leaves the attribute in its
             // just-constructed state and reads no end tag.
@@ -229,6 +226,20 @@ namespace AnyTester.Core
                 if (reader.Name != attributeElementName)
                     throw new XmlException(string.Format("Invalid test file! Expecting </{0}> end element, found </{1}> instead!", attributeElementName, reader.Name));
             }
+        }
+
+        /// <summary>
+        /// The property of this action that the attribute element of the given name fills.
+        /// </summary>
+        private PropertyInfo GetAttributeProperty(string attributeElementName)
+        {
+            // Property lookup is by exact, case-sensitive name on the runtime type, so an
+            // attribute element only loads into a subclass that declares or inherits that
+            // property.
+            PropertyInfo pi = this.GetType().GetProperty(attributeElementName);
+            if (pi == null)
+                throw new XmlException(string.Format("Invalid test file! The test definition does not contain the specified test attribute '{0}'!", attributeElementName));
+            return pi;
         }
 
         #endregion
@@ -1652,8 +1663,8 @@ namespace AnyTester.Core
             {
                 // A child named Action becomes a nested action; any other element name is treated
                 // as an attribute property.
-                if (reader.Name == "Action") this.ReadAction(reader);
-                else ReadAttribute(reader);
+                if (reader.Name == "Action") ReadAction(reader, this);
+                else ReadAttribute(reader, this, GetAttributeProperty);
                 // Each child reader stops on that child's end tag, so this Read moves on to the
                 // next sibling.
                 reader.Read();

@@ -1471,8 +1471,8 @@ namespace AnyTester.Core
                 reader.Read();
                 while (reader.NodeType == XmlNodeType.Element)
                 {
-                    if (reader.Name == "Action") this.ReadAction(reader);
-                    else ReadAttribute(reader);
+                    if (reader.Name == "Action") TestAction.ReadAction(reader, this);
+                    else TestAction.ReadAttribute(reader, this, GetAttributeProperty);
                     reader.Read();
                 }
 
@@ -1483,92 +1483,17 @@ namespace AnyTester.Core
         }
 
         /// <summary>
-        /// Reads one top-level &lt;Action&gt; element, as TestAction does for nested actions.
-        /// </summary>
-        private void ReadAction(XmlReader reader)
-        {
-            string actionType = reader.GetAttribute("type");
-            if (string.IsNullOrEmpty(actionType))
-                throw new XmlException(string.Format("Invalid test file! Attribute '{0}' of element '{1}' cannot be null or empty!", "type", "Action"));
-
-            Type t = System.Type.GetType(actionType, true);
-            if (!t.IsSubclassOf(typeof(TestAction)))
-                throw new XmlException(string.Format("Invalid test file! Specified test action type '{0}' is not a valid test action type!", t));
-            TestAction action = Activator.CreateInstance(t) as TestAction;
-
-            string idName = reader.GetAttribute("idName");
-            if (string.IsNullOrEmpty(idName))
-                throw new XmlException("Invalid test file! Attribute 'idName' of element 'Action' cannot be null or empty!");
-            action.IdName = idName;
-            action.Name = idName;
-
-            string isEnabled = reader.GetAttribute("enabled");
-            if (isEnabled != null)
-            {
-                try
-                {
-                    ((ITestNode)action).IsEnabled = bool.Parse(isEnabled);
-                }
-                catch (FormatException exc)
-                {
-                    throw new XmlException(string.Format("Invalid attribute value! Expecting a boolean value for attribute \"enabled\", found \"{0}\" instead!", isEnabled), exc);
-                }
-            }
-            else
-            {
-                ((ITestNode)action).IsEnabled = true;
-            }
-
-            this.Activities.Add(action);
-            action.ParentNode = this;
-
-            if (!reader.IsEmptyElement)
-            {
-                action.ReadXml(reader);
-
-                if (reader.NodeType != XmlNodeType.EndElement)
-                    throw new XmlException(string.Format("Invalid test file! Expecting </{0}> end element, instead found node of type {1}!", "Action", reader.NodeType.ToString()));
-                if (reader.Name != "Action")
-                    throw new XmlException(string.Format("Invalid test file! Expecting </{0}> end element, found </{1}> instead!", "Action", reader.Name));
-            }
-        }
-
-        /// <summary>
-        /// Reads one attribute element, whose name is the name of a property of the definition
-        /// (matched case-insensitively when no property has the exact name, so that the element
+        /// The property of the definition that the attribute element of the given name fills,
+        /// matched case-insensitively when no property has the exact name (so that the element
         /// TimeOut of a web test fills its Timeout property).
         /// </summary>
-        private void ReadAttribute(XmlReader reader)
+        private PropertyInfo GetAttributeProperty(string attributeElementName)
         {
-            string attributeElementName = reader.Name;
-
-            string attributeType = reader.GetAttribute("type");
-            if (string.IsNullOrEmpty(attributeType))
-                throw new XmlException(string.Format("Invalid test file! Attribute '{0}' of test attribute element '{1}' cannot be null or empty!", "type", attributeElementName));
-
-            Type t = System.Type.GetType(attributeType, true);
-            if (!t.IsSubclassOf(typeof(TestAttribute)))
-                throw new XmlException(string.Format("Invalid test file! Specified test attribute type '{0}' is not a valid test attribute type!", t));
-            TestAttribute attribute = Activator.CreateInstance(t) as TestAttribute;
-            attribute.ParentNode = this;
-
             PropertyInfo pi = this.GetType().GetProperty(attributeElementName)
                 ?? this.GetType().GetProperty(attributeElementName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
             if (pi == null || !pi.CanWrite)
                 throw new XmlException(string.Format("Invalid test file! The test definition does not contain the specified test attribute '{0}'!", attributeElementName));
-            pi.SetValue(this, attribute, null);
-
-            if (!reader.IsEmptyElement)
-            {
-                attribute.ReadXml(reader);
-
-                reader.Read();
-
-                if (reader.NodeType != XmlNodeType.EndElement)
-                    throw new XmlException(string.Format("Invalid test file! Expecting </{0}> end element, instead found node of type {1}!", attributeElementName, reader.NodeType.ToString()));
-                if (reader.Name != attributeElementName)
-                    throw new XmlException(string.Format("Invalid test file! Expecting </{0}> end element, found </{1}> instead!", attributeElementName, reader.Name));
-            }
+            return pi;
         }
 
         /// <summary>

@@ -576,43 +576,21 @@ namespace AnyTester.Core
             reader.Read();
             while (reader.NodeType == XmlNodeType.Element)
             {
-                this.ReadAttribute(reader);
+                TestAction.ReadAttribute(reader, this, GetAttributeProperty);
                 reader.Read();
             }
             this.AfterDeserialize();
         }
 
         /// <summary>
-        /// Reads one attribute element into the property named after it; the reader is left on
-        /// the element's end tag (or on the element when it is empty).
+        /// The property of this node that the attribute element of the given name fills.
         /// </summary>
-        private void ReadAttribute(XmlReader reader)
+        private PropertyInfo GetAttributeProperty(string attributeElementName)
         {
-            string attributeElementName = reader.Name;
-            string attributeType = reader.GetAttribute("type");
-            if (string.IsNullOrEmpty(attributeType))
-                throw new XmlException(string.Format("Invalid test file! Attribute '{0}' of test attribute element '{1}' cannot be null or empty!", "type", attributeElementName));
-
-            Type t = Type.GetType(attributeType, true);
-            if (!t.IsSubclassOf(typeof(TestAttribute)))
-                throw new XmlException(string.Format("Invalid test file! Specified test attribute type '{0}' is not a valid test attribute type!", t));
-            TestAttribute attribute = Activator.CreateInstance(t) as TestAttribute;
-            attribute.ParentNode = this;
-
             PropertyInfo pi = this.GetType().GetProperty(attributeElementName);
             if (pi == null)
                 throw new XmlException(string.Format("Invalid test file! The test type '{0}' does not contain the specified test attribute '{1}'!", this.GetType(), attributeElementName));
-            pi.SetValue(this, attribute, null);
-
-            if (!reader.IsEmptyElement)
-            {
-                attribute.ReadXml(reader);
-                reader.Read();
-                if (reader.NodeType != XmlNodeType.EndElement)
-                    throw new XmlException(string.Format("Invalid test file! Expecting </{0}> end element, instead found node of type {1}!", attributeElementName, reader.NodeType.ToString()));
-                if (reader.Name != attributeElementName)
-                    throw new XmlException(string.Format("Invalid test file! Expecting </{0}> end element, found </{1}> instead!", attributeElementName, reader.Name));
-            }
+            return pi;
         }
         #endregion
 
