@@ -1629,23 +1629,31 @@ namespace AnyTester.Core
                 // bool.ToString gives "False", which bool.Parse in ReadAction reads back.
                 if (!((ITestNode)this).IsEnabled) writer.WriteAttributeString("enabled", false.ToString());
 
-                MethodInfo writeXmlMethod;
-                // Children are written in ChildNodes order, each through its own public
-                // WriteXml(XmlWriter) found by reflection, so nested actions and attributes are
-                // handled in the same way.
-                foreach (ITestNode childNode in ChildNodes)
-                {
-                    // Children of this attribute type are never written.
-                    if (childNode is TestNodeQualifiedIdentifierTestAttribute)
-                        continue;
-                    writeXmlMethod = childNode.GetType().GetMethod("WriteXml", new Type[] { typeof(XmlWriter) });
-                    writeXmlMethod.Invoke(childNode, new object[] { writer });
-                }
+                WriteChildNodes(writer, this);
                 writer.WriteEndElement();
                 #endregion
             }
 
             this.AfterSerialize();
+        }
+
+        /// <summary>
+        /// Writes the child nodes of node (an action, or the test definition) inside its element.
+        /// </summary>
+        internal static void WriteChildNodes(XmlWriter writer, ITestNode node)
+        {
+            MethodInfo writeXmlMethod;
+            // Children are written in ChildNodes order, each through its own public
+            // WriteXml(XmlWriter) found by reflection, so nested actions and attributes are
+            // handled in the same way.
+            foreach (ITestNode childNode in node.ChildNodes)
+            {
+                // Children of this attribute type are never written.
+                if (childNode is TestNodeQualifiedIdentifierTestAttribute)
+                    continue;
+                writeXmlMethod = childNode.GetType().GetMethod("WriteXml", new Type[] { typeof(XmlWriter) });
+                writeXmlMethod.Invoke(childNode, new object[] { writer });
+            }
         }
 
         /// <summary>
@@ -1655,21 +1663,30 @@ namespace AnyTester.Core
         public virtual void ReadXml(XmlReader reader)
         {
             BeforeDeserialize();
-            // Moves from the <Action> start tag to its first child. The loop then reads children
-            // until it meets a node that is not an element, normally the closing tag, where the
-            // reader is left.
+            ReadChildNodes(reader, this, GetAttributeProperty);
+            AfterDeserialize();
+        }
+
+        /// <summary>
+        /// Reads the child elements of the element the reader is on into parent (an action, or the
+        /// test definition), getProperty giving the property of parent that an attribute element fills.
+        /// </summary>
+        internal static void ReadChildNodes<T>(XmlReader reader, T parent, Func<string, PropertyInfo> getProperty) where T : CompositeActivity, ITestNode
+        {
+            // Moves from the <Action> (or <TestDefinition>) start tag to its first child. The loop
+            // then reads children until it meets a node that is not an element, normally the
+            // closing tag, where the reader is left.
             reader.Read();
             while (reader.NodeType == XmlNodeType.Element)
             {
                 // A child named Action becomes a nested action; any other element name is treated
                 // as an attribute property.
-                if (reader.Name == "Action") ReadAction(reader, this);
-                else ReadAttribute(reader, this, GetAttributeProperty);
+                if (reader.Name == "Action") ReadAction(reader, parent);
+                else ReadAttribute(reader, parent, getProperty);
                 // Each child reader stops on that child's end tag, so this Read moves on to the
                 // next sibling.
                 reader.Read();
             }
-            AfterDeserialize();
         }
 
         #endregion Serialization write/read

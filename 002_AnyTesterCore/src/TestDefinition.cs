@@ -1425,14 +1425,7 @@ namespace AnyTester.Core
                     writer.WriteAttributeString("idName", this.Name);
                 if (!this.Enabled) writer.WriteAttributeString("enabled", false.ToString());
 
-                MethodInfo writeXmlMethod;
-                foreach (ITestNode childNode in ChildNodes)
-                {
-                    if (childNode is TestNodeQualifiedIdentifierTestAttribute)
-                        continue;
-                    writeXmlMethod = childNode.GetType().GetMethod("WriteXml", new Type[] { typeof(XmlWriter) });
-                    writeXmlMethod.Invoke(childNode, new object[] { writer });
-                }
+                TestAction.WriteChildNodes(writer, this);
                 writer.WriteEndElement();
             }
             this.AfterSerialize();
@@ -1468,13 +1461,7 @@ namespace AnyTester.Core
             if (!reader.IsEmptyElement)
             {
                 string elementName = reader.Name;
-                reader.Read();
-                while (reader.NodeType == XmlNodeType.Element)
-                {
-                    if (reader.Name == "Action") TestAction.ReadAction(reader, this);
-                    else TestAction.ReadAttribute(reader, this, GetAttributeProperty);
-                    reader.Read();
-                }
+                TestAction.ReadChildNodes(reader, this, GetAttributeProperty);
 
                 if (reader.NodeType != XmlNodeType.EndElement || reader.Name != elementName)
                     throw new XmlException(string.Format("Invalid test file! Expecting </{0}> end element, found {1} \"{2}\" instead!", elementName, reader.NodeType, reader.Name));
