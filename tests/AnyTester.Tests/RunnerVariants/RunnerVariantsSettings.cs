@@ -7,7 +7,6 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Threading;
 using AnyTester.Core.Runner;
 using AnyTester.SeleniumApi;
@@ -113,18 +112,8 @@ namespace AnyTester.Tests.RunnerVariants
                 RedirectStandardOutput = false
             };
             Process java = Process.Start(start);
-            for (int i = 0; i < 60 && !java.HasExited; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", port))
-                        return java;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(1000);
-                }
-            }
+            if (TestProcesses.WaitForPort(port, 60, 1000, java))
+                return java;
             throw new InvalidOperationException("The RC server did not start on port " + port);
         }
     }

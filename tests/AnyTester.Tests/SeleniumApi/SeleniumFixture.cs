@@ -8,8 +8,6 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Net.Sockets;
-using System.Threading;
 using AnyTester.SeleniumApi;
 using Ixrora.Practices.Common.Light.Logging;
 
@@ -121,12 +119,8 @@ namespace AnyTester.Tests.SeleniumApi
 
         private static void WaitForPort(int port)
         {
-            for (var i = 0; i < 300; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return; }
-                catch (SocketException) { Thread.Sleep(200); }
-            }
-            throw new TimeoutException("Nothing listens on port " + port);
+            if (!TestProcesses.WaitForPort(port, 300, 200))
+                throw new TimeoutException("Nothing listens on port " + port);
         }
     }
 }

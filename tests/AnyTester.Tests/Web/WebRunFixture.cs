@@ -9,10 +9,8 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Xml.Linq;
 
 namespace AnyTester.Tests.Web
@@ -64,7 +62,7 @@ namespace AnyTester.Tests.Web
                 {
                     pages.BeginOutputReadLine();
                     pages.BeginErrorReadLine();
-                    WaitForPort(PagePort);
+                    TestProcesses.WaitForPort(PagePort, 100, 100);
                     using (Process runner = Start("mono", "AnyTester.Runner.exe " + string.Join(" ", Files.Select(inFile => "\"" + Path.Combine(root, inFile) + "\""))))
                     {
                         var output = new StringBuilder();
@@ -167,22 +165,6 @@ namespace AnyTester.Tests.Web
             Process process = Process.Start(info);
             process.StandardInput.Close();
             return process;
-        }
-
-        private static void WaitForPort(int port)
-        {
-            for (int i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using (var client = new TcpClient("127.0.0.1", port))
-                        return;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
         }
 
         private static void CopyFolder(string source, string target)
