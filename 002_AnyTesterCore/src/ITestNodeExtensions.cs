@@ -47,15 +47,7 @@ namespace AnyTester.Core
         /// </summary>
         public static TestAction GetOwner(this ITestNode node)
         {
-            ITestNode current = node.ParentNode;
-            while (current != null)
-            {
-                TestAction action = current as TestAction;
-                if (action != null)
-                    return action;
-                current = current.ParentNode;
-            }
-            return null;
+            return node.GetFirstParentOfType<TestAction>();
         }
 
         /// <summary>
