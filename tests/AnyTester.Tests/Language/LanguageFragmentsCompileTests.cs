@@ -29,10 +29,7 @@ namespace AnyTester.Tests.Language
 
         private void Write(Action<StreamWriter> write)
         {
-            var stream = new MemoryStream();
-            using (var writer = new StreamWriter(stream))
-                write(writer);
-            code.Append(Encoding.UTF8.GetString(stream.ToArray()));
+            code.Append(LanguageWriterTests.Write(write));
         }
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace AnyTester.Tests.Language
         private readonly TestActionGroupCollection groups = LanguageModelTests.Load(true);
         private TestActionGroup Shop { get { return groups.GetByName("Shop"); } }
 
-        private static string Write(Action<StreamWriter> write)
+        internal static string Write(Action<StreamWriter> write)
         {
             var stream = new MemoryStream();
             using (var writer = new StreamWriter(stream))
