@@ -68,6 +68,8 @@ namespace AnyTester.Core.Runner
                     {
                         Console.WriteLine("Killing java process on Port: {0}", seleniumRC.Port);
                         seleniumRC.JavaProcess.Kill();
+                        // The port is free for the next manager only once the process is gone.
+                        seleniumRC.JavaProcess.WaitForExit(10000);
                     }
                 }
                 catch (Exception ex)
