@@ -403,7 +403,30 @@ namespace AnyTester.Core
         public static void Contextualize(this ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, bool validate, bool finish)
         {
             List<ITestNode> visited = new List<ITestNode>();
+            if (validate)
+                ClearValidationMessages(node, contextualizeChildNodes, contextualizeChildActions, new List<ITestNode>());
             Contextualize(node, node, contextualizeChildNodes, contextualizeChildActions, validate, finish, visited);
+        }
+
+        /// <summary>
+        /// Clears the messages of the nodes that Contextualize validates before any of them validates, so
+        /// that the messages a node puts on the nodes below it while validating stay.
+        /// </summary>
+        private static void ClearValidationMessages(ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, List<ITestNode> visited)
+        {
+            if (visited.Contains(node) || !node.IsEnabled || !node.IncludeInContextualization)
+                return;
+            visited.Add(node);
+            node.ValidationMessages.Clear();
+            node.ValidationMessages.InnerMessages.Clear();
+            if (contextualizeChildNodes)
+            {
+                foreach (ITestNode child in node.ChildNodes.ToList())
+                {
+                    if (child != null && (contextualizeChildActions || !(child is TestAction)))
+                        ClearValidationMessages(child, contextualizeChildNodes, contextualizeChildActions, visited);
+                }
+            }
         }
 
         private static void Contextualize(ITestNode start, ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, bool validate, bool finish, List<ITestNode> visited)
@@ -414,11 +437,7 @@ namespace AnyTester.Core
 
             node.Contextualizing();
             if (validate)
-            {
-                node.ValidationMessages.Clear();
-                node.ValidationMessages.InnerMessages.Clear();
                 node.Validating();
-            }
 
             if (contextualizeChildNodes)
             {
@@ -475,10 +494,9 @@ namespace AnyTester.Core
             if (validate)
             {
                 foreach (ITestNode n in nodes)
-                {
                     n.ValidationMessages.Clear();
+                foreach (ITestNode n in nodes)
                     n.Validating();
-                }
                 foreach (ITestNode n in Enumerable.Reverse(nodes))
                 {
                     n.Validate();

@@ -68,10 +68,10 @@ namespace AnyTester.Core
         /// </summary>
         Fixed = Value,
         /// <summary>
-        /// A value defined by the user rather than taken from the screen definition (same as
-        /// <see cref="Value"/>: a literal, or the default value when none is stored).
+        /// No value of its own yet, for the user to define (same as <see cref="None"/>): a step's
+        /// attribute in this mode reads the screen's, a screen attribute is auto-initialized.
         /// </summary>
-        UserDefined = Value,
+        UserDefined = None,
         /// <summary>
         /// A value initialized from the screen definition (same as <see cref="Value"/>: a
         /// literal, or the default value when none is stored).

@@ -74,6 +74,7 @@ namespace AnyTester.Core
 
         private readonly TestVariables _variables;
         private TestAction _currentAction;
+        private TestAction _currentExecutingAction;
 
         /// <summary>
         /// Execution messages of the current run, in the order the steps added them.
@@ -315,11 +316,22 @@ namespace AnyTester.Core
         }
 
         /// <summary>
-        /// Gets or sets the action being executed.
+        /// Gets or sets the action being executed. An action that starts executing drops the values
+        /// cached below it, so that they are resolved afresh (a Code value marked OnActionExecution
+        /// runs then).
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        public TestAction CurrentExecutingAction { get; set; }
+        public TestAction CurrentExecutingAction
+        {
+            get { return _currentExecutingAction; }
+            set
+            {
+                _currentExecutingAction = value;
+                if (value != null)
+                    value.ClearCacheRecursive();
+            }
+        }
 
         /// <summary>
         /// Gets or sets the current action (the one being edited); when none was set, the action

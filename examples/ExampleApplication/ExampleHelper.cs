@@ -18,9 +18,9 @@ namespace AnyTester.Example
     {
         private readonly List<SUTScreenInfo> _screens = new List<SUTScreenInfo>()
         {
-            new WebPageInfo() { Name = "Login", Label = "Login", GroupName = "Example", Url = "login.html", DefaultModeName = "", Modes = new List<SUTScreenMode>(), ScreenType = typeof(LoginWebPage) },
-            new WebPageInfo() { Name = "Welcome", Label = "Welcome", GroupName = "Example", Url = "welcome.html", DefaultModeName = "", Modes = new List<SUTScreenMode>(), ScreenType = typeof(WelcomeWebPage) },
-            new WebPageInfo() { Name = "Register", Label = "Register", GroupName = "Example", Url = "register.html", DefaultModeName = "", Modes = new List<SUTScreenMode>(), ScreenType = typeof(RegisterWebPage) },
+            new WebPageInfo() { Name = "Login", Label = "Login", GroupName = "Example", Url = "login.html", Modes = new List<SUTScreenMode>(), ScreenType = typeof(LoginWebPage) },
+            new WebPageInfo() { Name = "Welcome", Label = "Welcome", GroupName = "Example", Url = "welcome.html", Modes = new List<SUTScreenMode>(), ScreenType = typeof(WelcomeWebPage) },
+            new WebPageInfo() { Name = "Register", Label = "Register", GroupName = "Example", Url = "register.html", Modes = new List<SUTScreenMode>(), ScreenType = typeof(RegisterWebPage) },
             new WebPageInfo()
             {
                 Name = "Account", Label = "Account", GroupName = "Example", Url = "account", DefaultModeName = "view.html", ScreenType = typeof(AccountWebPage),
@@ -30,7 +30,7 @@ namespace AnyTester.Example
                     new SUTScreenMode() { Name = "edit.html", Description = "Edits the account." }
                 }
             },
-            new WebPageInfo() { Name = "Help", Label = "Help", GroupName = "Example", Url = "help.html", DefaultModeName = "", Modes = new List<SUTScreenMode>(), ScreenType = typeof(HelpWebPage) },
+            new WebPageInfo() { Name = "Help", Label = "Help", GroupName = "Example", Url = "help.html", Modes = new List<SUTScreenMode>(), ScreenType = typeof(HelpWebPage) },
         };
 
         /// <summary>

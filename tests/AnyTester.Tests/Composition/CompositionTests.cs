@@ -85,6 +85,13 @@ namespace AnyTester.Tests.Composition
                 Echoes("ValueModes.xoml", "a literal", "computed 42", "Welcome back"));
         }
 
+        // The code runs when the step runs, after the step before it has set the session's attribute.
+        [Fact]
+        public void CodeValueOnActionExecutionIsComputedWhenTheStepRuns()
+        {
+            Assert.Equal(new[] { "customer is mia-7" }, Echoes("ValueModes.xoml", "customer is mia-7", "no session yet"));
+        }
+
         [Theory]
         [InlineData("MissingInclude.xoml", "Ação de inclusão de teste \"Inc\" não conseguiu carregar o ficheiro de teste referênciado! O caminho especificado foi: DoesNotExist.xoml!")]
         [InlineData("QueryMatchesNothing.xoml", "Atributo \"AnyTester.Core.Web.Actions.WaitTestAction, AnyTester.Core|WaitingPeriod\" não foi encontrado!")]

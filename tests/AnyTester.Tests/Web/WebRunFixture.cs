@@ -36,7 +36,9 @@ namespace AnyTester.Tests.Web
             "examples/tests/WebPages.xoml", "examples/tests/ScreenElements.xoml", "examples/tests/GenericElements.xoml",
             "examples/tests/Messages.xoml", "examples/tests/Windows.xoml", "examples/tests/Settings.xoml", "examples/tests/Suite.tstsuite",
             "tests/AnyTester.Tests/Data/Web/ElementMissing.xoml", "tests/AnyTester.Tests/Data/Web/WrongPage.xoml",
-            "tests/AnyTester.Tests/Data/Web/WrongMessageType.xoml", "tests/AnyTester.Tests/Data/Web/ContextElement.xoml"
+            "tests/AnyTester.Tests/Data/Web/WrongMessageType.xoml", "tests/AnyTester.Tests/Data/Web/ContextElement.xoml",
+            "tests/AnyTester.Tests/Data/Web/UnknownPage.xoml", "tests/AnyTester.Tests/Data/Web/UnknownMode.xoml",
+            "tests/AnyTester.Tests/Data/Web/NoteTwice.xoml"
         };
 
         private readonly string _runFolder;

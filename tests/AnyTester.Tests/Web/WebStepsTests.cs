@@ -1,8 +1,9 @@
 /*
  * The web steps (004 Web/Actions) run from test files by the runner against the example pages, with the
  * example application (examples/ExampleApplication): each family passes on the right page, an element
- * definition taken from the context (attribute value mode Context) is the earlier step's, and the failure
- * branches the families share fail the run with their reason.
+ * definition taken from the context (attribute value mode Context) is the earlier step's, several steps on one
+ * element each assert what they state, and the failure branches the families share (an unknown page or mode
+ * among them) fail the run with their reason.
  */
 using Xunit;
 
@@ -34,6 +35,21 @@ namespace AnyTester.Tests.Web
         public void ElementDefinitionFromTheContextIsTheEarlierStepsOne()
         {
             Assert.Equal("Succeded", _run.StateOf("ContextElement.xoml"));
+        }
+
+        [Theory]
+        [InlineData("UnknownPage.xoml", "A página &quot;Profile&quot; não existe!")]
+        [InlineData("UnknownMode.xoml", "Modo &quot;print.html&quot; não existe na página &quot;Account&quot;!")]
+        public void UnknownPageOrModeFailsTheInitializationWithItsMessage(string file, string message)
+        {
+            Assert.Contains("/" + file + ": Failed InitializationError", _run.Output);
+            Assert.Contains(message, _run.Logs);
+        }
+
+        [Fact]
+        public void SeveralStepsOnOneElementEachAssertWhatTheyState()
+        {
+            Assert.Equal("Succeded", _run.StateOf("NoteTwice.xoml"));
         }
 
         [Fact]
