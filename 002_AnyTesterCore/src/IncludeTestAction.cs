@@ -635,7 +635,7 @@ namespace AnyTester.Core
             // Subscribing here makes every later path change reload the included test through
             // IncludeTestFile.
             _testFilePath.TypedValueChanged += OnIncludedTestFilePathValueChanged;
-            _testFilePath.ValueEditor = new FileNameEditor();
+            _testFilePath.ValueEditor = new TestDefinitionFileNameEditor();
 
             // The file is loaded now, but its steps are added at the end of this method, because
             // FinishedStartOfInitialization is not yet set here.
@@ -774,7 +774,10 @@ namespace AnyTester.Core
                 index++;
 
             if (actionOverride.OverrideMode.Value != TestActionOverrideMode.Remove)
+            {
                 IncludedTestDefinition.Activities.Insert(index, actionOverride.NewAction.Value);
+                actionOverride.NewAction.Value.ShouldSerialize = false;
+            }
         }
 
         /// <summary>

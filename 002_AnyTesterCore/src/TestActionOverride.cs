@@ -241,7 +241,9 @@ namespace AnyTester.Core
 
 		/// <summary>
 		/// Writes the override as every test type is written, with the name of the action to
-		/// override (an action of the included test) in the actionToOverride attribute.
+		/// override (an action of the included test) in the actionToOverride attribute. The new
+		/// action, once applied, stands among the included steps, which are not written there; it is
+		/// written here, with its override.
 		/// </summary>
 		public override void WriteXml(XmlWriter writer) {
 			BeforeSerialize();
@@ -252,9 +254,13 @@ namespace AnyTester.Core
 					writer.WriteAttributeString("actionToOverride", _actionToOverrideIdentifier.Value.ReferencedTestNode.NodeId.Name);
 				else if (!String.IsNullOrEmpty(ActionToOverrideIdentifierString))
 					writer.WriteAttributeString("actionToOverride", ActionToOverrideIdentifierString);
+				TestAction newAction = _newAction.HasValue ? _newAction.Value : null;
+				bool newActionSerialized = newAction == null || newAction.ShouldSerialize;
+				if (newAction != null) newAction.ShouldSerialize = true;
 				foreach (TestAttribute attribute in ChildNodes.OfType<TestAttribute>())
 					if (!(attribute is TestNodeQualifiedIdentifierTestAttribute))
 						attribute.WriteXml(writer);
+				if (newAction != null) newAction.ShouldSerialize = newActionSerialized;
 				writer.WriteEndElement();
 			}
 			AfterSerialize();

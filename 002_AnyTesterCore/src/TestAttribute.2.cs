@@ -966,7 +966,7 @@ namespace AnyTester.Core
                     PropertyDescriptorWrapper dataSheetFilePathWrapper = new PropertyDescriptorWrapper(dataSheetFilePathProperty);
                     if (dataSheetFilePathWrapper.Editor == null)
                     {
-                        dataSheetFilePathWrapper.Editor = new System.Windows.Forms.Design.FileNameEditor();
+                        dataSheetFilePathWrapper.Editor = new AnyTester.Core.Designer.TestDefinitionFileNameEditor();
                     }
 
                     props.Add(dataSheetFilePathWrapper);
@@ -977,7 +977,7 @@ namespace AnyTester.Core
                     PropertyDescriptorWrapper objectMapFilePathWrapper = new PropertyDescriptorWrapper(objectMapFilePathProperty);
                     if (objectMapFilePathWrapper.Editor == null)
                     {
-                        objectMapFilePathWrapper.Editor = new System.Windows.Forms.Design.FileNameEditor();
+                        objectMapFilePathWrapper.Editor = new AnyTester.Core.Designer.TestDefinitionFileNameEditor();
                     }
                     PropertyDescriptorWrapper valueObjectMapWrapper = new PropertyDescriptorWrapper(valueObjectMapProperty);
                     // The element editor receives the current element list and the element type of

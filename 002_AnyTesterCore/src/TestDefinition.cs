@@ -1130,6 +1130,9 @@ namespace AnyTester.Core
                 _mode = InitializeAttribute(_mode, "Mode", "Modo");
                 _dependencies = InitializeAttribute(_dependencies, "Dependencies", "Dependências");
                 _dependencies.DefaultValueMethod = GetDefaultDependencies;
+                // Switched to Value mode (to be edited), the attribute takes the default list as its value.
+                _dependencies.ValueMethod = inAtt => (TestDependencyCollection)GetDefaultDependencies();
+                _dependencies.ValueEditor = new TestTypeCollectionEditor(typeof(TestDependencyCollection));
             }
         }
 

@@ -232,7 +232,9 @@ namespace AnyTester.Core
 
         /// <summary>
         /// Gets or sets the parent node. A new parent recomputes the root, the owner and the
-        /// identifier; null detaches the node; the same parent again refreshes root and owner.
+        /// identifier, and takes the node's information block among its inner blocks (so a step's
+        /// block shows its attributes' values); null detaches the node; the same parent again
+        /// refreshes root and owner.
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -243,12 +245,15 @@ namespace AnyTester.Core
             {
                 if (_parent != value)
                 {
+                    if (_parent != null)
+                        _parent.Information.InnerInformations.Remove(_information);
                     _parent = value;
                     if (_parent != null)
                     {
                         _root = this.GetRoot();
                         _owner = this.GetOwner();
                         _id = ((ITestNode)this).CreateNodeIdentifier(_parent);
+                        _parent.Information.InnerInformations.Add(_information);
                     }
                     else
                     {

@@ -31,7 +31,9 @@ namespace AnyTester.Examples.DesignerHost
                 return 2;
             }
             // What the designer application sets up: the helper of the application under test and
-            // the application list, test nodes that expand in the grid, a tree in design mode.
+            // the application list, test nodes that expand in the grid, a tree in design mode whose
+            // includes keep their attribute overrides.
+            IncludeTestAction.ShouldClearAttributeOverridesCollection = false;
             AnyTesterHelper.Helper = new DemoHelper();
             AnyTesterHelper.CurrentApplication = "Demo";
             RunnerConfiguration.Instance.TestApplications = new TestApplicationCollection
@@ -55,7 +57,9 @@ namespace AnyTester.Examples.DesignerHost
                 Console.Error.WriteLine("No node " + args[1]);
                 return 1;
             }
-            // The shown node is validated once the previous steps have set the context (screen).
+            // The shown node is the one being edited (an object map's element list is of its type), and
+            // it is validated once the previous steps have set the context (screen).
+            definition.CurrentAction = node as TestAction;
             node.Contextualize(true, false, true, false);
 
             var grid = new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = node };

@@ -69,7 +69,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>

@@ -85,7 +85,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>
@@ -105,7 +105,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>

@@ -165,7 +165,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>
@@ -185,7 +185,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>
@@ -225,7 +225,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>
@@ -245,7 +245,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace AnyTester.Example
                 element.NormalizeTree();
                 return element;
             };
-            att.Mode = TestAttributeValueMode.AutoInitialized;
+            att.Mode = TestAttributeValueMode.Value;
         }
 
         /// <summary>

@@ -1,11 +1,13 @@
 /*
  * Property-grid editor of a TestTypeCollection<T> value: the standard collection editor dialog,
  * where the items (test types) are added, removed, ordered and edited. The collection type given to
- * the constructor decides, through its indexer, which item type new entries get; a new entry is
- * placed under the edited collection and initialized, so that its attributes exist to be edited.
+ * the constructor decides, through its indexer, which item type new entries get (its concrete types
+ * when it is abstract, as the dependencies' TestDependency is); a new entry is placed under the edited
+ * collection and initialized, so that its attributes exist to be edited.
  */
 using System;
 using System.ComponentModel.Design;
+using System.Linq;
 
 namespace AnyTester.Core
 {
@@ -20,6 +22,17 @@ namespace AnyTester.Core
         public TestTypeCollectionEditor(Type collectionType)
             : base(collectionType)
         {
+        }
+
+        /// <summary>
+        /// The item types that Add offers: the collection's item type or, when that is abstract,
+        /// the concrete types of its assembly that derive from it.
+        /// </summary>
+        protected override Type[] CreateNewItemTypes()
+        {
+            if (!CollectionItemType.IsAbstract)
+                return base.CreateNewItemTypes();
+            return CollectionItemType.Assembly.GetTypes().Where(inType => CollectionItemType.IsAssignableFrom(inType) && !inType.IsAbstract).ToArray();
         }
 
         /// <summary>

@@ -1,16 +1,20 @@
 /*
  * The designer editors on a loaded test file, driven as the PropertyGrid drives them: the attribute
- * mode pick list, the node picker of a mirror step, the context-variable pick list and the
- * information block of a step.
+ * mode pick list, the node picker of a mirror step, the context-variable pick list, the dependencies'
+ * collection editor, the information block of a step, and an include saved and reopened as the
+ * designer host loads it.
  */
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Design;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AnyTester.Core;
+using AnyTester.Core.Dependencies;
 using AnyTester.Core.Designer;
+using AnyTester.Core.Runner;
 using AnyTester.Core.Web.Actions;
 using Xunit;
 
@@ -39,6 +43,7 @@ namespace AnyTester.Tests.Designer
             var svc = new EditorService(message, inControl =>
             {
                 ListView list = ((ListViewSelectionForm)inControl).ListView;
+                Assert.Equal(new[] { "None", "Value", "Code", "Mirror", "Context", "DataSheet", "ObjectMap" }, list.Items.Cast<ListViewItem>().Select(inItem => inItem.Text));
                 list.Items.Cast<ListViewItem>().First(inItem => inItem.Text == "Code").Selected = true;
                 return DialogResult.None;
             });
@@ -96,6 +101,68 @@ namespace AnyTester.Tests.Designer
         }
 
         [Fact]
+        public void DependenciesAddCreatesATestDefinitionDependency()
+        {
+            TestDefinition definition = Load("Echo").Root;
+            definition.Contextualize(true, true, false, true);
+            ITestAttribute dependencies = definition.Dependencies;
+            dependencies.Mode = TestAttributeValueMode.Value;
+            PropertyDescriptor value = TypeDescriptor.GetProperties(dependencies, new System.Attribute[] { BrowsableAttribute.Yes })["Value"];
+            var editor = (UITypeEditor)value.GetEditor(typeof(UITypeEditor));
+
+            var svc = new EditorService(dependencies, inDialog =>
+            {
+                Controls(inDialog).OfType<Button>().Single(inButton => inButton.Text == "Add").PerformClick();
+                Controls(inDialog).OfType<Button>().Single(inButton => inButton.Text == "OK").PerformClick();
+                return ((Form)inDialog).DialogResult;
+            });
+            value.SetValue(dependencies, editor.EditValue(svc, svc, dependencies.Value));
+
+            TestDefinitionDependency added = Assert.IsType<TestDefinitionDependency>(Assert.Single(definition.Dependencies.Value));
+            Assert.NotNull(added.TestFilePath);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Controls(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(inChild => new[] { inChild }.Concat(Controls(inChild)));
+        }
+
+        // The host sets the include's overrides to be kept before it loads the test; the included test
+        // is read from the tests folder.
+        [Fact]
+        public void IncludeSavedAndReopenedKeepsItsOverridesAndWritesTheAddedActionOnce()
+        {
+            RunnerConfiguration cfg = RunnerConfiguration.Instance;
+            string testsFolder = cfg.TestsFolder;
+            cfg.TestsFolder = Path.GetFullPath(Path.Combine("Data", "Composition")) + Path.DirectorySeparatorChar;
+            IncludeTestAction.ShouldClearAttributeOverridesCollection = false;
+            try
+            {
+                string saved = Save("Data/Designer/Include.xoml");
+                Assert.Contains("<AttributeOverrides", saved);
+                Assert.Single(saved.Split('\n'), inLine => inLine.Contains("idName=\"Added\""));
+                Assert.Equal(saved, Save(Path.Combine(Path.GetTempPath(), "anytester-include.xoml")));
+            }
+            finally
+            {
+                IncludeTestAction.ShouldClearAttributeOverridesCollection = true;
+                cfg.TestsFolder = testsFolder;
+            }
+        }
+
+        /// <summary>
+        /// Loads a test in the designer and saves it to a temporary file; returns what was saved.
+        /// </summary>
+        private static string Save(string path)
+        {
+            TestDefinition definition = TestDefinition.Deserialize(path);
+            definition.IsInDesigner = true;
+            string saved = Path.Combine(Path.GetTempPath(), "anytester-include.xoml");
+            definition.Serialize(saved);
+            return File.ReadAllText(saved);
+        }
+
+        [Fact]
         public void InformationBlockOfALoadedStepIsDrawn()
         {
             TestAction echo = Load("Echo");
@@ -111,6 +178,7 @@ namespace AnyTester.Tests.Designer
                 echo.DrawImage(g, 5, 5);
 
                 Assert.True(size.Width > 0 && size.Height > 0);
+                Assert.Contains("Valor definido: Hello", echo.GetInformation().InnerInformations.SelectMany(inBlock => inBlock).Select(inPiece => inPiece.GetText()));
                 Assert.Contains(Enumerable.Range(0, bitmap.Width), inX => bitmap.GetPixel(inX, 5 + size.Height / 2).ToArgb() != Color.White.ToArgb());
             }
         }

@@ -151,7 +151,7 @@ namespace AnyTester.Core.Web.Actions
             // change.
             if (pageInfo == null)
             {
-                modeName.Mode = TestAttributeValueMode.HasNoValue;
+                modeName.Mode = TestAttributeValueMode.None;
                 modeName.IsVisible = false;
             }
 

@@ -72,9 +72,9 @@ namespace AnyTester.Core.Web.Actions
 				Confirmation.IsVisible = false;
 				if (Confirmation.HasValue)
 				{
-					// Any Confirmation value that already exists is marked NotTestedByTestData
+					// Any Confirmation value that already exists is switched to None
 					// while it is hidden.
-					Confirmation.Mode = TestAttributeValueMode.NotTestedByTestData;
+					Confirmation.Mode = TestAttributeValueMode.None;
 				}
 			}
 		}

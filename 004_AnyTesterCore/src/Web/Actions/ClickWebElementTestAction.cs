@@ -140,10 +140,10 @@ namespace AnyTester.Core.Web.Actions
 			else
 			{
 				Confirmation.IsVisible = false;
-				// A hidden Confirmation that already has a value is marked NotTestedByTestData.
+				// A hidden Confirmation that already has a value is switched to None.
 				if (Confirmation.HasValue)
 				{
-					Confirmation.Mode = TestAttributeValueMode.NotTestedByTestData;
+					Confirmation.Mode = TestAttributeValueMode.None;
 				}
 			}
 		}

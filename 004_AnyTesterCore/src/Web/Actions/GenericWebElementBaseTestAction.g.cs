@@ -190,12 +190,12 @@ namespace AnyTester.Core.Web.Actions
 		{
 			if(ShouldShowElementDefinition && ElementType.HasValue)
 			{
-				ElementDefinition.Mode = TestAttributeValueMode.ValueMethodComputed;
+				ElementDefinition.Mode = TestAttributeValueMode.Value;
 				ElementDefinition.IsVisible = true;
 			}
 			else
 			{
-				ElementDefinition.Mode = TestAttributeValueMode.NotSet;
+				ElementDefinition.Mode = TestAttributeValueMode.None;
 				ElementDefinition.IsVisible = false;
 			}
 			if(ElementType != null && ElementType.HasValue && ElementType.Value.HasValue) ObjectMapElementType = ElementType.Value.Value.ToString();
@@ -203,7 +203,7 @@ namespace AnyTester.Core.Web.Actions
 		private AnyTester.Core.Web.Types.WebElement CreateElementDefinition(AnyTester.Core.TestAttribute<AnyTester.Core.Web.Types.WebElement> att)
 		{
 			AnyTester.Core.Web.Types.WebElement result = null;
-			if(ElementType.HasValue && ElementType.Mode != TestAttributeValueMode.NotSet && ElementType.Value.HasValue)
+			if(ElementType.HasValue && ElementType.Mode != TestAttributeValueMode.None && ElementType.Value.HasValue)
 			{
 				System.Reflection.FieldInfo fieldInfo = typeof(AnyTester.Core.Web.Types.AnyTesterTypesTestEnumeration).GetField(ElementType.Value.Value.ToString());
 				object[] attribs = fieldInfo.GetCustomAttributes(true);
@@ -231,7 +231,7 @@ namespace AnyTester.Core.Web.Actions
 			}
 			if(!ShouldShowElementDefinition && ElementDefinition != null)
 			{
-				ElementDefinition.Mode = TestAttributeValueMode.NotSet;
+				ElementDefinition.Mode = TestAttributeValueMode.None;
 				ElementDefinition.IsVisible = false;
 			}
 			return result;

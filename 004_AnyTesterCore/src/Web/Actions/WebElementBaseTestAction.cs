@@ -299,21 +299,21 @@ namespace AnyTester.Core.Web.Actions
 
         /// <summary>
         /// Clearing the repeater to null drops its default and switches ElementDefinition to
-        /// UserDefined mode.
+        /// None mode (no value of its own).
         /// </summary>
         private void OnRepeaterValueChanged(TestAttributeValueChangedEventArguments<SUTElementRepeater> args)
         {
             if (args.NewValue == null)
             {
                 Repeater.DefaultValueMethod = null;
-                ElementDefinition.Mode = TestAttributeValueMode.UserDefined;
+                ElementDefinition.Mode = TestAttributeValueMode.None;
             }
         }
 
         /// <summary>
         /// The screen element is looked up only in the designer and only for non-repeated elements;
         /// otherwise scrElem stays null and the check below always switches ElementDefinition to
-        /// UserDefined. An empty name hides the definition.
+        /// None. An empty name hides the definition.
         /// </summary>
         private void OnElementNameValueChanged(TestAttributeValueChangedEventArguments args)
         {
@@ -336,20 +336,20 @@ namespace AnyTester.Core.Web.Actions
 
             // Also switches when the current definition is a different object whose type is
             // neither the screen element's type nor derived from it. For example, a screen element
-            // of type A and a definition of an unrelated type B gives UserDefined.
+            // of type A and a definition of an unrelated type B gives None.
             if (scrElem == null ||
                 ((ElementDefinition.Value != null) &&
                 ElementDefinition.Value != scrElem &&
                 !scrElem.GetType().IsAssignableFrom(ElementDefinition.Value.GetType())))
             {
-                ElementDefinition.Mode = TestAttributeValueMode.UserDefined;
+                ElementDefinition.Mode = TestAttributeValueMode.None;
             }
 
-            // An auto-initialized Repeater is switched to UserDefined whenever the name changes;
+            // A Repeater with a value is switched to None whenever the name changes;
             // other modes are left as they are.
-            if (Repeater.Mode == TestAttributeValueMode.AutoInitialized)
+            if (Repeater.Mode == TestAttributeValueMode.Value)
             {
-                Repeater.Mode = TestAttributeValueMode.UserDefined;
+                Repeater.Mode = TestAttributeValueMode.None;
             }
         }
 
@@ -411,10 +411,10 @@ namespace AnyTester.Core.Web.Actions
                     {
                         if (Repeater.HasValue && Repeater.IsValid(true))
                         {
-                            // A UserDefined screen attribute is switched to AutoInitialized before
-                            // its Value is read; other modes are untouched.
-                            if (att.Mode == TestAttributeValueMode.UserDefined)
-                                att.Mode = TestAttributeValueMode.AutoInitialized;
+                            // A screen attribute in None mode is switched to Value (seeded by its
+                            // ValueMethod) before its Value is read; other modes are untouched.
+                            if (att.Mode == TestAttributeValueMode.None)
+                                att.Mode = TestAttributeValueMode.Value;
 
                             var elements = att.Value as System.Collections.IList;
                             var elementsCasted = elements.Cast<WebElement>();
@@ -448,8 +448,8 @@ namespace AnyTester.Core.Web.Actions
                     }
                     else
                     {
-                        if (att.Mode == TestAttributeValueMode.UserDefined)
-                            att.Mode = TestAttributeValueMode.AutoInitialized;
+                        if (att.Mode == TestAttributeValueMode.None)
+                            att.Mode = TestAttributeValueMode.Value;
 
                         scrElem = att.Value as WebElement;
                     }
@@ -510,7 +510,7 @@ namespace AnyTester.Core.Web.Actions
         /// <summary>
         /// Works in the opposite direction to GetDefaultValuesFromScreen. Each TestAttribute child
         /// of the definition becomes the overriding node of the same-named screen attribute, but
-        /// only when it is not overridden itself and is not in UserDefined mode. This is skipped
+        /// only when it is not overridden itself and has a mode other than None. This is skipped
         /// when the definition is the screen element itself.
         /// </summary>
         private void UpdateScreenElement()
@@ -532,7 +532,7 @@ namespace AnyTester.Core.Web.Actions
                             var att = elemDefAtt as ITestAttribute;
                             var scrElemAtt = scrElem.GetChildNode(elemDefAtt.NodeId.Name) as ITestAttribute;
 
-                            if (!att.IsOverriden() && att.Mode != TestAttributeValueMode.UserDefined)
+                            if (!att.IsOverriden() && att.Mode != TestAttributeValueMode.None)
                                 scrElemAtt.OverridingNode = att;
                         }
                     }

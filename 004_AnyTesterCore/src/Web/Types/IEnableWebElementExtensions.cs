@@ -77,7 +77,7 @@ namespace AnyTester.Core.Web.Types
 		public static void RetrieveIsEnabled(this IEnableWebElement textElem, bool isEnabled)
 		{
 			// The reading is stored as a value override, and OverridingNode is cleared afterwards.
-			textElem.IsEnabledOnSUT.Mode = TestAttributeValueMode.ValueOverride;
+			textElem.IsEnabledOnSUT.Mode = TestAttributeValueMode.Value;
 			textElem.IsEnabledOnSUT.Value = isEnabled;
 			textElem.IsEnabledOnSUT.OverridingNode = null;
 		}

@@ -80,7 +80,7 @@ namespace AnyTester.Core.Web.Types
         {
             // The isEnabled argument carries the read-only state read from Selenium. It is stored
             // as an override, and OverridingNode is cleared.
-            textElem.IsReadOnlyOnSUT.Mode = TestAttributeValueMode.ValueOverride;
+            textElem.IsReadOnlyOnSUT.Mode = TestAttributeValueMode.Value;
             textElem.IsReadOnlyOnSUT.Value = isEnabled;
             textElem.IsReadOnlyOnSUT.OverridingNode = null;
         }

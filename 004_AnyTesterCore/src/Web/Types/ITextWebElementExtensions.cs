@@ -66,15 +66,15 @@ namespace AnyTester.Core.Web.Types
         /// </summary>
         public static void RetrieveText(this ITextWebElement textElem, string textElemText)
         {
-            // An empty or null reading sets the mode to NotSet instead of storing an empty string,
+            // An empty or null reading sets the mode to None instead of storing an empty string,
             // and in that case the old Value is left untouched.
             if (!String.IsNullOrEmpty(textElemText))
             {
-                textElem.Text.Mode = TestAttributeValueMode.ValueOverride;
+                textElem.Text.Mode = TestAttributeValueMode.Value;
                 textElem.Text.Value = textElemText;
             }
             else
-                textElem.Text.Mode =  TestAttributeValueMode.NotSet;
+                textElem.Text.Mode =  TestAttributeValueMode.None;
             textElem.Text.OverridingNode = null;
         }
 

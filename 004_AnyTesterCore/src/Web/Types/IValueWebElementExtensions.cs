@@ -92,15 +92,15 @@ namespace AnyTester.Core.Web.Types
         public static void RetrieveValue(this IValueWebElement valueElem, string textElemText)
         {
             // A non-empty text becomes a constant expected value; an empty or null text leaves the
-            // attribute NotSet rather than setting it to an empty constant.
+            // attribute in None mode rather than setting it to an empty constant.
             if (!string.IsNullOrEmpty(textElemText))
             {
-                valueElem.Value.Mode = TestAttributeValueMode.Constant;
+                valueElem.Value.Mode = TestAttributeValueMode.Value;
                 valueElem.Value.Value = textElemText;
             }
             else
             {
-                valueElem.Value.Mode = TestAttributeValueMode.NotSet;
+                valueElem.Value.Mode = TestAttributeValueMode.None;
             }
 
             // The overriding node is cleared after every capture, whichever branch ran.

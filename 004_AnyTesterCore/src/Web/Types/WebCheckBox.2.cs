@@ -26,10 +26,10 @@ namespace AnyTester.Core.Web.Types
         protected override void RetrieveSUTPropertiesInternal()
         {
             base.RetrieveSUTPropertiesInternal();
-            // Forcing Specified mode makes the freshly read state count as an expected value
+            // Forcing Value mode makes the freshly read state count as an expected value
             // rather than as a default.
-            if (!(IsChecked.Mode == TestAttributeValueMode.Specified))
-                IsChecked.Mode = TestAttributeValueMode.Specified;
+            if (!(IsChecked.Mode == TestAttributeValueMode.Value))
+                IsChecked.Mode = TestAttributeValueMode.Value;
 
             IsChecked.Value = WebTestDefinition.Selenium.IsChecked(ElementLocator.Value.FieldLocator.Value.ToString());
             IsChecked.OverridingNode = null;

@@ -297,9 +297,9 @@ namespace AnyTester.Core.Web.Types
         /// </summary>
         protected virtual void RetrieveSUTPropertiesInternal()
         {
-            // The mode is set to Constant before the value is stored, so the captured visibility
+            // The mode is set to Value before the value is stored, so the captured visibility
             // becomes a fixed expectation.
-            IsVisibleOnSUT.Mode = TestAttributeValueMode.Constant;
+            IsVisibleOnSUT.Mode = TestAttributeValueMode.Value;
             IsVisibleOnSUT.Value = WebTestDefinition.Selenium.IsVisible(ElementLocator.Value.FieldLocator.ToString());
             // The overriding node is cleared so that no other node replaces the captured value.
             IsVisibleOnSUT.OverridingNode = null;

@@ -37,7 +37,7 @@ namespace AnyTester.Core.Web.Types
 					// The index is set before the row's elements are asserted, because their
 					// default-locator factories read it when they run. After the loop it keeps the
 					// last handled row's index.
-					CurrentFlatTreeIndex.Mode = TestAttributeValueMode.ValueOverride;
+					CurrentFlatTreeIndex.Mode = TestAttributeValueMode.Value;
 					CurrentFlatTreeIndex.Value = WebFlatTreeLines.Value[i].Index.Value;
 
 					if (WebFlatTreeLines.Value[i].CheckBox.Value != null)
@@ -86,7 +86,7 @@ namespace AnyTester.Core.Web.Types
 								IDWebElementLocator idElementLocator = new IDWebElementLocator();
 								idElementLocator.ParentNode = att;
 								idElementLocator.NormalizeTree();
-								idElementLocator.ID.Mode = TestAttributeValueMode.ValueOverride;
+								idElementLocator.ID.Mode = TestAttributeValueMode.Value;
 								// Example: with tree locator value "tv1" and index "3", this
 								// selects the input under the td with class FltCheckTd, in the tr
 								// with renderindex 3 whose id contains tv1, inside div tv1.
@@ -111,7 +111,7 @@ namespace AnyTester.Core.Web.Types
 								IDWebElementLocator idElementLocator = new IDWebElementLocator();
 								idElementLocator.ParentNode = att;
 								idElementLocator.NormalizeTree();
-								idElementLocator.ID.Mode = TestAttributeValueMode.ValueOverride;
+								idElementLocator.ID.Mode = TestAttributeValueMode.Value;
 								// This matches the row's td whose class is FltRootIdTd or FltIdTd.
 								if (CurrentFlatTreeIndex.HasValue)
 									idElementLocator.ID.Value = String.Format("//div[@id='{0}']/table/tbody/tr[contains(@id,'{0}') and @renderindex='{1}']/td[contains(@id,'{0}') and (@class='FltRootIdTd' or @class='FltIdTd')]", ElementLocator.Value.FieldLocator.Value, CurrentFlatTreeIndex.Value);
@@ -133,7 +133,7 @@ namespace AnyTester.Core.Web.Types
 								IDWebElementLocator idElementLocator = new IDWebElementLocator();
 								idElementLocator.ParentNode = att;
 								idElementLocator.NormalizeTree();
-								idElementLocator.ID.Mode = TestAttributeValueMode.ValueOverride;
+								idElementLocator.ID.Mode = TestAttributeValueMode.Value;
 								// This matches the row's td carrying one of the classes FltExpTd,
 								// FltColTd or FltLeafTd.
 								if (CurrentFlatTreeIndex.HasValue)

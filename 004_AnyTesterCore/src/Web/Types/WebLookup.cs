@@ -31,7 +31,7 @@ namespace AnyTester.Core.Web.Types
         /// <summary>
         /// Lookup that fills either like a plain text box or by picking from an autocomplete list.
         /// IsAutoComplete drives the two autocomplete attributes: when true they are visible and
-        /// required, otherwise they are hidden, optional, and set to Fixed if they hold a value.
+        /// required, otherwise they are hidden, optional, and set to Value if they hold a value.
         /// Initialization applies the hiding once and subscribes this handler so later edits
         /// reapply the rules. SetValueInternal picks the fill path from the same flag.
         /// </summary>
@@ -52,15 +52,15 @@ namespace AnyTester.Core.Web.Types
                 InitialAutoCompleteValue.IsRequired = false;
                 if (this.InitialAutoCompleteValue.HasValue == true)
                 {
-                    // A hidden attribute that still holds a value is switched to Fixed mode. An
+                    // A hidden attribute that still holds a value is switched to Value mode. An
                     // empty one keeps its mode.
-                    this.InitialAutoCompleteValue.Mode = TestAttributeValueMode.Fixed;
+                    this.InitialAutoCompleteValue.Mode = TestAttributeValueMode.Value;
                 }
                 AutoCompleteValueLocator.IsVisible = false;
                 AutoCompleteValueLocator.IsRequired = false;
                 if (this.AutoCompleteValueLocator.HasValue == true)
                 {
-                    this.AutoCompleteValueLocator.Mode = TestAttributeValueMode.Fixed;
+                    this.AutoCompleteValueLocator.Mode = TestAttributeValueMode.Value;
                 }
             }
         }
@@ -80,13 +80,13 @@ namespace AnyTester.Core.Web.Types
                 AutoCompleteValueLocator.IsRequired = false;
                 if (this.AutoCompleteValueLocator.HasValue == true)
                 {
-                    this.AutoCompleteValueLocator.Mode = TestAttributeValueMode.Fixed;
+                    this.AutoCompleteValueLocator.Mode = TestAttributeValueMode.Value;
                 }
                 InitialAutoCompleteValue.IsVisible = false;
                 InitialAutoCompleteValue.IsRequired = false;
                 if (this.InitialAutoCompleteValue.HasValue == true)
                 {
-                    this.InitialAutoCompleteValue.Mode = TestAttributeValueMode.Fixed;
+                    this.InitialAutoCompleteValue.Mode = TestAttributeValueMode.Value;
                 }
             }
             

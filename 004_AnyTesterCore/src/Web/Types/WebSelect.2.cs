@@ -244,14 +244,14 @@ namespace AnyTester.Core.Web.Types
 					// Single selection always stores the selected value attribute. SelectMode is
 					// switched off and the overriding nodes are cleared, so the captured option
 					// holds only OptionValue.
-					if (!Option.HasValue) Option.Mode = TestAttributeValueMode.Property;
+					if (!Option.HasValue) Option.Mode = TestAttributeValueMode.Value;
 					Option.Value.OverridingNode = null;
 						if (Option.Value.SelectMode.HasValue) Option.Value.SelectMode.Mode = TestAttributeValueMode.None;
 						Option.Value.SelectMode.OverridingNode = null;
 
 						var webTest = (SeleniumApi.IWebTest)Root;
 
-							if (Option.Value.OptionValue.Mode != TestAttributeValueMode.Property) Option.Value.OptionValue.Mode = TestAttributeValueMode.Property;
+							if (Option.Value.OptionValue.Mode != TestAttributeValueMode.Value) Option.Value.OptionValue.Mode = TestAttributeValueMode.Value;
 
 							#region Select only one option
 
@@ -270,7 +270,7 @@ namespace AnyTester.Core.Web.Types
 
 					if (foundSelectedValues)
 					{
-						Options.Mode = TestAttributeValueMode.Property;
+						Options.Mode = TestAttributeValueMode.Value;
 						Options.Value.Clear();
 						var selectedValues = WebTestDefinition.Selenium.GetSelectedValues(ElementLocator.Value.FieldLocator.ToString());
 						foreach(var selectedValue in selectedValues)
@@ -281,7 +281,7 @@ namespace AnyTester.Core.Web.Types
 							// is written; this is the same add-then-normalize order used for table
 							// rows and cells.
 							opt.NormalizeTree();
-							opt.OptionValue.Mode = TestAttributeValueMode.Property;
+							opt.OptionValue.Mode = TestAttributeValueMode.Value;
 							opt.OptionValue.Value = selectedValue;
 						}
 					}

@@ -180,11 +180,11 @@ namespace AnyTester.Core.Web.Types
 		/// </summary>
 		public WebTableRow CreateNewRow()
 		{
-			// The collection is created on the first row and Rows is switched to Property mode;
+			// The collection is created on the first row and Rows is switched to Value mode;
 			// later calls append to that same collection.
 			if (!Rows.HasValue)
 			{
-				Rows.Mode = TestAttributeValueMode.Property;
+				Rows.Mode = TestAttributeValueMode.Value;
 				Rows.Value = new WebTableRowCollection();
 			}
 

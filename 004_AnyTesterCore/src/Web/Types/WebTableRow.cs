@@ -125,10 +125,10 @@ namespace AnyTester.Core.Web.Types
 		public WebTableRowCell CreateCell(string columnName)
 		{
 			// The cell collection is created when the first cell is requested, and Cells is
-			// switched to Property mode.
+			// switched to Value mode.
 			if (!Cells.HasValue)
 			{
-				Cells.Mode = TestAttributeValueMode.Property;
+				Cells.Mode = TestAttributeValueMode.Value;
 				Cells.Value = new WebTableRowCellCollection();
 			}
 
@@ -138,12 +138,12 @@ namespace AnyTester.Core.Web.Types
 				);
 
 			// NormalizeTree runs before ColumnName and Index are written, and each is switched to
-			// Property mode first. For example, CreateCell("Nome") stores "Nome" as ColumnName and
+			// Value mode first. For example, CreateCell("Nome") stores "Nome" as ColumnName and
 			// the result of GetCellIndex("Nome") as Index.
 			newCell.NormalizeTree();
-			newCell.ColumnName.Mode = TestAttributeValueMode.Property;
+			newCell.ColumnName.Mode = TestAttributeValueMode.Value;
 			newCell.ColumnName.Value = columnName;
-			newCell.Index.Mode = TestAttributeValueMode.Property;
+			newCell.Index.Mode = TestAttributeValueMode.Value;
 			newCell.Index.Value = this.GetCellIndex(columnName);
 			return newCell;
 		}
