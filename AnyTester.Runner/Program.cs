@@ -1,11 +1,12 @@
 /*
  * The start of the runner: runs the test files (*.xoml) and suites (*.tstsuite) given on the command line
  * as one batch, through the manager that the TestRunnerManager setting names, then prints each run's final
- * state and exits 0 only when the batch succeeded. "-b IdName" sets a breakpoint on the step IdName of every
+ * state and exits 0 only when every test succeeded. "-b IdName" sets a breakpoint on the step IdName of every
  * test; execution sheets (*.tstexec) given are merged into every test; "-f" runs only the tests that failed
  * before. The batch reads the history that the earlier batches wrote and the user settings (their parallel
- * tests limit), which it saves back. While the batch runs, a line typed on standard input acts on the run in progress: "p" pauses or
- * resumes it, "s" steps it, "a" aborts it. Relative settings are read against the folder of the exe.
+ * tests limit), which it saves back. While the batch runs, a line typed on standard input acts on the run in
+ * progress (the paused one, else the executing one): "p" pauses or resumes it, "s" steps it, "a" aborts it.
+ * Relative settings are read against the folder of the exe.
  */
 using System;
 using System.Collections.Generic;
@@ -103,21 +104,26 @@ namespace AnyTester.Runner
                     Console.WriteLine("{0}: {1} {2}", run.TestFile.Path, run.State, run.FailureReason);
                 Console.Write(TestRunnerManager.LogMessages);
                 Console.WriteLine("Batch: {0}", batch.State);
-                return batch.State == TestsRunState.Succeded ? 0 : 1;
+                return batch.Tests.All(inRun => inRun.State == TestRunState.Succeded) ? 0 : 1;
             }
         }
 
         /// <summary>
-        /// Reads commands from standard input until it closes and applies them to the run in progress.
+        /// Reads commands from standard input until it closes and applies them to the run in progress:
+        /// the paused run, else the executing one. A command that no run can take is reported.
         /// </summary>
         private static void ControlRuns(TestRunnerManager manager, TestsRun batch)
         {
             string line;
             while ((line = Console.ReadLine()) != null)
             {
-                TestRun run = batch.Tests.FirstOrDefault(inRun => inRun.IsPaused || inRun.StillExecuting);
+                TestRun run = batch.Tests.FirstOrDefault(inRun => inRun.IsPaused)
+                    ?? batch.Tests.FirstOrDefault(inRun => inRun.State == TestRunState.Executing);
                 if (run == null)
+                {
+                    Console.Error.WriteLine("\"{0}\" not applied: no test is paused or executing.", line.Trim());
                     continue;
+                }
                 try
                 {
                     switch (line.Trim())

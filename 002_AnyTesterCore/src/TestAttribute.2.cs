@@ -1628,6 +1628,10 @@ namespace AnyTester.Core
                         ValidateEndElement(reader);
                     }                    
                 }
+                // An empty list is written as an empty <Value /> (a test type collection without
+                // items writes no element), so it is read back as an empty list.
+                else if (typeof(ITestTypeCollection).IsAssignableFrom(AttributeValueType) && !AttributeValueType.IsAbstract)
+                    SetValue(Activator.CreateInstance(AttributeValueType));
             }
             else if (name == "CodeExpression")
             {

@@ -118,9 +118,13 @@ namespace AnyTester.Core.Runner
 				StartSeleniumGrid();
 				StartSeleniumRCS();
 			} catch {
-				// The constructor fails with this error, so no Dispose will end the hub started here.
-				if (_seleniumGridProcess != null && !_seleniumGridProcess.HasExited)
-					_seleniumGridProcess.Kill();
+				// The constructor fails with this error, so no Dispose will end the hub started here;
+				// a hub that never started (its tool is missing) has no process to end.
+				try {
+					if (_seleniumGridProcess != null && !_seleniumGridProcess.HasExited)
+						_seleniumGridProcess.Kill();
+				} catch (InvalidOperationException) {
+				}
 				throw;
 			}
 			this.CanStart();

@@ -1,6 +1,7 @@
 /*
  * The core (002/004): a test file read with TestDefinition.Deserialize, contextualized and validated
- * as TestRun.Initialize does, its attribute values taken from each value mode, and written back.
+ * as TestRun.Initialize does, its attribute values taken from each value mode, and written back (an empty
+ * list too).
  */
 using System;
 using System.IO;
@@ -70,6 +71,22 @@ namespace AnyTester.Tests.Core
             Assert.Same(saved.MessageList.Value, again.MessageList.Value);
             Assert.Equal("Hello world", greet.Message.Value);
             Assert.Equal("Welcome back", fromMap.Message.Value);
+        }
+
+        // An empty list is written as an empty <Value /> (so the workflow manager's markup carries it) and
+        // is read back as an empty list.
+        [Fact]
+        public void EmptyListIsReadBackEmptyOnceWritten()
+        {
+            string path = Path.Combine(Folder, "EmptyList.written.xoml");
+            File.WriteAllText(path, "<TestDefinition type=\"AnyTester.Core.Web.WebTestDefinition, AnyTester.Core\">"
+                + "<Action type=\"AnyTester.Core.Web.Actions.AssertMessagesActionTestAction, AnyTester.Core\" idName=\"AssertAny\">"
+                + "<MessageList type=\"AnyTester.Core.Web.Types.MessageNodeCollectionTestAttribute, AnyTester.Core\"><Value>"
+                + "<TypeCollection type=\"AnyTester.Core.Web.Types.MessageNodeCollection, AnyTester.Core\" /></Value></MessageList></Action></TestDefinition>");
+            TestDefinition.Deserialize(path).Serialize(path);
+
+            var step = (AssertMessagesActionTestAction)TestDefinition.Deserialize(path).GetChildNodes<TestAction>().Single();
+            Assert.Empty(step.MessageList.Value);
         }
 
         [Fact]

@@ -91,5 +91,15 @@ namespace AnyTester.Tests.RunnerVariants
                 Environment.SetEnvironmentVariable("SELENIUM_SERVER_JAR", null);
             }
         }
+
+        // The hub's tool (nant.exe) is not under BaseDir: the manager fails with the error that names it.
+        [Fact]
+        public void GridWithoutItsToolsFailsWithTheMissingTool()
+        {
+            UseGrid(3);
+            Config.BaseDir = Work;
+            Exception error = Assert.ThrowsAny<Exception>(() => new SeleniumGRIDTestRunnerManager());
+            Assert.Contains("nant.exe", error.Message);
+        }
     }
 }

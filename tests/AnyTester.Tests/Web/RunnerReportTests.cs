@@ -1,6 +1,7 @@
 /*
  * The start (AnyTester.Runner.exe) on the example suite: a passing and a failing test in one batch give a
- * failed batch, exit code 1 and a report with each test's state and failure reason.
+ * failed batch, exit code 1 and a report with each test's state and failure reason; a test aborted by a
+ * typed command makes the runner exit 1 too.
  */
 using System.Linq;
 using System.Xml.Linq;
@@ -33,6 +34,13 @@ namespace AnyTester.Tests.Web
             Assert.Equal("Failed", (string)failing.Attribute("state"));
             Assert.Equal("ErrorInExecution", (string)failing.Attribute("failureReason"));
             Assert.Equal("true", (string)failing.Attribute("executed"));
+        }
+
+        [Fact]
+        public void AbortedTestMakesTheRunnerExitNonZero()
+        {
+            Assert.Contains("Passing.xoml: Aborted", _run.AbortedOutput);
+            Assert.Equal(1, _run.AbortedExitCode);
         }
     }
 }

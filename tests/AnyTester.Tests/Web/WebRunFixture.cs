@@ -2,7 +2,8 @@
  * Runs the web test files once through the start (AnyTester.Runner.exe under Mono) against the example
  * pages: copies the built runner with the example application beside it to a temporary folder, points its
  * settings at a page server on 127.0.0.1:5380 and a Selenium RC server on port 5344, serves examples/app
- * with Python's http.server and keeps what the runner printed and logged for the tests to read.
+ * with Python's http.server and keeps what the runner printed and logged for the tests to read; then runs
+ * Passing.xoml alone, aborted by a typed command.
  */
 using System;
 using System.Collections.Generic;
@@ -65,19 +66,11 @@ namespace AnyTester.Tests.Web
                     pages.BeginOutputReadLine();
                     pages.BeginErrorReadLine();
                     TestProcesses.WaitForPort(PagePort, 100, 100);
-                    using (Process runner = Start("mono", "AnyTester.Runner.exe " + string.Join(" ", Files.Select(inFile => "\"" + Path.Combine(root, inFile) + "\""))))
-                    {
-                        var output = new StringBuilder();
-                        runner.OutputDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
-                        runner.ErrorDataReceived += (sender, e) => { lock (output) output.AppendLine(e.Data); };
-                        runner.BeginOutputReadLine();
-                        runner.BeginErrorReadLine();
-                        if (!runner.WaitForExit(600000))
-                            runner.Kill();
-                        runner.WaitForExit();
-                        Output = output.ToString();
-                        ExitCode = runner.ExitCode;
-                    }
+                    string output;
+                    ExitCode = Run(string.Join(" ", Files.Select(inFile => "\"" + Path.Combine(root, inFile) + "\"")), null, out output);
+                    Output = output;
+                    AbortedExitCode = Run("\"" + Path.Combine(root, "examples", "tests", "Passing.xoml") + "\"", "a", out output);
+                    AbortedOutput = output;
                 }
                 finally
                 {
@@ -86,8 +79,46 @@ namespace AnyTester.Tests.Web
                     pages.WaitForExit();
                 }
             }
-            Logs = string.Concat(Directory.GetFiles(Path.Combine(_runFolder, "Results"), "*.xml", SearchOption.AllDirectories).Select(File.ReadAllText));
-            Report = XDocument.Load(Path.Combine(_runFolder, "Results", "TestsRun.xml"));
+        }
+
+        /// <summary>
+        /// Runs AnyTester.Runner.exe with the arguments; a command given is typed once, when the RC server
+        /// that the runner started logs the first page opened (a test executes its steps). Keeps the logs and
+        /// report of the first run.
+        /// </summary>
+        private int Run(string arguments, string command, out string output)
+        {
+            using (Process runner = Start("mono", "AnyTester.Runner.exe " + arguments, command != null))
+            {
+                var text = new StringBuilder();
+                DataReceivedEventHandler onLine = (sender, e) =>
+                {
+                    lock (text)
+                    {
+                        text.AppendLine(e.Data);
+                        if (command != null && e.Data != null && e.Data.Contains("Command request: open"))
+                        {
+                            runner.StandardInput.WriteLine(command);
+                            runner.StandardInput.Flush();
+                            command = null;
+                        }
+                    }
+                };
+                runner.OutputDataReceived += onLine;
+                runner.ErrorDataReceived += onLine;
+                runner.BeginOutputReadLine();
+                runner.BeginErrorReadLine();
+                if (!runner.WaitForExit(600000))
+                    runner.Kill();
+                runner.WaitForExit();
+                output = text.ToString();
+                if (Report == null)
+                {
+                    Logs = string.Concat(Directory.GetFiles(Path.Combine(_runFolder, "Results"), "*.xml", SearchOption.AllDirectories).Select(File.ReadAllText));
+                    Report = XDocument.Load(Path.Combine(_runFolder, "Results", "TestsRun.xml"));
+                }
+                return runner.ExitCode;
+            }
         }
 
         /// <summary>
@@ -96,7 +127,16 @@ namespace AnyTester.Tests.Web
         public int ExitCode { get; private set; }
 
         /// <summary>
-        /// The batch report that the runner wrote last (Results/TestsRun.xml).
+        /// The exit code and output of a second run, of Passing.xoml alone, aborted by an "a" typed while it
+        /// executes.
+        /// </summary>
+        public int AbortedExitCode { get; private set; }
+
+        /// <inheritdoc cref="AbortedExitCode"/>
+        public string AbortedOutput { get; private set; }
+
+        /// <summary>
+        /// The batch report of the first run (Results/TestsRun.xml).
         /// </summary>
         public XDocument Report { get; private set; }
 
@@ -153,7 +193,7 @@ namespace AnyTester.Tests.Web
             applications.Save(applicationsPath);
         }
 
-        private Process Start(string fileName, string arguments)
+        private Process Start(string fileName, string arguments, bool typed = false)
         {
             var info = new ProcessStartInfo(fileName, arguments)
             {
@@ -165,7 +205,8 @@ namespace AnyTester.Tests.Web
             };
             info.EnvironmentVariables["MONO_IOMAP"] = "all";
             Process process = Process.Start(info);
-            process.StandardInput.Close();
+            if (!typed)
+                process.StandardInput.Close();
             return process;
         }
 
