@@ -402,63 +402,64 @@ namespace AnyTester.Core
         /// <param name="finish">Whether FinishedContextualization is called.</param>
         public static void Contextualize(this ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, bool validate, bool finish)
         {
-            List<ITestNode> visited = new List<ITestNode>();
+            // The messages of every node to validate are cleared before any node validates, so that
+            // the messages a node puts on the nodes below it while validating stay.
             if (validate)
-                ClearValidationMessages(node, contextualizeChildNodes, contextualizeChildActions, new List<ITestNode>());
-            Contextualize(node, node, contextualizeChildNodes, contextualizeChildActions, validate, finish, visited);
+                WalkContextualized(node, contextualizeChildNodes, contextualizeChildActions, new List<ITestNode>(), inNode =>
+                {
+                    inNode.ValidationMessages.Clear();
+                    inNode.ValidationMessages.InnerMessages.Clear();
+                }, inNode => { });
+
+            List<ITestNode> visited = new List<ITestNode>();
+            WalkContextualized(node, contextualizeChildNodes, contextualizeChildActions, visited, inNode =>
+            {
+                inNode.Contextualizing();
+                if (validate)
+                    inNode.Validating();
+            }, inNode =>
+            {
+                if (validate)
+                {
+                    foreach (ITestNode child in inNode.ChildNodes.ToList())
+                    {
+                        if (visited.Contains(child) && !inNode.ValidationMessages.InnerMessages.Contains(child.ValidationMessages))
+                            inNode.ValidationMessages.InnerMessages.Add(child.ValidationMessages);
+                    }
+                }
+                inNode.Contextualized();
+                if (validate)
+                {
+                    inNode.Validate();
+                    inNode.Validated();
+                }
+                if (finish)
+                    inNode.FinishedContextualization();
+            });
         }
 
         /// <summary>
-        /// Clears the messages of the nodes that Contextualize validates before any of them validates, so
-        /// that the messages a node puts on the nodes below it while validating stay.
+        /// Runs before on the node, walks the nodes below it (when childNodes is set; test actions only
+        /// when childActions is set), then runs after. Each node is walked once; disabled nodes and nodes
+        /// left out of contextualization are skipped with what is below them. The children are read after
+        /// before has run (it may create them).
         /// </summary>
-        private static void ClearValidationMessages(ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, List<ITestNode> visited)
-        {
-            if (visited.Contains(node) || !node.IsEnabled || !node.IncludeInContextualization)
-                return;
-            visited.Add(node);
-            node.ValidationMessages.Clear();
-            node.ValidationMessages.InnerMessages.Clear();
-            if (contextualizeChildNodes)
-            {
-                foreach (ITestNode child in node.ChildNodes.ToList())
-                {
-                    if (child != null && (contextualizeChildActions || !(child is TestAction)))
-                        ClearValidationMessages(child, contextualizeChildNodes, contextualizeChildActions, visited);
-                }
-            }
-        }
-
-        private static void Contextualize(ITestNode start, ITestNode node, bool contextualizeChildNodes, bool contextualizeChildActions, bool validate, bool finish, List<ITestNode> visited)
+        private static void WalkContextualized(ITestNode node, bool childNodes, bool childActions, List<ITestNode> visited, Action<ITestNode> before, Action<ITestNode> after)
         {
             if (visited.Contains(node) || !node.IsEnabled || !node.IncludeInContextualization)
                 return;
             visited.Add(node);
 
-            node.Contextualizing();
-            if (validate)
-                node.Validating();
-
-            if (contextualizeChildNodes)
+            before(node);
+            if (childNodes)
             {
                 foreach (ITestNode child in node.ChildNodes.ToList())
                 {
-                    if (child == null || (child is TestAction && !contextualizeChildActions))
-                        continue;
-                    Contextualize(start, child, contextualizeChildNodes, contextualizeChildActions, validate, finish, visited);
-                    if (validate && visited.Contains(child) && !node.ValidationMessages.InnerMessages.Contains(child.ValidationMessages))
-                        node.ValidationMessages.InnerMessages.Add(child.ValidationMessages);
+                    if (child != null && (childActions || !(child is TestAction)))
+                        WalkContextualized(child, childNodes, childActions, visited, before, after);
                 }
             }
-
-            node.Contextualized();
-            if (validate)
-            {
-                node.Validate();
-                node.Validated();
-            }
-            if (finish)
-                node.FinishedContextualization();
+            after(node);
         }
 
         /// <summary>

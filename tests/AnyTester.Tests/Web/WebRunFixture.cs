@@ -69,6 +69,8 @@ namespace AnyTester.Tests.Web
                     string output;
                     ExitCode = Run(string.Join(" ", Files.Select(inFile => "\"" + Path.Combine(root, inFile) + "\"")), null, out output);
                     Output = output;
+                    Logs = string.Concat(Directory.GetFiles(Path.Combine(_runFolder, "Results"), "*.xml", SearchOption.AllDirectories).Select(File.ReadAllText));
+                    Report = XDocument.Load(Path.Combine(_runFolder, "Results", "TestsRun.xml"));
                     AbortedExitCode = Run("\"" + Path.Combine(root, "examples", "tests", "Passing.xoml") + "\"", "a", out output);
                     AbortedOutput = output;
                 }
@@ -83,8 +85,7 @@ namespace AnyTester.Tests.Web
 
         /// <summary>
         /// Runs AnyTester.Runner.exe with the arguments; a command given is typed once, when the RC server
-        /// that the runner started logs the first page opened (a test executes its steps). Keeps the logs and
-        /// report of the first run.
+        /// that the runner started logs the first page opened (a test executes its steps).
         /// </summary>
         private int Run(string arguments, string command, out string output)
         {
@@ -112,11 +113,6 @@ namespace AnyTester.Tests.Web
                     runner.Kill();
                 runner.WaitForExit();
                 output = text.ToString();
-                if (Report == null)
-                {
-                    Logs = string.Concat(Directory.GetFiles(Path.Combine(_runFolder, "Results"), "*.xml", SearchOption.AllDirectories).Select(File.ReadAllText));
-                    Report = XDocument.Load(Path.Combine(_runFolder, "Results", "TestsRun.xml"));
-                }
                 return runner.ExitCode;
             }
         }
