@@ -58,6 +58,7 @@ namespace AnyTester.Core
         private bool _isVisible = true;
         private bool _shouldSerialize = true;
         private bool _startedInitialization;
+        private bool _treeStartedInitialization;
         private bool _endedInitialization;
 
         private StringTestAttribute _testName;
@@ -557,13 +558,15 @@ namespace AnyTester.Core
         }
 
         /// <summary>
-        /// Whether the tree has gone through StartedInitialization.
+        /// Whether the whole tree has gone through StartedInitialization (a node that resolves a
+        /// path when the root has started, as an attribute override does, else leaves it to the end
+        /// of the initialization, when the nodes on the path tell of their changes).
         /// </summary>
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public bool FinishedStartOfInitialization
         {
-            get { return _startedInitialization; }
+            get { return _treeStartedInitialization; }
         }
 
         /// <summary>
@@ -1074,6 +1077,7 @@ namespace AnyTester.Core
         private void Initialize()
         {
             StartInitialization(this);
+            _treeStartedInitialization = true;
             EndInitialization(this);
         }
 

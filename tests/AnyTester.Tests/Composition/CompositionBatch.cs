@@ -62,7 +62,16 @@ namespace AnyTester.Tests.Composition
         /// </summary>
         public string[] Lines(string file)
         {
-            string log = File.ReadAllText(Path.Combine(Batch.Arguments.ResultsFolder, Test(file).LogFileName));
+            return Lines(Batch, file);
+        }
+
+        /// <summary>
+        /// The messages of the log of the run of a test file of a batch, in order.
+        /// </summary>
+        public static string[] Lines(TestsRun batch, string file)
+        {
+            TestRun run = batch.Tests.Single(inRun => Path.GetFileName(inRun.TestFile.Path) == file);
+            string log = File.ReadAllText(Path.Combine(batch.Arguments.ResultsFolder, run.LogFileName));
             return XDocument.Parse(log.Substring(log.IndexOf("<Log"))).Root.Descendants()
                 .Select(inEntry => (string)inEntry.Attribute("Message")).Where(inMessage => inMessage != null).ToArray();
         }

@@ -140,6 +140,7 @@ namespace AnyTester.Tests.Designer
             {
                 string saved = Save("Data/Designer/Include.xoml");
                 Assert.Contains("<AttributeOverrides", saved);
+                Assert.Contains("<Value>First.Message</Value>", saved);
                 Assert.Single(saved.Split('\n'), inLine => inLine.Contains("idName=\"Added\""));
                 Assert.Equal(saved, Save(Path.Combine(Path.GetTempPath(), "anytester-include.xoml")));
             }

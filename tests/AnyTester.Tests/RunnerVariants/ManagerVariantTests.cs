@@ -7,6 +7,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using AnyTester.Core.Runner;
@@ -45,6 +46,31 @@ namespace AnyTester.Tests.RunnerVariants
                     using (var manager = new WorkflowFoundationTestRunnerManager())
                         Run(manager, batch);
                     Assert.Equal(TestRunState.Succeded, StateOf(batch, "Echo.xoml"));
+                }
+                finally
+                {
+                    java.Kill();
+                }
+            }
+        }
+
+        // The include's attribute overrides (by identifier and by query) reach the included steps of the
+        // workflow, as under the default manager (CompositionTests).
+        [Fact]
+        public void WorkflowManagerAppliesTheIncludesAttributeOverrides()
+        {
+            Config.SeleniumRCsPort = WorkflowRCPort;
+            Config.TestsFolder = Path.GetFullPath(Path.Combine("Data", "Composition")) + Path.DirectorySeparatorChar;
+            using (Process java = StartRCServer(WorkflowRCPort))
+            {
+                try
+                {
+                    TestsRun batch = Batch(Path.Combine(Config.TestsFolder, "OverrideAttributes.xoml"));
+                    using (var manager = new WorkflowFoundationTestRunnerManager())
+                        Run(manager, batch);
+                    Assert.Equal(TestRunState.Succeded, StateOf(batch, "OverrideAttributes.xoml"));
+                    Assert.Equal(new[] { "first by identifier", "included last", "every echo by query", "every echo by query" },
+                        Composition.CompositionBatch.Lines(batch, "OverrideAttributes.xoml").Where(inLine => inLine.Contains("by ") || inLine.StartsWith("included")));
                 }
                 finally
                 {
