@@ -54,7 +54,15 @@ namespace AnyTester.Tests.Composition
         /// </summary>
         public TestRun Test(string file)
         {
-            return Batch.Tests.Single(inRun => Path.GetFileName(inRun.TestFile.Path) == file);
+            return Test(Batch, file);
+        }
+
+        /// <summary>
+        /// The run of a test file of a batch.
+        /// </summary>
+        public static TestRun Test(TestsRun batch, string file)
+        {
+            return batch.Tests.Single(inRun => Path.GetFileName(inRun.TestFile.Path) == file);
         }
 
         /// <summary>
@@ -70,8 +78,7 @@ namespace AnyTester.Tests.Composition
         /// </summary>
         public static string[] Lines(TestsRun batch, string file)
         {
-            TestRun run = batch.Tests.Single(inRun => Path.GetFileName(inRun.TestFile.Path) == file);
-            string log = File.ReadAllText(Path.Combine(batch.Arguments.ResultsFolder, run.LogFileName));
+            string log = File.ReadAllText(Path.Combine(batch.Arguments.ResultsFolder, Test(batch, file).LogFileName));
             return XDocument.Parse(log.Substring(log.IndexOf("<Log"))).Root.Descendants()
                 .Select(inEntry => (string)inEntry.Attribute("Message")).Where(inMessage => inMessage != null).ToArray();
         }

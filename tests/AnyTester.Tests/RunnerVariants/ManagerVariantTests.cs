@@ -34,18 +34,21 @@ namespace AnyTester.Tests.RunnerVariants
             Config.SeleniumRCsReadyTimeout = 60;
         }
 
-        [Fact]
-        public void WorkflowManagerRunsTheTestAsAWorkflow()
+        /// <summary>
+        /// Runs the test file (under Data/RunnerVariants, or a full path) on the workflow manager against an
+        /// RC server started for it, and returns the batch.
+        /// </summary>
+        private TestsRun RunOnWorkflow(string file)
         {
             Config.SeleniumRCsPort = WorkflowRCPort;
             using (Process java = StartRCServer(WorkflowRCPort))
             {
                 try
                 {
-                    TestsRun batch = Batch("Echo.xoml");
+                    TestsRun batch = Batch(file);
                     using (var manager = new WorkflowFoundationTestRunnerManager())
                         Run(manager, batch);
-                    Assert.Equal(TestRunState.Succeded, StateOf(batch, "Echo.xoml"));
+                    return batch;
                 }
                 finally
                 {
@@ -54,29 +57,22 @@ namespace AnyTester.Tests.RunnerVariants
             }
         }
 
+        [Fact]
+        public void WorkflowManagerRunsTheTestAsAWorkflow()
+        {
+            Assert.Equal(TestRunState.Succeded, StateOf(RunOnWorkflow("Echo.xoml"), "Echo.xoml"));
+        }
+
         // The include's attribute overrides (by identifier and by query) reach the included steps of the
         // workflow, as under the default manager (CompositionTests).
         [Fact]
         public void WorkflowManagerAppliesTheIncludesAttributeOverrides()
         {
-            Config.SeleniumRCsPort = WorkflowRCPort;
             Config.TestsFolder = Path.GetFullPath(Path.Combine("Data", "Composition")) + Path.DirectorySeparatorChar;
-            using (Process java = StartRCServer(WorkflowRCPort))
-            {
-                try
-                {
-                    TestsRun batch = Batch(Path.Combine(Config.TestsFolder, "OverrideAttributes.xoml"));
-                    using (var manager = new WorkflowFoundationTestRunnerManager())
-                        Run(manager, batch);
-                    Assert.Equal(TestRunState.Succeded, StateOf(batch, "OverrideAttributes.xoml"));
-                    Assert.Equal(new[] { "first by identifier", "included last", "every echo by query", "every echo by query" },
-                        Composition.CompositionBatch.Lines(batch, "OverrideAttributes.xoml").Where(inLine => inLine.Contains("by ") || inLine.StartsWith("included")));
-                }
-                finally
-                {
-                    java.Kill();
-                }
-            }
+            TestsRun batch = RunOnWorkflow(Path.Combine(Config.TestsFolder, "OverrideAttributes.xoml"));
+            Assert.Equal(TestRunState.Succeded, StateOf(batch, "OverrideAttributes.xoml"));
+            Assert.Equal(new[] { "first by identifier", "included last", "every echo by query", "every echo by query" },
+                Composition.CompositionBatch.Lines(batch, "OverrideAttributes.xoml").Where(inLine => inLine.Contains("by ") || inLine.StartsWith("included")));
         }
 
         [Fact]
