@@ -662,7 +662,7 @@ namespace AnyTester.Core.Language
                 {
                     foreach (WebElementDefinition baseElem in baseElements)
                     {
-                        if (!this.ElementsOverrides.Exists(
+                        if (this.ElementsOverrides == null || !this.ElementsOverrides.Exists(
                             inElem => inElem.Name.Equals(baseElem.Name)))
                         {
                             // add an empty element that doesn't relevance ;)
@@ -670,6 +670,9 @@ namespace AnyTester.Core.Language
                                 Activator.CreateInstance(baseElem.GetType());
 
                             newElem.Name = baseElem.Name;
+
+                            if (this.ElementsOverrides == null)
+                                this.ElementsOverrides = new List<WebElementDefinition>();
 
                             this.ElementsOverrides.Add(newElem);
                         }
@@ -709,9 +712,11 @@ namespace AnyTester.Core.Language
         {
             List<WebElementDefinition> dest = new List<WebElementDefinition>();
             WebPageDefinition currScr = this.GetBaseScreen();
+            List<WebPageDefinition> visited = new List<WebPageDefinition>() { this };
 
-            while (currScr != null)
+            while (currScr != null && !visited.Exists(inScr => object.ReferenceEquals(inScr, currScr)))
             {
+                visited.Add(currScr);
                 dest.AddRange(currScr.Elements);
                 currScr = currScr.GetBaseScreen();
             }

@@ -92,6 +92,18 @@ namespace AnyTester.Tests.Language
             Assert.Equal(group.GetScreen("Orders").Elements.Count, express.ElementsOverrides.Count);
         }
 
+        // A derived page whose model has no overrides section gets a placeholder for each base element.
+        [Fact]
+        public void ValidationFillsTheOverridesOfAPageWithoutThem()
+        {
+            TestActionGroup group = Load().GetByName("Shop");
+            WebPageDefinition express = group.GetScreen("ExpressOrders");
+            express.ElementsOverrides = null;
+
+            Assert.False(group.Validate().InnerMessages.Single(m => m.Owner == express).HasErrors);
+            Assert.Equal(group.GetScreen("Orders").Elements.Count, express.ElementsOverrides.Count);
+        }
+
         [Fact]
         public void ModelSavesAndReadsBackBeforeAndAfterValidation()
         {
