@@ -632,8 +632,8 @@ namespace AnyTester.Core.Language {
         [System.Xml.Serialization.XmlAttributeAttribute()]
         public override string Label {
             get {
-                if (string.IsNullOrEmpty(base.Label) && (!string.IsNullOrEmpty(this.Description))) {
-                    return this.Description;
+                if (string.IsNullOrEmpty(base.Label) && (!string.IsNullOrEmpty(base.Description))) {
+                    return base.Description;
                 }
                 return base.Label;
             }
