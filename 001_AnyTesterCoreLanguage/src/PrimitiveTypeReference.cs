@@ -84,7 +84,7 @@ namespace AnyTester.Core.Language
             }
 
             var type = base.GetCSharpType(currentGroup, att, groups);
-            if ( ! type.EndsWith("?") && type.ToLower() != "string" && type.ToLower() != "object")
+            if ( ! this.IsList && ! type.EndsWith("?") && type.ToLower() != "string" && type.ToLower() != "object")
                 type += "?";
 
             if (useTestAttributes)
