@@ -280,13 +280,8 @@ namespace AnyTester.Core.Language
             }
             else
             {
-                WebElementDefinition baseElementInChain = null;
-                var currBaseScr = Page;
-                do
-                {
-                    baseElementInChain = currBaseScr.Elements.SingleOrDefault(inElem => inElem.Name.Equals(Name));
-                    currBaseScr = currBaseScr.GetBaseScreen();
-                } while (baseElementInChain == null && currBaseScr != null);
+                // The base screens nearest first, each once (a loop of base screens ends).
+                WebElementDefinition baseElementInChain = Page.GetElementsFromBaseScreens().FirstOrDefault(inElem => inElem.Name.Equals(Name));
                 
                 if (baseElementInChain != null)
                 {
