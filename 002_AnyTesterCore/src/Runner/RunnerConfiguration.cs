@@ -809,9 +809,9 @@ namespace AnyTester.Core.Runner
             if (!string.IsNullOrEmpty(this.TestsTemporaryFolder))
                 this.TestsTemporaryFolder = Path.GetFullPath(this.TestsTemporaryFolder);
 
-            // Ensures the resolved temporary folder exists on disk once the constructor has
-            // finished.
-            if (!System.IO.Directory.Exists(this.TestsTemporaryFolder))
+            // Ensures the resolved temporary folder, when configured, exists on disk once the
+            // constructor has finished.
+            if (!string.IsNullOrEmpty(this.TestsTemporaryFolder) && !System.IO.Directory.Exists(this.TestsTemporaryFolder))
                 System.IO.Directory.CreateDirectory(this.TestsTemporaryFolder);
 
             this.TestsAppFolder = System.Configuration.ConfigurationManager.AppSettings["TestsAppFolder"];
