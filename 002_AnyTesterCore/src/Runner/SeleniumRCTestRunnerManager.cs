@@ -169,16 +169,16 @@ namespace AnyTester.Core.Runner
                 if (RunnerConfiguration.Instance.MultiWindow)
                 {
                     if (RunnerConfiguration.Instance.TrustAllSSLCertificatesUniversally)
-                        sw.WriteLine(" -jar selenium-server.jar -timeout {0} -port {1} -multiWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificatesUniversally", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
+                        sw.WriteLine(" -jar selenium-server.jar -timeout {0} -port {1} -multiWindow -firefoxProfileTemplate \"{2}\"  -trustAllSSLCertificatesUniversally", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                     else
-                        sw.WriteLine(" -jar selenium-server.jar -timeout {0} -port {1} -multiWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
+                        sw.WriteLine(" -jar selenium-server.jar -timeout {0} -port {1} -multiWindow -firefoxProfileTemplate \"{2}\"  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                 }
                 else
                 {
                     if (RunnerConfiguration.Instance.TrustAllSSLCertificatesUniversally)
-                        sw.WriteLine(" -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificatesUniversally", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
+                        sw.WriteLine(" -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate \"{2}\"  -trustAllSSLCertificatesUniversally", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                     else
-                        sw.WriteLine(" -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
+                        sw.WriteLine(" -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate \"{2}\"  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                 }
                 sw.WriteLine("pause");
                 sw.Flush();
@@ -197,16 +197,16 @@ namespace AnyTester.Core.Runner
                 if (RunnerConfiguration.Instance.MultiWindow)
                 {
                     if (RunnerConfiguration.Instance.TrustAllSSLCertificatesUniversally)
-                        psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -multiWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificatesUniversally", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
+                        psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -multiWindow -firefoxProfileTemplate \"{2}\"  -trustAllSSLCertificatesUniversally", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                     else
-                        psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -multiWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
+                        psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -multiWindow -firefoxProfileTemplate \"{2}\"  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                 }
                 else
                 {
                     if (RunnerConfiguration.Instance.TrustAllSSLCertificatesUniversally)
-                        psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificatesUniversally", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
+                        psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate \"{2}\"  -trustAllSSLCertificatesUniversally", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                     else
-                        psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate {2}  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
+                        psi.Arguments = String.Format("-Xms128m -Xmx364m -jar selenium-server.jar -timeout {0} -port {1} -singleWindow -firefoxProfileTemplate \"{2}\"  -trustAllSSLCertificates", 30000, port, RunnerConfiguration.Instance.FirefoxProfilePath);
                 }
                 // The Selenium Core user extensions that AnyTester.SeleniumApi ships beside itself: the tm=
                 // locators and the commands that IxroraSelenium sends and the server lacks.
