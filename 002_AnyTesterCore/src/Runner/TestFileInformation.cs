@@ -60,7 +60,7 @@ namespace AnyTester.Core.Runner
         /// <summary>
         /// The newest entry is the last one in History.
         /// </summary>
-        public TestFileExecutionHistoryEntry CurrentEntry {get{return History.Last();}}
+        public TestFileExecutionHistoryEntry CurrentEntry {get{return History.LastOrDefault();}}
 
         
         [XmlAttribute()]
