@@ -123,7 +123,9 @@ namespace AnyTester.Core.Runner
                 {
                     // Removes every occurrence of the tests folder text, case-sensitively. Paths
                     // that do not contain it are written unchanged.
-                    this.Tests[i] = this.Tests[i].Replace(RunnerConfiguration.Instance.TestsFolder, string.Empty);
+                    string cleared = this.Tests[i].Replace(RunnerConfiguration.Instance.TestsFolder, string.Empty);
+                    // A leading separator left behind would make the entry rooted.
+                    this.Tests[i] = cleared == this.Tests[i] ? cleared : cleared.TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
                 }
             }
         }
