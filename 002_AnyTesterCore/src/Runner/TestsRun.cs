@@ -327,12 +327,15 @@ namespace AnyTester.Core.Runner
                 {
                     writer.WriteStartElement("ErrorsByReason");
                     // Reasons come out in the dictionary's enumeration order, not sorted.
-                    foreach (TestExecutionFailureReason key in _errorsByReason.Keys)
+                    lock (this)
                     {
-                        writer.WriteStartElement("Error");
-                        writer.WriteAttributeString("failureReason", key.ToString());
-                        writer.WriteAttributeString("count", _errorsByReason[key].ToString());
-                        writer.WriteEndElement();
+                        foreach (TestExecutionFailureReason key in _errorsByReason.Keys)
+                        {
+                            writer.WriteStartElement("Error");
+                            writer.WriteAttributeString("failureReason", key.ToString());
+                            writer.WriteAttributeString("count", _errorsByReason[key].ToString());
+                            writer.WriteEndElement();
+                        }
                     }
                     writer.WriteEndElement();
                 }
