@@ -174,7 +174,7 @@ namespace AnyTester.Core
                 // make SingleOrDefault throw.
                 this._referencedContainer = this.IncludeTestAction.IncludedTestDefinition.TestActionContainers
                             .SingleOrDefault(delegate(TestActionContainer inContainer)
-                                         {return inContainer.ContainerName.Value.Equals(containerName);});
+                                         {return String.Equals(inContainer.ContainerName.Value, containerName);});
                 if (this._referencedContainer == null)
                     throw new InvalidOperationException(
                         String.Format("Não existe nenhum contentor de ações chamado \"{0}\"!", containerName));

@@ -39,7 +39,7 @@ namespace AnyTester.Core
                     {
                         // The match uses exact, case-sensitive string equality, so "Main" does not
                         // match "main".
-                        if (includeTest.IncludedTestDefinition.TestActionContainers.Count(inActContainer => inActContainer.ContainerName.Value.Equals(act.ContainerName.Value)) == 0)
+                        if (includeTest.IncludedTestDefinition.TestActionContainers.Count(inActContainer => String.Equals(inActContainer.ContainerName.Value, act.ContainerName.Value)) == 0)
                             errors.Add(new ValidationError(String.Format("Não foi possível encontrar o Container com o nome \"{0}\"!", act.ContainerName.Value), 0, false, "ContainerNameOld"));
                     }
                 }
