@@ -118,8 +118,8 @@ namespace AnyTester.Core
                             OnBeginResizing(new ActivityDesignerResizeEventArgs(DesignerEdges.All, e.ClipRectangle));
                             OnEndResizing();
                         }
-                        // Draws at the clip rectangle's origin, not at Bounds.
-                        _baseActivity.DrawImage(e.Graphics, e.ClipRectangle.Location.X, e.ClipRectangle.Location.Y);
+                        // Draws at the designer's Bounds origin.
+                        _baseActivity.DrawImage(e.Graphics, Bounds.Location.X, Bounds.Location.Y);
                     }
                     catch (Exception ex)
                     {
