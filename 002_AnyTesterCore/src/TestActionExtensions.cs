@@ -61,6 +61,7 @@ namespace AnyTester.Core
                 foreach (Activity action in curAct.Activities)
                 {
                     GetAbsolutePositionRecursive(act, action, acts);
+                    if (act == acts[acts.Count - 1]) return;
                 }
             }
             
