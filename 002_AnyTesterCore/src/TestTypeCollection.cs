@@ -322,11 +322,10 @@ namespace AnyTester.Core
 		{
 			get
 			{
-				// An empty collection reports false and also stores false. The flag then stays
-				// false after items are added, until the setter is called, and WriteXml writes
-				// nothing for it.
+				// An empty collection reports false without changing the stored flag, so WriteXml
+				// writes nothing for it.
 				if (Count == 0)
-					_shouldSerialize = false;
+					return false;
 
 				return _shouldSerialize;
 			}

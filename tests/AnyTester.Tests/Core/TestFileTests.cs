@@ -11,6 +11,7 @@ using AnyTester.Core;
 using AnyTester.Core.Actions;
 using AnyTester.Core.Runner;
 using AnyTester.Core.Web.Actions;
+using AnyTester.Core.Web.Types;
 using Xunit;
 
 namespace AnyTester.Tests.Core
@@ -85,8 +86,15 @@ namespace AnyTester.Tests.Core
                 + "<TypeCollection type=\"AnyTester.Core.Web.Types.MessageNodeCollection, AnyTester.Core\" /></Value></MessageList></Action></TestDefinition>");
             TestDefinition.Deserialize(path).Serialize(path);
 
-            var step = (AssertMessagesActionTestAction)TestDefinition.Deserialize(path).GetChildNodes<TestAction>().Single();
+            TestDefinition definition = TestDefinition.Deserialize(path);
+            var step = (AssertMessagesActionTestAction)definition.GetChildNodes<TestAction>().Single();
             Assert.Empty(step.MessageList.Value);
+
+            // Saved while empty, then given a message and saved again: the message is written.
+            definition.Serialize(path);
+            step.MessageList.Value.Add(new MessageNode());
+            definition.Serialize(path);
+            Assert.Single(((AssertMessagesActionTestAction)TestDefinition.Deserialize(path).GetChildNodes<TestAction>().Single()).MessageList.Value);
         }
 
         [Fact]
