@@ -314,7 +314,7 @@ namespace AnyTester.SeleniumApi
         /// <summary>
         /// Clears the abort state and sets Execute without going through the ExecutionControl
         /// setter, so no abort is triggered. A new inner processor and browser session are only
-        /// created when KeepBrowserOpen is off or none exists yet.
+        /// created when KeepBrowserOpen is off, none exists yet, or Stop has ended the last one.
         /// </summary>
         public void Start()
         {
@@ -322,7 +322,7 @@ namespace AnyTester.SeleniumApi
             _executionControl = CommandProcessorExecutionControl.Execute;
 
 
-            if (!KeepBrowserOpen || _processor == null)
+            if (!KeepBrowserOpen || _processor == null || !Started)
             {
                 if (!string.IsNullOrEmpty(_serverURL))
                     _processor = new HttpCommandProcessor(_serverURL, _browserStartCommand, _browserUrl);
