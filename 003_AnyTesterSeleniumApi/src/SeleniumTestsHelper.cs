@@ -141,7 +141,7 @@ namespace AnyTester.SeleniumApi
                     test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", expression));
                     // The third cell holds the expected result as a literal word chosen here, not
                     // as bool.ToString output.
-                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", isTrue ? "true" : "False"));
+                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", "true"));
                     test.TestBuilder.AppendLine("                </tr>");
                     break;
                 case TestExecutionMode.CSharp:

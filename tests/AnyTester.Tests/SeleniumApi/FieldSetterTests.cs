@@ -168,6 +168,17 @@ namespace AnyTester.Tests.SeleniumApi
             Assert.Equal("archived old", test.Selenium.GetText("tm=lblStatus"));
         }
 
+        // A recorded check that an expression does not hold fails when replayed on one that holds.
+        [Fact]
+        public void RecordedNegatedExpressionFailsOnAHoldingExpression()
+        {
+            var test = _fixture.Open(TestExecutionMode.Selenium);
+            SeleniumTestsHelper.AssertExpression(test, "javascript{1 + 1 == 2}", false);
+
+            var row = Regex.Match(test.TestBuilder.ToString(), @"<tr>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*</tr>");
+            Assert.ThrowsAny<Exception>(() => test.Selenium.Processor.DoCommand(row.Groups[1].Value, new[] { row.Groups[2].Value, row.Groups[3].Value }));
+        }
+
         [Fact]
         public void RecordedRunWritesSeleneseRowsThatReplay()
         {
