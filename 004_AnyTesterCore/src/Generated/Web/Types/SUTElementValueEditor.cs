@@ -1,7 +1,7 @@
 /*
  * Property-grid editor that offers the current screen's elements as a list, showing each element's
  * label with its description as the tooltip. GetDataSource fetches the elements from the root's
- * CurrentScreen. ConvertToRealValue maps a stored value back to an element by comparing labels,
+ * CurrentScreen. ConvertToRealValue maps a stored value back to an element by comparing names,
  * and ConvertToPersistenceValue saves the chosen element's Name.
  */
 using System;
@@ -48,9 +48,9 @@ namespace AnyTester.Core.Generated.Web.Types
 
 		protected override SUTScreenElementInfo ConvertToRealValue(ITypeDescriptorContext context, IServiceProvider provider, Object value, IList<SUTScreenElementInfo> values)
 		{
-			// SingleOrDefault returns null when no label matches and throws when two elements
-			// share the label.
-			return values.SingleOrDefault(inElm => inElm.Label.Equals(value));
+			// SingleOrDefault returns null when no name matches and throws when two elements
+			// share the name.
+			return values.SingleOrDefault(inElm => inElm.Name.Equals(value));
 		}
 
 
