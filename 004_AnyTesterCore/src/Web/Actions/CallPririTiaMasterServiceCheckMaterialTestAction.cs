@@ -59,15 +59,16 @@ namespace AnyTester.Core.Web.Actions
             if (objOutput != null)
             {
                 // A service error counts only when ErrorMsg is non-empty. A reply with neither a
-                // non-empty error message nor a non-empty output message records nothing.
+                // non-empty error message nor a non-empty output message records nothing when no
+                // result is expected.
                 if (objOutput.OutputError != null && !string.IsNullOrEmpty(objOutput.OutputError.ErrorMsg))
                     Root.AddExecutionMessage(new TestExecutionMessage() { Message = "Error code was <" + objOutput.OutputError.ErrorCode + "> with message <" + objOutput.OutputError.ErrorMsg + ">", Type = TestExecutionMessageType.ERROR });
-                else if (objOutput.OutputMsg != null && !string.IsNullOrEmpty(objOutput.OutputMsg))
+                else if (!string.IsNullOrEmpty(objOutput.OutputMsg) || !string.IsNullOrEmpty(ExpectedResult.Value))
                 {
                     // string.Equals is ordinal and case-sensitive: an output of "OK" against an
                     // expected "ok" logs a mismatch, as does any output when the expected value is
                     // null.
-                    if (!objOutput.OutputMsg.Equals(ExpectedResult.Value))
+                    if (!string.Equals(objOutput.OutputMsg, ExpectedResult.Value))
                     {
                         Root.AddExecutionMessage(new TestExecutionMessage() { Message = "Reply did not match expected result. Output message was <" + objOutput.OutputMsg + ">", Type = TestExecutionMessageType.ERROR });
                     }

@@ -44,11 +44,11 @@ namespace AnyTester.Core.Web.Actions {
                                                   Type = TestExecutionMessageType.Error,
                                                 });
             }
-          else if (output.OutputMsg != null && string.IsNullOrEmpty(output.OutputMsg) == false)
+          else if (!string.IsNullOrEmpty(output.OutputMsg) || !string.IsNullOrEmpty(this.ExpectedResult.Value))
             {
               // Compares the output message exactly with the expected value. A reply with no error
-              // and an empty output message records nothing, so the step then reports no error.
-              if (output.OutputMsg.Equals(this.ExpectedResult.Value) == false)
+              // and an empty output message records nothing only when no result is expected.
+              if (string.Equals(output.OutputMsg, this.ExpectedResult.Value) == false)
                 {
                   this.Root.AddExecutionMessage(new TestExecutionMessage()
                                                     {

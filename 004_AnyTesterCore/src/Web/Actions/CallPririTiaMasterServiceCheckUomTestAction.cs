@@ -67,12 +67,12 @@ namespace AnyTester.Core.Web.Actions
                             Type = TestExecutionMessageType.Error
                         });
                     }
-                    else if (balanceResultObject.OutputMsg != null && !String.IsNullOrEmpty(balanceResultObject.OutputMsg))
+                    else if (!String.IsNullOrEmpty(balanceResultObject.OutputMsg) || !String.IsNullOrEmpty(ExpectedResult.Value))
                     {
                         // The comparison is ordinal and case-sensitive. For example, output "ok"
                         // against expected "OK" logs a mismatch. An element with no error and an
-                        // empty output message is skipped without any message.
-                        if (!balanceResultObject.OutputMsg.Equals(ExpectedResult.Value))
+                        // empty output message is skipped only when no result is expected.
+                        if (!String.Equals(balanceResultObject.OutputMsg, ExpectedResult.Value))
                         {
                             this.Root.AddExecutionMessage(new TestExecutionMessage()
                             {

@@ -685,13 +685,13 @@ namespace AnyTester.Core.Web.Actions
 						Message = "Error code was <" + result.OutputError.ErrorCode + "> with message <" + result.OutputError.ErrorMsg + ">", Type = TestExecutionMessageType.Error
 					});
 				}
-				else if(result.OutputMsg !=  null && !String.IsNullOrEmpty(result.OutputMsg))
+				else if(!String.IsNullOrEmpty(result.OutputMsg) || !String.IsNullOrEmpty(this.ExpectedResult.Value))
 				{
 					// String.Equals is an ordinal, case-sensitive comparison. Example: a reply of
 					// "OK" against an expected "ok" is reported as a mismatch, and a null
-					// ExpectedResult value never matches. When OutputMsg is null or empty, nothing
-					// is compared and no message is added.
-					if (!result.OutputMsg.Equals(this.ExpectedResult.Value))
+					// ExpectedResult value never matches. When OutputMsg and ExpectedResult are both
+					// null or empty, nothing is compared and no message is added.
+					if (!String.Equals(result.OutputMsg, this.ExpectedResult.Value))
                     {
                         this.Root.AddExecutionMessage(new TestExecutionMessage
                         {

@@ -55,13 +55,12 @@ namespace AnyTester.Core.Web.Actions {
                                                                              Type = TestExecutionMessageType.Error });
                 }
                 else
-                    if (output.OutputMsg != null && !string.IsNullOrEmpty(output.OutputMsg))
+                    if (!string.IsNullOrEmpty(output.OutputMsg) || !string.IsNullOrEmpty(ExpectedResult.Value))
                     {
                         // string.Equals compares ordinally and is case-sensitive, so a reply of OK
                         // against an expected ok records a mismatch. A null or empty OutputMsg
-                        // skips this check, so no message is added even when ExpectedResult is
-                        // set.
-                        if (!output.OutputMsg.Equals(ExpectedResult.Value))
+                        // skips this check only when ExpectedResult is empty too.
+                        if (!string.Equals(output.OutputMsg, ExpectedResult.Value))
                         {
                             // Fail the test
                             this.Root.AddExecutionMessage(new TestExecutionMessage { Message = "Reply did not match expected result. Output message was <" + output.OutputMsg + ">", Type = TestExecutionMessageType.Error });

@@ -78,11 +78,11 @@ namespace AnyTester.Core.Web.Actions
                 {
                     Root.AddExecutionMessage(new TestExecutionMessage() { Message = "Error code was <" + outputMessage.OutputError.ErrorCode + "> with message <" + outputMessage.OutputError.ErrorMsg + ">", Type = TestExecutionMessageType.Error });
                 }
-                else if (outputMessage.OutputMsg != null && !string.IsNullOrEmpty(outputMessage.OutputMsg))
+                else if (!string.IsNullOrEmpty(outputMessage.OutputMsg) || !string.IsNullOrEmpty(ExpectedResult.Value))
                 {
                     // Uses exact, case-sensitive string equality, so a reply of "ok" against an
                     // expected "OK" is recorded as a mismatch.
-                    if (!outputMessage.OutputMsg.Equals(ExpectedResult.Value))
+                    if (!string.Equals(outputMessage.OutputMsg, ExpectedResult.Value))
                     {
                         Root.AddExecutionMessage(new TestExecutionMessage() { Message = "Reply did not match expected result. Output message was <" + outputMessage.OutputMsg + ">", Type = TestExecutionMessageType.Error });
                     }

@@ -58,11 +58,11 @@ namespace AnyTester.Core.Web.Actions
 				{
 					Root.AddExecutionMessage(new TestExecutionMessage { Message = "Error code was <" + output.OutputError.ErrorCode + "> with message <" + output.OutputError.ErrorMsg + ">", Type = TestExecutionMessageType.Error });
 				}
-				else if(output.OutputMsg != null && !string.IsNullOrEmpty(output.OutputMsg))
+				else if(!string.IsNullOrEmpty(output.OutputMsg) || !string.IsNullOrEmpty(this.ExpectedResult.Value))
 				{
 					// The comparison is exact and case-sensitive. A null or empty OutputMsg skips
-					// it, so the step then passes whatever ExpectedResult holds.
-					if(!(output.OutputMsg.Equals(this.ExpectedResult.Value)))
+					// it only when ExpectedResult is empty too.
+					if(!(string.Equals(output.OutputMsg, this.ExpectedResult.Value)))
 					{
 						Root.AddExecutionMessage(new TestExecutionMessage { Message = "Reply did not match expected result. Output message was <" + output.OutputMsg + ">", Type = TestExecutionMessageType.Error });
 					}

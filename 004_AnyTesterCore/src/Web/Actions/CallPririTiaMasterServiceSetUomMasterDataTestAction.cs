@@ -106,12 +106,12 @@ namespace AnyTester.Core.Web.Actions
                 {
                     Root.AddExecutionMessage(new TestExecutionMessage() { Message = "Error code was <" + returnOutput.OutputError.ErrorCode + "> with message <" + returnOutput.OutputError.ErrorMsg + ">", Type = TestExecutionMessageType.Error });
                 }
-                else if (returnOutput.OutputMsg != null && !string.IsNullOrEmpty(returnOutput.OutputMsg))
+                else if (!string.IsNullOrEmpty(returnOutput.OutputMsg) || !string.IsNullOrEmpty(ExpectedResult.Value))
                 {
-                    // Reached only with a non-empty OutputMsg. An empty reply with no error logs
-                    // nothing, so the step passes whatever ExpectedResult holds. Equals is ordinal
+                    // Reached when OutputMsg or ExpectedResult is non-empty, so an empty reply is
+                    // logged as a mismatch against a non-empty ExpectedResult. Equals is ordinal
                     // and case-sensitive, so "ok" against "OK" is logged as a mismatch.
-                    if (!returnOutput.OutputMsg.Equals(ExpectedResult.Value))
+                    if (!string.Equals(returnOutput.OutputMsg, ExpectedResult.Value))
                     {
                         Root.AddExecutionMessage(new TestExecutionMessage() { Message = "Reply did not match expected result. Output message was <" + returnOutput.OutputMsg + ">", Type = TestExecutionMessageType.Error });
                     }
