@@ -610,12 +610,12 @@ namespace AnyTester.Core.Web.Actions
                 {
                     Root.AddExecutionMessage(new TestExecutionMessage() { Message = "Error code was <" + response.OutputError.ErrorCode + "> with message <" + response.OutputError.ErrorMsg + ">", Type = TestExecutionMessageType.Error });
                 }
-                else if (response.OutputMsg != null && !String.IsNullOrEmpty(response.OutputMsg))
+                else if (!String.IsNullOrEmpty(response.OutputMsg) || !String.IsNullOrEmpty(ExpectedResult.Value))
                 {
                     // string.Equals is ordinal and case-sensitive. For example, "OK" against "ok"
                     // records a mismatch, and a null ExpectedResult.Value also counts as a
                     // mismatch whenever OutputMsg is non-empty.
-                    if (!response.OutputMsg.Equals(ExpectedResult.Value))
+                    if (!String.Equals(response.OutputMsg, ExpectedResult.Value))
                     {
                         // The message contains the actual output but not the expected value.
                         Root.AddExecutionMessage(new TestExecutionMessage() { Message = "Reply did not match expected result. Output message was <" + response.OutputMsg + ">", Type = TestExecutionMessageType.Error });
