@@ -75,6 +75,7 @@ namespace AnyTester.Tests.Services
 
         [Theory]
         [InlineData("XmlCompare.xoml", false)]
+        [InlineData("XmlCompareSavedReply.xoml", false)]
         [InlineData("XmlCompareFails.xoml", true)]
         public void ReplyIsComparedWithTheExpectedXml(string file, bool fails)
         {

@@ -313,8 +313,8 @@ namespace AnyTester.Core.Web.Actions {
 
 		/// <summary>
 		/// Removes the timestamp so that a reply generated at a different moment can still match.
-		/// Only the received document is stripped, so the expected file must not contain
-		/// CreationDateTime or the comparison fails.
+		/// Both the received and the expected documents are stripped, so either may contain
+		/// CreationDateTime.
 		/// </summary>
 		private void RemoveCreationDateTime(XmlDocument doc) {
 			XmlNamespaceManager nsmng = new XmlNamespaceManager(doc.NameTable);
@@ -379,6 +379,7 @@ namespace AnyTester.Core.Web.Actions {
 				// might reference.
 				XmlExpected.XmlResolver = null;
 				XmlExpected.LoadXml(XmlExpectedString);
+				RemoveCreationDateTime(XmlExpected);
 				string ECAPIsoapResult = null;
 
 				// Any transport fault or timeout from the call throws and lands in the catch
