@@ -209,8 +209,11 @@ namespace AnyTester.Core.Web.Actions {
 			}
 			// When the application or the user's settings are not found, sBaseUrl stays null and
 			// the shared base URL is cleared rather than left at its previous value.
-			if (tstApp != null && tstUserSet != null)
-				sBaseUrl = tstApp.Environments.Find(env => env.Name.Equals(tstUserSet.EnvironmentName)).Url;
+			if (tstApp != null && tstUserSet != null) {
+				var tstEnv = tstApp.Environments.Find(env => env.Name.Equals(tstUserSet.EnvironmentName));
+				if (tstEnv != null)
+					sBaseUrl = tstEnv.Url;
+			}
 			Runner.RunnerConfiguration.Instance.TestsAppBaseUrl = sBaseUrl;
 		}
 	}
