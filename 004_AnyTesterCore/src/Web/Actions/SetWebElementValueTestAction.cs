@@ -104,6 +104,10 @@ namespace AnyTester.Core.Web.Actions
             if (ElementDefinition.HasValue)
             {
                 var input = (ElementDefinition.Value) as WebInputElement;
+                if (input == null)
+                {
+                    return;
+                }
                 // Setting a value does not check visibility or enabled state, so these
                 // expectations are hidden from the action's attribute view.
                 input.IsVisibleOnSUT.IsVisible = false;
