@@ -213,10 +213,12 @@ namespace AnyTester.Core.Web.Actions
         {
             WebElement elemDefinition = null;
 
-            if (FinishedStartOfInitialization && Root.CurrentScreen != null)
+            if (FinishedStartOfInitialization && Root.CurrentScreen != null && ElementName.HasValue)
             {
-                elemDefinition = (WebElement)
-                    Activator.CreateInstance(GetScreenElement(ElementName.Value).GetType());
+                var scrElem = GetScreenElement(ElementName.Value);
+                if (scrElem != null)
+                    elemDefinition = (WebElement)
+                        Activator.CreateInstance(scrElem.GetType());
             }
 
             return elemDefinition;
