@@ -25,7 +25,7 @@ namespace AnyTester.Core.Web.Types
             {
                 // The root is cast to WebTestDefinition, which throws InvalidCastException for any
                 // other root type.
-                bool actualIsChecked = ((WebTestDefinition) elem.Root).Selenium.IsChecked(elem.ElementLocator.Value.FieldLocator.Value.ToString());
+                bool actualIsChecked = ((WebTestDefinition) elem.Root).Selenium.IsChecked(elem.ElementLocator.Value.FieldLocator.ToString());
 
                 // An error is recorded only when expectation and page disagree; for example,
                 // expected true against an unchecked box logs one error.

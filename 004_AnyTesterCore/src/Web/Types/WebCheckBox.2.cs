@@ -31,13 +31,13 @@ namespace AnyTester.Core.Web.Types
             if (!(IsChecked.Mode == TestAttributeValueMode.Value))
                 IsChecked.Mode = TestAttributeValueMode.Value;
 
-            IsChecked.Value = WebTestDefinition.Selenium.IsChecked(ElementLocator.Value.FieldLocator.Value.ToString());
+            IsChecked.Value = WebTestDefinition.Selenium.IsChecked(ElementLocator.Value.FieldLocator.ToString());
             IsChecked.OverridingNode = null;
         }
 
         protected override void SetValueInternal()
         {
-            bool value = WebTestDefinition.Selenium.IsChecked(ElementLocator.Value.FieldLocator.Value.ToString());
+            bool value = WebTestDefinition.Selenium.IsChecked(ElementLocator.Value.FieldLocator.ToString());
             // Clicks only when the states differ: with an expected true and an unchecked box there
             // is one click, while matching states leave the box untouched.
             if (IsChecked.Value.Value != value)
