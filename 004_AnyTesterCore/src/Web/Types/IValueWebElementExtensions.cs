@@ -1,7 +1,7 @@
 /*
  * Extension methods that check or capture the text value of any IValueWebElement against the live
  * page through the root's Selenium session. AssertValue reads the field with GetValue and compares
- * it with the expected value. RetrieveValue reads it with GetText and stores the result as the new
+ * it with the expected value. RetrieveValue reads it with GetValue and stores the result as the new
  * expected constant. Mismatches are recorded as error execution messages on the root and are not
  * thrown, so a test keeps running after a failed check.
  */
@@ -74,9 +74,9 @@ namespace AnyTester.Core.Web.Types
         /// </param>
         public static void RetrieveValue(this IValueWebElement valueElem)
         {
-            // Capture uses GetText, while assertion uses GetValue.
+            // Capture uses GetValue, the same as assertion.
             string textElemText =
-                  ((IWebTest) valueElem.Root).Selenium.GetText(valueElem.ElementLocator.Value.FieldLocator.ToString());
+                  ((IWebTest) valueElem.Root).Selenium.GetValue(valueElem.ElementLocator.Value.FieldLocator.ToString());
             valueElem.RetrieveValue(textElemText);
         }
 

@@ -39,7 +39,7 @@ namespace AnyTester.Core.Web.Types
         {
             // Visibility and enabled state are captured before the value.
             base.RetrieveSUTPropertiesInternal();
-            // The value is captured with GetText; empty text leaves Value unset.
+            // The value is captured with GetValue; an empty value leaves Value unset.
             this.RetrieveValue();
         }
         #endregion
