@@ -100,10 +100,12 @@ namespace AnyTester.Core.Web.Types
 			base.OnValidate();
 
 			// Reapplies only the single/multiple split, and only when IsDropDownVisible is
-			// explicitly true; Text is not touched here.
+			// explicitly true and IsMultipleSelection has a concrete value; Text is not touched here.
 			if (IsDropDownVisible.HasValue
 				&& IsDropDownVisible.Value.HasValue
-				&& IsDropDownVisible.Value.Value)
+				&& IsDropDownVisible.Value.Value
+				&& IsMultipleSelection.HasValue
+				&& IsMultipleSelection.Value.HasValue)
 			{
 				Option.IsVisible = !(IsMultipleSelection.Value.Value);
 				Options.IsVisible = IsMultipleSelection.Value.Value;
