@@ -26,9 +26,9 @@ namespace AnyTester.Core.Web.Types
         {
             base.AssertInternal();
 
-            // The enabled check runs only for WebTextBox instances and only when enabled is
-            // expected; an expectation of false is never checked here.
-            if ((this is WebTextBox) && this.IsEnabledOnSUT.HasValue && this.IsEnabledOnSUT.Value.Value)
+            // The enabled check runs whenever an enabled expectation is set, except for a text
+            // box expected disabled, which is shown as text (see WebTextBox.AssertInternal).
+            if (this.IsEnabledOnSUT.HasValue && (!(this is WebTextBox) || this.IsEnabledOnSUT.Value.Value))
             {
                 this.AssertIsEnabled();
             }
