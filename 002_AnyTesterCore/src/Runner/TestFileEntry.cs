@@ -44,16 +44,16 @@ namespace AnyTester.Core.Runner
 
                 if (b)
                 {
-                    bool f1 = (this.TestFile != null);
-                    bool f2 = (m.TestFile != null);
+                    bool hasFile = (this.TestFile != null);
+                    bool otherHasFile = (m.TestFile != null);
 
                     // Two entries with the same run number and no TestFile are equal. If only the
                     // other entry has a file, the result stays false.
-                    if (f1 || f2)
+                    if (hasFile || otherHasFile)
                     {
                         b = false;
 
-                        if (f1)
+                        if (hasFile)
                         {
                             b = this.TestFile.Equals(m.TestFile);
                         }
