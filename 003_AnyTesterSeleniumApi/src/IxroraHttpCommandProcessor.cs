@@ -286,7 +286,7 @@ namespace AnyTester.SeleniumApi
                 // Uses the same source and OK filter as DoCommand, but logs the whole string
                 // without stripping an OK, prefix.
                 if(!(command.Equals("getHtmlSource") || command.Equals("getOpenedWindowsHtmlSource") || processorOutput.Trim().Equals("OK", StringComparison.CurrentCultureIgnoreCase)))
-                    Logger.WriteDebug(processorOutput.ToString());
+                    Logger.WriteDebug(processorOutput);
                 return processorOutput;
             }
 

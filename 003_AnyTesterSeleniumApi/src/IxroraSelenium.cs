@@ -83,7 +83,7 @@ namespace AnyTester.SeleniumApi
         {
             var functionName = isTrue ? "assertExpression" : "assertNotExpression";
 
-            base.commandProcessor.DoCommand(functionName, new String[] { expression, true.ToString().ToLower() });
+            base.commandProcessor.DoCommand(functionName, new String[] { expression, "true" });
         }
 
         public void AssertExpression(string expression)
@@ -126,11 +126,11 @@ namespace AnyTester.SeleniumApi
             // Returns false when the reply lacks the "OK," prefix. Otherwise the rest must read
             // True or False in any case: "OK,true" gives true, and any other text makes bool.Parse
             // throw FormatException.
-            string hasErrors = base.commandProcessor.DoCommand("getTestVar", new string[] { "hasErrors" });
-            var isValid = false;
-            if (hasErrors != null && hasErrors.StartsWith("OK,"))
-                isValid = bool.Parse(hasErrors.Substring(3));
-            return isValid;
+            string reply = base.commandProcessor.DoCommand("getTestVar", new string[] { "hasErrors" });
+            var hasErrors = false;
+            if (reply != null && reply.StartsWith("OK,"))
+                hasErrors = bool.Parse(reply.Substring(3));
+            return hasErrors;
         }
 
         public string GetAjaxRequestError()
@@ -169,9 +169,9 @@ namespace AnyTester.SeleniumApi
             base.commandProcessor.DoCommand("assertSelectOptionsValues", new string[] { element, value });
         }
 
-        public void AssertSelected(FieldLocator fdlLoc, string optLoc)
+        public void AssertSelected(FieldLocator fieldLocator, string optLocator)
         {
-            base.commandProcessor.DoCommand("assertSelected", new string[] { fdlLoc.ToString(), optLoc });
+            base.commandProcessor.DoCommand("assertSelected", new string[] { fieldLocator.ToString(), optLocator });
         }
 
         public void AssertSelectedIndex(string element, string value)
@@ -214,9 +214,9 @@ namespace AnyTester.SeleniumApi
             base.commandProcessor.DoCommand("assertValue", new string[] { element, value });
         }
 
-        public void Blur(FieldLocator fdlLoc)
+        public void Blur(FieldLocator fieldLocator)
         {
-            base.commandProcessor.DoCommand("blur", new string[] { fdlLoc.ToString() });
+            base.commandProcessor.DoCommand("blur", new string[] { fieldLocator.ToString() });
         }
 
         public void Click(FieldLocator fieldLocator, AutoPostBackMode postBackMode)
@@ -248,7 +248,7 @@ namespace AnyTester.SeleniumApi
 
                         Func<bool> successCondition = () =>
                         {
-                            bool successForThisMetodCall = false;
+                            bool conditionMet = false;
                             // True when no open window has CurrentWindowName, for example after
                             // the click closed a popup, and the wait then ends at once. A null
                             // CurrentWindowName matches no window, so it also ends the wait on the
@@ -267,7 +267,7 @@ namespace AnyTester.SeleniumApi
                                     {
                                         try
                                         {
-                                            successForThisMetodCall = GetValue(hiddenIsOnRequestId) == "false";
+                                            conditionMet = GetValue(hiddenIsOnRequestId) == "false";
                                         }
                                         catch (Exception ex)
                                         {
@@ -289,10 +289,10 @@ namespace AnyTester.SeleniumApi
                             } 
                             else
                             {
-                                successForThisMetodCall = true;
+                                conditionMet = true;
                             }
                             
-                            return successForThisMetodCall;
+                            return conditionMet;
                         };
                         WaitForSomething(successCondition);
                     }                   
@@ -410,18 +410,18 @@ namespace AnyTester.SeleniumApi
             base.commandProcessor.DoCommand("label", new string[] { label });
         }
 
-        public void OpenAndWait(string element)
+        public void OpenAndWait(string url)
         {
             bool isInLegacyMode;
 
             // Legacy mode sends only the address. Otherwise true is added as a second argument.
             if (bool.TryParse(ConfigurationManager.AppSettings["LegacyMode"], out isInLegacyMode) && isInLegacyMode)
             {
-                base.commandProcessor.DoCommand("openAndWait", new string[] { element });
+                base.commandProcessor.DoCommand("openAndWait", new string[] { url });
             }
             else
             {
-                base.commandProcessor.DoCommand("openAndWait", new string[] { element, "true" });
+                base.commandProcessor.DoCommand("openAndWait", new string[] { url, "true" });
             }
         }
 
@@ -439,15 +439,15 @@ namespace AnyTester.SeleniumApi
             switch(postBackMode)
             {
                 case AutoPostBackMode.None:
-                    Select(fieldLocator.ToString(), optLocator.ToString());
+                    Select(fieldLocator.ToString(), optLocator);
                     break;
 
                 case AutoPostBackMode.Normal:
-                    SelectAndWait(fieldLocator.ToString(), optLocator.ToString());
+                    SelectAndWait(fieldLocator.ToString(), optLocator);
                     break;
 
                 case AutoPostBackMode.Ajax:
-                    SelectAndWaitForAjax(fieldLocator.ToString(), optLocator.ToString());
+                    SelectAndWaitForAjax(fieldLocator.ToString(), optLocator);
                     break;
             }
         }
@@ -560,13 +560,13 @@ namespace AnyTester.SeleniumApi
             base.Open("http://www.google.com");
         }
 
-        public void isAssertEnabled(string expression, bool isTrue)
+        public void isAssertEnabled(string locator, bool isEnabled)
         {
             // Shared by AssertEnabled and AssertNotEnabled: true sends assertEnabled and false
             // sends assertNotEnabled.
-            var functionName = isTrue ? "assertEnabled" : "assertNotEnabled";
+            var functionName = isEnabled ? "assertEnabled" : "assertNotEnabled";
 
-            base.commandProcessor.DoCommand(functionName, new String[] { expression });
+            base.commandProcessor.DoCommand(functionName, new String[] { locator });
         }
 
         private bool GetBooleanValue(string strValue)

@@ -176,7 +176,7 @@ namespace AnyTester.SeleniumApi
         /// <summary>
         /// Overload whose third argument is written into the value cell in Selenium mode.
         /// </summary>
-        public static void AssertExpression(IWebTest test, string expression, string componentName)
+        public static void AssertExpression(IWebTest test, string expression, string expectedValue)
         {
             switch (test.ExecutionMode)
             {
@@ -184,11 +184,11 @@ namespace AnyTester.SeleniumApi
                     test.TestBuilder.AppendLine("                <tr>");
                     test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", "assertExpression"));
                     test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", expression));
-                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", componentName));
+                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", expectedValue));
                     test.TestBuilder.AppendLine("                </tr>");
                     break;
                 case TestExecutionMode.CSharp:
-                   // In direct mode only the expression reaches the wrapper; componentName is not
+                   // In direct mode only the expression reaches the wrapper; expectedValue is not
                    // passed along.
                    test.Selenium.AssertExpression(expression);
                     break;
@@ -372,22 +372,21 @@ namespace AnyTester.SeleniumApi
             }
         }
         /// <summary>
-        /// Navigates to the given address; the parameter named element holds the address, and the
-        /// value cell stays empty.
+        /// Navigates to the given address, and the value cell stays empty.
         /// </summary>
-        public static void Open(IWebTest test, string element)
+        public static void Open(IWebTest test, string url)
         {
             switch (test.ExecutionMode)
             {
                 case TestExecutionMode.Selenium:
                     test.TestBuilder.AppendLine("                <tr>");
                     test.TestBuilder.AppendLine("                    <td>open</td>");
-                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", element));
+                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", url));
                     test.TestBuilder.AppendLine("                    <td></td>");
                     test.TestBuilder.AppendLine("                </tr>");
                     break;
                 case TestExecutionMode.CSharp:
-                    test.Selenium.Open(element);
+                    test.Selenium.Open(url);
                     break;
             }
         }
@@ -396,21 +395,21 @@ namespace AnyTester.SeleniumApi
         /// Like Open but uses openAndWait, and passes ${timeout} as the value so the script runner
         /// bounds the wait with the stored timeout variable.
         /// </summary>
-        public static void OpenAndWait(IWebTest test, string element)
+        public static void OpenAndWait(IWebTest test, string url)
         {
             switch (test.ExecutionMode)
             {
                 case TestExecutionMode.Selenium:
                     test.TestBuilder.AppendLine("                <tr>");
                     test.TestBuilder.AppendLine("                    <td>openAndWait</td>");
-                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", element));
+                    test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", url));
                     // ${timeout} is written as it stands for the runner to fill in; direct mode
                     // leaves the timeout to the wrapper's OpenAndWait.
                     test.TestBuilder.AppendLine("                    <td>${timeout}</td>");
                     test.TestBuilder.AppendLine("                </tr>");
                     break;
                 case TestExecutionMode.CSharp:
-                    test.Selenium.OpenAndWait(element);
+                    test.Selenium.OpenAndWait(url);
                     break;
             }
         }
@@ -653,13 +652,13 @@ namespace AnyTester.SeleniumApi
         /// Gives the same commands as AssertEnabled but builds the command name before opening the
         /// row; direct mode calls the wrapper's isAssertEnabled with the flag.
         /// </summary>
-        public static void isAssertEnabled(IWebTest test, FieldLocator element, bool value)
+        public static void isAssertEnabled(IWebTest test, FieldLocator element, bool isEnabled)
         {
             switch (test.ExecutionMode)
             {
                 case TestExecutionMode.Selenium:
-                    // value true gives assertEnabled and false gives assertNotEnabled.
-                    string command = value ? "assertEnabled" : "assertNotEnabled";
+                    // isEnabled true gives assertEnabled and false gives assertNotEnabled.
+                    string command = isEnabled ? "assertEnabled" : "assertNotEnabled";
                     test.TestBuilder.AppendLine("                <tr>");
                     test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", command));
                     test.TestBuilder.AppendLine(string.Format("                    <td>{0}</td>", element));
@@ -667,7 +666,7 @@ namespace AnyTester.SeleniumApi
                     test.TestBuilder.AppendLine("                </tr>");
                     break;
                 case TestExecutionMode.CSharp:
-                    test.Selenium.isAssertEnabled(element.ToString(), value);
+                    test.Selenium.isAssertEnabled(element.ToString(), isEnabled);
                     break;
             }
         }

@@ -8,8 +8,8 @@ namespace AnyTester.SeleniumApi.FieldSetters
 {
     public class DateRangeFieldSetter : FieldSetter
     {
-        private DateFieldSetter _fromFieldLocator;
-        private DateFieldSetter _toFieldLocator;
+        private DateFieldSetter _fromDateBox;
+        private DateFieldSetter _toDateBox;
 
         public DateTime? EndDate
         {
@@ -30,12 +30,12 @@ namespace AnyTester.SeleniumApi.FieldSetters
                 // Created on first access from the locator value and PostBackMode at that moment,
                 // so both must be set before EndDate or FromDate is used, and later changes do not
                 // reach the child. A locator value of Period gives PeriodTo.
-                if (_toFieldLocator == null)
+                if (_toDateBox == null)
                 {
-                    _toFieldLocator = new DateFieldSetter { FieldLocator = string.Format("{0}To", FieldLocator.Value), PostBackMode = PostBackMode };
+                    _toDateBox = new DateFieldSetter { FieldLocator = string.Format("{0}To", FieldLocator.Value), PostBackMode = PostBackMode };
                 }
 
-                return _toFieldLocator;
+                return _toDateBox;
             }
         }
 
@@ -43,14 +43,14 @@ namespace AnyTester.SeleniumApi.FieldSetters
         {
             get
             {
-                if (_fromFieldLocator == null)
+                if (_fromDateBox == null)
                 {
                     // Follows the same lazy rule as ToDateBox. A locator value of Period gives
                     // PeriodFrom.
-                    _fromFieldLocator = new DateFieldSetter { FieldLocator = string.Format("{0}From", FieldLocator.Value), PostBackMode = PostBackMode };
+                    _fromDateBox = new DateFieldSetter { FieldLocator = string.Format("{0}From", FieldLocator.Value), PostBackMode = PostBackMode };
                 }
 
-                return _fromFieldLocator;
+                return _fromDateBox;
             }
         }
         

@@ -151,8 +151,7 @@ namespace AnyTester.SeleniumApi.FieldSetters
         /// </summary>
         public bool HasSelectedValue(IWebTest webTest)
         {
-            var valor = GetSelectedValue(webTest);
-            return valor != string.Empty;
+            return GetSelectedValue(webTest) != string.Empty;
         }
 
         public string GetSelectedIndex(IWebTest webTest)

@@ -141,11 +141,11 @@ namespace AnyTester.SeleniumApi.FieldSetters
 
         protected override void DoTestCommands(IWebTest test)
         {
-            // The link is the locator plus GetLinkType's suffix, e.g. "customer_a1" for First;
+            // The link is the locator plus GetLinkSuffix's suffix, e.g. "customer_a1" for First;
             // there is no wait here, because the pop-up is awaited below.
             var linkClicker = new ElementClicker
                                   {
-                                      FieldLocator = new FieldLocator(String.Format("{0}_{1}", FieldLocator.Value, GetLinkType())),
+                                      FieldLocator = new FieldLocator(String.Format("{0}_{1}", FieldLocator.Value, GetLinkSuffix())),
                                       PostBackMode = AutoPostBackMode.None
                                   };
             linkClicker.Execute(test);
@@ -221,7 +221,7 @@ namespace AnyTester.SeleniumApi.FieldSetters
         /// <summary>
         /// Any other LinkType yields null, leaving the link locator ending in an underscore.
         /// </summary>
-        private string GetLinkType()
+        private string GetLinkSuffix()
         {
             string value = null;
 
