@@ -131,7 +131,7 @@ namespace AnyTester.Core.Language
         {
             base.AddValidationMessages(msgs);
 
-            LanguageExtensions.AddValidationMessages((IList<WebElementDefinition>)this.Elements, "Elements", false, msgs);
+            LanguageExtensions.AddValidationMessages(this.Elements, "Elements", false, msgs);
 
             if (this.Elements != null && this.Elements.Count>0)
             {
@@ -272,7 +272,7 @@ namespace AnyTester.Core.Language
                 msgs.InnerMessages.Add(c.Validate());
             }
 
-            LanguageExtensions.AddValidationMessages((IList<WebTableCellDefinition>)Cells, "Cells", msgs);
+            LanguageExtensions.AddValidationMessages(Cells, "Cells", msgs);
         }
 
         protected override ComplexTypeDefinition CreateTypeDefinition()

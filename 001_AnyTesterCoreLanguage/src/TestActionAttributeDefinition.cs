@@ -8,14 +8,14 @@ namespace AnyTester.Core.Language {
     [XmlRootAttribute(Namespace="http://www.indracompany.com/mdastudio/models/testsModel", IsNullable=true)]
     public class TestActionAttributeDefinition : TestActionAttributeDefinitionGenerated, ITestAttributeDefinition {
 
-        private bool isOverrinding = false;
+        private bool isOverriding = false;
         private TestActionAttributeDefinition originalAttribute;
         private IAttributeOwner owner;
         
         [XmlIgnore]
         public bool IsOverriding {
-            get { return isOverrinding; }
-            set { isOverrinding = value; }
+            get { return isOverriding; }
+            set { isOverriding = value; }
         }
 
         [XmlIgnore]
@@ -34,11 +34,11 @@ namespace AnyTester.Core.Language {
         public TestActionAttributeDefinition Clone() {
 
             TestActionAttributeDefinition result = null;
-           var x = new XmlSerializer(typeof(TestActionAttributeDefinition));
+           var serializer = new XmlSerializer(typeof(TestActionAttributeDefinition));
             using ( MemoryStream stream = new MemoryStream()) {
-                x.Serialize(stream, this);
+                serializer.Serialize(stream, this);
                 stream.Position = 0;
-                result = (TestActionAttributeDefinition)x.Deserialize(stream);               
+                result = (TestActionAttributeDefinition)serializer.Deserialize(stream);               
             }
             return result;
         }

@@ -30,7 +30,7 @@ namespace AnyTester.Core.Language
             if (!string.IsNullOrEmpty(GroupName) && !currentGroup.Name.Equals(GroupName))
                 grp = groups.GetByName(GroupName);
 
-            return grp.GetAttribute(Name) as TestAttributeDefinition;
+            return grp.GetAttribute(Name);
         }
     }
     #region Generated code -> Do not edit!!!

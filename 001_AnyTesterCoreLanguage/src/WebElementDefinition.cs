@@ -186,7 +186,7 @@ namespace AnyTester.Core.Language
                         _repeaterTypeDef.Attributes = new List<TestActionAttributeDefinition>();
                         foreach (TestActionAttributeDefinition att in RepetitionAttributes)
                         {
-                            _repeaterTypeDef.Attributes.Add((TestActionAttributeDefinition)att);
+                            _repeaterTypeDef.Attributes.Add(att);
                         }
                     }
                 }
