@@ -70,7 +70,7 @@ namespace AnyTester.Core.Web.Actions
         /// </summary>
         protected override void DoExecuteTestCommands()
         {
-            DownloadEndPoint1 vc = new DownloadEndPoint1(ServiceAddress.Value);
+            DownloadEndPoint1 downloadService = new DownloadEndPoint1(ServiceAddress.Value);
             string directory = null;
             if (!Path.IsPathRooted(FolderPath.Value))
             {
@@ -80,7 +80,7 @@ namespace AnyTester.Core.Web.Actions
             {
                 // The argument after the object type is passed as true both here and in the key
                 // call below.
-                FileData[] files = vc.GetFileDownloadList(AuthorizationId.Value, ObjectType.Value.Value, true, this.ObjectReference.Value).File;
+                FileData[] files = downloadService.GetFileDownloadList(AuthorizationId.Value, ObjectType.Value.Value, true, this.ObjectReference.Value).File;
                 foreach (FileData file in files)
                 {
                     long position = 0;
@@ -89,20 +89,20 @@ namespace AnyTester.Core.Web.Actions
 
                     // Path.GetFileName keeps only the last part of the service's title, so any
                     // directory part of the title is dropped. A file already there is replaced.
-                    FileStream f = File.Create(directory + FolderPath.Value + Path.DirectorySeparatorChar + Path.GetFileName(file.Title));
-                    var key = vc.GetInterfaceFileDownloadKey(file.Id, true, AuthorizationId.Value, ObjectType.Value.Value, true, this.ObjectReference.Value);
+                    FileStream fileStream = File.Create(directory + FolderPath.Value + Path.DirectorySeparatorChar + Path.GetFileName(file.Title));
+                    var key = downloadService.GetInterfaceFileDownloadKey(file.Id, true, AuthorizationId.Value, ObjectType.Value.Value, true, this.ObjectReference.Value);
                     // position is sent as the offset of the next chunk and grows by each decoded
                     // length. If the service returns 100000 bytes per call, a 250000-byte file
                     // takes three calls, ending at 100000, 200000 and 250000.
                     do
                     {
-                        data = vc.DownloadFileContent(key.DownloadKey, position, true);
+                        data = downloadService.DownloadFileContent(key.DownloadKey, position, true);
                         buffer = Convert.FromBase64String(data);
                         position += buffer.Length;
-                        f.Write(buffer, 0, buffer.Length);
+                        fileStream.Write(buffer, 0, buffer.Length);
                     } while (position < file.Size);
 
-                    f.Close();
+                    fileStream.Close();
                 }
 
 			}

@@ -195,9 +195,9 @@ namespace AnyTester.Core.Web.Actions
             {
                 // Links the attribute back to this step as its parent node.
                 att.ParentNode = this;
-                TestNodeIdentifier _icIdNdntt = (att.NodeId as TestNodeIdentifier);
-                _icIdNdntt.Name = "CompanyId";
-                _icIdNdntt.Label = "Company Id";
+                TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+                nodeId.Name = "CompanyId";
+                nodeId.Label = "Company Id";
                 // Every input of this step is marked both required and visible.
                 att.IsRequired = true;
                 att.IsVisible = true;
@@ -212,9 +212,9 @@ namespace AnyTester.Core.Web.Actions
             if ((att != null))
             {
                 att.ParentNode = this;
-                TestNodeIdentifier _icIdNdntt = (att.NodeId as TestNodeIdentifier);
-                _icIdNdntt.Name = "ExpectedResult";
-                _icIdNdntt.Label = "Expected Result";
+                TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+                nodeId.Name = "ExpectedResult";
+                nodeId.Label = "Expected Result";
                 att.IsRequired = true;
                 att.IsVisible = true;
             }
@@ -228,9 +228,9 @@ namespace AnyTester.Core.Web.Actions
             if ((att != null))
             {
                 att.ParentNode = this;
-                TestNodeIdentifier _icIdNdntt = (att.NodeId as TestNodeIdentifier);
-                _icIdNdntt.Name = "LanguageId";
-                _icIdNdntt.Label = "Language Id";
+                TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+                nodeId.Name = "LanguageId";
+                nodeId.Label = "Language Id";
                 att.IsRequired = true;
                 att.IsVisible = true;
             }
@@ -244,9 +244,9 @@ namespace AnyTester.Core.Web.Actions
             if ((att != null))
             {
                 att.ParentNode = this;
-                TestNodeIdentifier _icIdNdntt = (att.NodeId as TestNodeIdentifier);
-                _icIdNdntt.Name = "MaterialId";
-                _icIdNdntt.Label = "Material Id";
+                TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+                nodeId.Name = "MaterialId";
+                nodeId.Label = "Material Id";
                 att.IsRequired = true;
                 att.IsVisible = true;
             }
@@ -260,11 +260,11 @@ namespace AnyTester.Core.Web.Actions
             if ((att != null))
             {
                 att.ParentNode = this;
-                TestNodeIdentifier _icIdNdntt = (att.NodeId as TestNodeIdentifier);
-                _icIdNdntt.Name = "ServiceAddress";
+                TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+                nodeId.Name = "ServiceAddress";
                 // The label speaks of an IP address, but the executing step passes the value
                 // unchanged to its endpoint client constructor.
-                _icIdNdntt.Label = "Service Endpoint IP Address";
+                nodeId.Label = "Service Endpoint IP Address";
                 att.IsRequired = true;
                 att.IsVisible = true;
             }

@@ -28,23 +28,23 @@ namespace AnyTester.Core.Web.Actions
             
             // The request always carries exactly one key, built from the three input attributes'
             // current values.
-            global::UoMKey[] balanceKey = { new global::UoMKey() };
+            global::UoMKey[] uomKeys = { new global::UoMKey() };
             
-            balanceKey[0].chaCompanyFK = CompanyId.Value;
-            balanceKey[0].chaUoMID = UoMId.Value;
-            balanceKey[0].chaLanguageID = LanguageId.Value;
+            uomKeys[0].chaCompanyFK = CompanyId.Value;
+            uomKeys[0].chaUoMID = UoMId.Value;
+            uomKeys[0].chaLanguageID = LanguageId.Value;
 
-            global::MasterDataOutput[] balanceResult = null;
+            global::MasterDataOutput[] results = null;
 
             try
             {
                 // Any exception from the call is caught and logged, so the test step itself does
                 // not throw here.
-                balanceResult = serviceObject.CheckUom(balanceKey);
+                results = serviceObject.CheckUom(uomKeys);
             }
             catch (System.Exception ex)
             {
-                // After this message balanceResult is still null, so the else branch below adds a
+                // After this message results is still null, so the else branch below adds a
                 // second error, "Output Message was null", for the same failed call.
                 this.Root.AddExecutionMessage(new TestExecutionMessage()
                 {
@@ -53,30 +53,30 @@ namespace AnyTester.Core.Web.Actions
                 });
             }
 
-            if (balanceResult != null)
+            if (results != null)
             {
-                foreach (global::MasterDataOutput balanceResultObject in balanceResult)
+                foreach (global::MasterDataOutput result in results)
                 {
                     // A non-empty ErrorMsg takes precedence: that element's output message is then
                     // not compared at all.
-                    if (balanceResultObject.OutputError != null && !String.IsNullOrEmpty(balanceResultObject.OutputError.ErrorMsg))
+                    if (result.OutputError != null && !String.IsNullOrEmpty(result.OutputError.ErrorMsg))
                     {
                         this.Root.AddExecutionMessage(new TestExecutionMessage()
                         {
-                            Message = "Error code was <" + balanceResultObject.OutputError.ErrorCode + "> with message <" + balanceResultObject.OutputError.ErrorMsg + ">",
+                            Message = "Error code was <" + result.OutputError.ErrorCode + "> with message <" + result.OutputError.ErrorMsg + ">",
                             Type = TestExecutionMessageType.Error
                         });
                     }
-                    else if (!String.IsNullOrEmpty(balanceResultObject.OutputMsg) || !String.IsNullOrEmpty(ExpectedResult.Value))
+                    else if (!String.IsNullOrEmpty(result.OutputMsg) || !String.IsNullOrEmpty(ExpectedResult.Value))
                     {
                         // The comparison is ordinal and case-sensitive. For example, output "ok"
                         // against expected "OK" logs a mismatch. An element with no error and an
                         // empty output message is skipped only when no result is expected.
-                        if (!String.Equals(balanceResultObject.OutputMsg, ExpectedResult.Value))
+                        if (!String.Equals(result.OutputMsg, ExpectedResult.Value))
                         {
                             this.Root.AddExecutionMessage(new TestExecutionMessage()
                             {
-                                Message = "Reply did not match expected result. Output message was <" + balanceResultObject.OutputMsg + ">",
+                                Message = "Reply did not match expected result. Output message was <" + result.OutputMsg + ">",
                                 Type = TestExecutionMessageType.Error
                             });
                         }	

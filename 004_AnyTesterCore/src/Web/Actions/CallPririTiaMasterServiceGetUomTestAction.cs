@@ -26,23 +26,23 @@ namespace AnyTester.Core.Web.Actions
             global::PririTiaServiceUomEndPoint1 serviceObject = new global::PririTiaServiceUomEndPoint1(ServiceAddress.Value);
             
             // The key array always has one element, filled from the current attribute values.
-            global::UoMKey[] balanceKey = { new global::UoMKey() };
+            global::UoMKey[] uomKeys = { new global::UoMKey() };
             
-            balanceKey[0].chaCompanyFK = CompanyId.Value;
-            balanceKey[0].chaUoMID = UoMId.Value;
-            balanceKey[0].chaLanguageID = LanguageId.Value;
+            uomKeys[0].chaCompanyFK = CompanyId.Value;
+            uomKeys[0].chaUoMID = UoMId.Value;
+            uomKeys[0].chaLanguageID = LanguageId.Value;
 
-            global::UoMOutput[] balanceResult = null;
+            global::UoMOutput[] results = null;
 
             try
             {
                 // Exceptions from the call are caught and logged rather than allowed to escape
                 // this step.
-                balanceResult = serviceObject.GetUom(balanceKey);
+                results = serviceObject.GetUom(uomKeys);
             }
             catch (System.Exception ex)
             {
-                // balanceResult stays null after a caught exception, so the null branch below also
+                // results stays null after a caught exception, so the null branch below also
                 // logs "Output Message was null" for the same failure.
                 this.Root.AddExecutionMessage(new TestExecutionMessage()
                 {
@@ -51,17 +51,17 @@ namespace AnyTester.Core.Web.Actions
                 });
             }
 
-            if (balanceResult != null)
+            if (results != null)
             {
-                foreach (global::UoMOutput balanceResultObject in balanceResult)
+                foreach (global::UoMOutput result in results)
                 {
                     // A non-empty ErrorMsg takes precedence, and that element's description is not
                     // reported.
-                    if (balanceResultObject.OutputError != null && !String.IsNullOrEmpty(balanceResultObject.OutputError.ErrorMsg))
+                    if (result.OutputError != null && !String.IsNullOrEmpty(result.OutputError.ErrorMsg))
                     {
                         this.Root.AddExecutionMessage(new TestExecutionMessage()
                         {
-                            Message = "Error code was <" + balanceResultObject.OutputError.ErrorCode + "> with message <" + balanceResultObject.OutputError.ErrorMsg + ">",
+                            Message = "Error code was <" + result.OutputError.ErrorCode + "> with message <" + result.OutputError.ErrorMsg + ">",
                             Type = TestExecutionMessageType.Error
                         });
                     }
@@ -69,14 +69,14 @@ namespace AnyTester.Core.Web.Actions
                     {
                         // When an element has neither an error message nor a description, no
                         // message is added for it at all.
-                        if (balanceResultObject.UoMDescription != null)
+                        if (result.UoMDescription != null)
                         {
                             // The message is Information, not Error, so a successful lookup leaves
                             // only this record. For example, company "C1" and unit "KG" appear as
                             // CompanyId[C1], UoMId[KG].
                             this.Root.AddExecutionMessage(new TestExecutionMessage()
                             {
-                                Message = "Output Message was : UoMDescription <CompanyId[" + balanceResultObject.UoMDescription.chaCompanyFK + "], UoMId[" + balanceResultObject.UoMDescription.chaUoMFK + "], LanguageId[" + balanceResultObject.UoMDescription.chaLanguageID + "], UoMDescription[" + balanceResultObject.UoMDescription.chaUoMDescription + "]>",
+                                Message = "Output Message was : UoMDescription <CompanyId[" + result.UoMDescription.chaCompanyFK + "], UoMId[" + result.UoMDescription.chaUoMFK + "], LanguageId[" + result.UoMDescription.chaLanguageID + "], UoMDescription[" + result.UoMDescription.chaUoMDescription + "]>",
                                 Type = TestExecutionMessageType.Information
                             });	
                         }

@@ -628,7 +628,7 @@ namespace AnyTester.Core.Web.Actions
 		{
 			// The proxy is created fresh on every execution from ServiceAddress.Value, so changing
 			// that attribute between runs redirects the call.
-			PririTiaServiceCurrencyEndPoint1 traductor = new PririTiaServiceCurrencyEndPoint1(ServiceAddress.Value);
+			PririTiaServiceCurrencyEndPoint1 currencyService = new PririTiaServiceCurrencyEndPoint1(ServiceAddress.Value);
 			// The service method takes arrays, and this step always sends exactly one currency and
 			// one description.
 			MasterDataCurrency_tblVCNcurrency[] currencies = new MasterDataCurrency_tblVCNcurrency[] { new MasterDataCurrency_tblVCNcurrency() };
@@ -663,7 +663,7 @@ namespace AnyTester.Core.Web.Actions
 			{
                // Any exception from the proxy, including a SOAP fault or a connection failure, is
                // caught below and turned into a message rather than stopping the run.
-               result = traductor.SetCurrencyMasterData(currencies, descriptions);
+               result = currencyService.SetCurrencyMasterData(currencies, descriptions);
 			}
 			catch (Exception ex)
 			{

@@ -221,9 +221,9 @@ namespace AnyTester.Core.Web.Actions
             // Name and Label are written through the attribute's NodeId, read as a
             // TestNodeIdentifier. An override that sets different strings changes how this input
             // is identified and labelled, without changing the property metadata.
-            TestNodeIdentifier ltn = ((att.NodeId as TestNodeIdentifier));
-            ltn.Name = "CompanyId";
-            ltn.Label = "Company Id";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "CompanyId";
+            nodeId.Label = "Company Id";
             att.IsRequired = true;
             att.IsVisible = true;
         }
@@ -240,9 +240,9 @@ namespace AnyTester.Core.Web.Actions
             {
                 att.ParentNode = ((ITestNode)(this));
             }
-            TestNodeIdentifier ltn = ((att.NodeId as TestNodeIdentifier));
-            ltn.Name = "ExpectedResult";
-            ltn.Label = "Expected Result";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "ExpectedResult";
+            nodeId.Label = "Expected Result";
             att.IsRequired = true;
             att.IsVisible = true;
         }
@@ -257,9 +257,9 @@ namespace AnyTester.Core.Web.Actions
             {
                 att.ParentNode = ((ITestNode)(this));
             }
-            TestNodeIdentifier ltn = ((att.NodeId as TestNodeIdentifier));
-            ltn.Name = "IncotermDescription";
-            ltn.Label = "Incoterm Description";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "IncotermDescription";
+            nodeId.Label = "Incoterm Description";
             att.IsRequired = true;
             att.IsVisible = true;
         }
@@ -274,9 +274,9 @@ namespace AnyTester.Core.Web.Actions
             {
                 att.ParentNode = ((ITestNode)(this));
             }
-            TestNodeIdentifier ltn = ((att.NodeId as TestNodeIdentifier));
-            ltn.Name = "IncotermId";
-            ltn.Label = "Incoterm Id";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "IncotermId";
+            nodeId.Label = "Incoterm Id";
             att.IsRequired = true;
             att.IsVisible = true;
         }
@@ -291,9 +291,9 @@ namespace AnyTester.Core.Web.Actions
             {
                 att.ParentNode = ((ITestNode)(this));
             }
-            TestNodeIdentifier ltn = ((att.NodeId as TestNodeIdentifier));
-            ltn.Name = "LanguageId";
-            ltn.Label = "Language Id";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "LanguageId";
+            nodeId.Label = "Language Id";
             att.IsRequired = true;
             att.IsVisible = true;
         }
@@ -309,9 +309,9 @@ namespace AnyTester.Core.Web.Actions
             {
                 att.ParentNode = ((ITestNode)(this));
             }
-            TestNodeIdentifier ltn = ((att.NodeId as TestNodeIdentifier));
-            ltn.Name = "ServiceAddress";
-            ltn.Label = "Service Endpoint IP Address";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "ServiceAddress";
+            nodeId.Label = "Service Endpoint IP Address";
             att.IsRequired = true;
             att.IsVisible = true;
         }

@@ -376,9 +376,9 @@ namespace AnyTester.Core.Web.Actions
         public virtual void InitializeCompanyIdAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "CompanyId";
-            dnd.Label = "Company Id";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "CompanyId";
+            nodeId.Label = "Company Id";
             // IsRequired and IsVisible are flags on the attribute object; this method only sets
             // them and does not inspect the value.
             att.IsRequired = true;
@@ -387,18 +387,18 @@ namespace AnyTester.Core.Web.Actions
         public virtual void InitializeExpectedResultAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "ExpectedResult";
-            dnd.Label = "Expected Result";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "ExpectedResult";
+            nodeId.Label = "Expected Result";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeLanguageIdAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "LanguageId";
-            dnd.Label = "Language Id";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "LanguageId";
+            nodeId.Label = "Language Id";
             att.IsRequired = true;
             att.IsVisible = true;
         }
@@ -409,90 +409,90 @@ namespace AnyTester.Core.Web.Actions
         public virtual void InitializeMaterialChangeDateAttribute(DateTimeTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "MaterialChangeDate";
-            dnd.Label = "Material Change Date";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "MaterialChangeDate";
+            nodeId.Label = "Material Change Date";
             att.IsRequired = false;
             att.IsVisible = true;
         }
         public virtual void InitializeMaterialChangedByAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "MaterialChangedBy";
-            dnd.Label = "Material Changed By";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "MaterialChangedBy";
+            nodeId.Label = "Material Changed By";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeMaterialCreatedByAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "MaterialCreatedBy";
-            dnd.Label = "Material Created By";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "MaterialCreatedBy";
+            nodeId.Label = "Material Created By";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeMaterialCreationDateAttribute(DateTimeTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "MaterialCreationDate";
-            dnd.Label = "Material Creation Date";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "MaterialCreationDate";
+            nodeId.Label = "Material Creation Date";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeMaterialDeletionCodeAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "MaterialDeletionCode";
-            dnd.Label = "Material Deletion Code";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "MaterialDeletionCode";
+            nodeId.Label = "Material Deletion Code";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeMaterialDescriptionAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "MaterialDescription";
-            dnd.Label = "Material Description";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "MaterialDescription";
+            nodeId.Label = "Material Description";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeMaterialGroupAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "MaterialGroup";
-            dnd.Label = "Material Group";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "MaterialGroup";
+            nodeId.Label = "Material Group";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeMaterialIdAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "MaterialId";
-            dnd.Label = "Material Id";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "MaterialId";
+            nodeId.Label = "Material Id";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeServiceAddressAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "ServiceAddress";
-            dnd.Label = "Service Endpoint IP Address";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "ServiceAddress";
+            nodeId.Label = "Service Endpoint IP Address";
             att.IsRequired = true;
             att.IsVisible = true;
         }
         public virtual void InitializeUoMAttribute(StringTestAttribute att)
         {
             if (att!=null) att.ParentNode = this;
-            TestNodeIdentifier dnd = (att.NodeId as TestNodeIdentifier);
-            dnd.Name = "UoM";
-            dnd.Label = "Unit of Measure";
+            TestNodeIdentifier nodeId = (att.NodeId as TestNodeIdentifier);
+            nodeId.Name = "UoM";
+            nodeId.Label = "Unit of Measure";
             att.IsRequired = true;
             att.IsVisible = true;
         }
@@ -577,7 +577,7 @@ namespace AnyTester.Core.Web.Actions
         {
             // The endpoint is built from ServiceAddress on every execution; nothing is kept
             // between runs.
-            PririTiaServiceMaterialEndPoint1 myApp = new PririTiaServiceMaterialEndPoint1(ServiceAddress.Value);
+            PririTiaServiceMaterialEndPoint1 materialService = new PririTiaServiceMaterialEndPoint1(ServiceAddress.Value);
             // The service takes arrays, so each array holds exactly one new row, and index 0 is
             // filled below.
             MasterDataMaterial_tblVCNmaterial[] tblVCNmaterialValues = new MasterDataMaterial_tblVCNmaterial[] { new MasterDataMaterial_tblVCNmaterial() };
@@ -616,7 +616,7 @@ namespace AnyTester.Core.Web.Actions
             {
                 // Both arrays go in one call, so the material row and its description are sent
                 // together.
-                result = myApp.SetMaterialMasterData(tblVCNmaterialValues, tblVCNmaterialDescriptionValues);
+                result = materialService.SetMaterialMasterData(tblVCNmaterialValues, tblVCNmaterialDescriptionValues);
             }
             catch (Exception ex)
             {

@@ -29,7 +29,7 @@ namespace AnyTester.Core.Web.Actions
         {
             // The endpoint is created on every execution from ServiceAddress, so each run uses the
             // address the parameter holds at that moment.
-            PririTiaServicePaymentTermEndPoint1 myNewEndPointRef = new PririTiaServicePaymentTermEndPoint1(ServiceAddress.Value);
+            PririTiaServicePaymentTermEndPoint1 paymentTermService = new PririTiaServicePaymentTermEndPoint1(ServiceAddress.Value);
             
             //Fill Payment Term Master data based on the test action parameters
             MasterDataPaymentTerm_tblVCNpaymentTerm[] MasterDataPaymentTermTblVCNpaymentTerm = new MasterDataPaymentTerm_tblVCNpaymentTerm[] { new MasterDataPaymentTerm_tblVCNpaymentTerm() };
@@ -64,7 +64,7 @@ namespace AnyTester.Core.Web.Actions
             MasterDataOutput outputMessage = null;
             try
             {
-                outputMessage = myNewEndPointRef.SetPaymentTermMasterData(MasterDataPaymentTermTblVCNpaymentTerm, MasterDataPaymentTermTblVCNpaymentTermDescription);
+                outputMessage = paymentTermService.SetPaymentTermMasterData(MasterDataPaymentTermTblVCNpaymentTerm, MasterDataPaymentTermTblVCNpaymentTermDescription);
             }
             catch (Exception exception)
             {

@@ -27,55 +27,55 @@ namespace AnyTester.Core.Web.Actions
 
             // The proxy takes arrays, so each array holds exactly one default-constructed element
             // that the assignments below fill in.
-            MasterDataUom_tblVCNuom[] uomIput = new MasterDataUom_tblVCNuom[] { new MasterDataUom_tblVCNuom() };
+            MasterDataUom_tblVCNuom[] uomInput = new MasterDataUom_tblVCNuom[] { new MasterDataUom_tblVCNuom() };
             MasterDataUom_tblVCNuomDescription[] uomDescInput = new MasterDataUom_tblVCNuomDescription[] { new MasterDataUom_tblVCNuomDescription() };
 
             //Uom
-            uomIput[0].bit3DigitsCode = ThreeDigitsCode.Value.Value;
+            uomInput[0].bit3DigitsCode = ThreeDigitsCode.Value.Value;
             // XmlSerializer leaves out a value-type member that has a companion ...Specified flag
             // unless that flag is true, so each value below is paired with its flag. Dropping a
             // flag means the value is never sent.
-            uomIput[0].bit3DigitsCodeSpecified = true;
-            uomIput[0].bit6DigitsCode = SixDigitsCode.Value.Value;
-            uomIput[0].bit6DigitsCodeSpecified = true;
-            uomIput[0].bitCode1 = Code1.Value.Value;
-            uomIput[0].bitCode1Specified = true;
-            uomIput[0].bitCode2 = Code2.Value.Value;
-            uomIput[0].bitCode2Specified = true;
-            uomIput[0].bitComercialCode = ComercialCode.Value.Value;
-            uomIput[0].bitComercialCodeSpecified = true;
-            uomIput[0].bitCompromiseCode = CompromiseCode.Value.Value;
-            uomIput[0].bitCompromiseCodeSpecified = true;
-            uomIput[0].bitFamilyUnit = FamilyUnit.Value.Value;
-            uomIput[0].bitFamilyUnitSpecified = true;
+            uomInput[0].bit3DigitsCodeSpecified = true;
+            uomInput[0].bit6DigitsCode = SixDigitsCode.Value.Value;
+            uomInput[0].bit6DigitsCodeSpecified = true;
+            uomInput[0].bitCode1 = Code1.Value.Value;
+            uomInput[0].bitCode1Specified = true;
+            uomInput[0].bitCode2 = Code2.Value.Value;
+            uomInput[0].bitCode2Specified = true;
+            uomInput[0].bitComercialCode = ComercialCode.Value.Value;
+            uomInput[0].bitComercialCodeSpecified = true;
+            uomInput[0].bitCompromiseCode = CompromiseCode.Value.Value;
+            uomInput[0].bitCompromiseCodeSpecified = true;
+            uomInput[0].bitFamilyUnit = FamilyUnit.Value.Value;
+            uomInput[0].bitFamilyUnitSpecified = true;
             // String members have no Specified flag and are sent as they are, including null.
-            uomIput[0].chaCompanyFK = CompanyId.Value;
-            uomIput[0].chaDimensionID = DimensionId.Value;
-            uomIput[0].chaISOCode = ISOCode.Value;
-            uomIput[0].chaUoMID = UoMId.Value;
-            uomIput[0].decConversionConstant = ConversionConstant.Value.Value;
-            uomIput[0].decConversionConstantSpecified = true;
+            uomInput[0].chaCompanyFK = CompanyId.Value;
+            uomInput[0].chaDimensionID = DimensionId.Value;
+            uomInput[0].chaISOCode = ISOCode.Value;
+            uomInput[0].chaUoMID = UoMId.Value;
+            uomInput[0].decConversionConstant = ConversionConstant.Value.Value;
+            uomInput[0].decConversionConstantSpecified = true;
             // The attribute value is cast because the target member is a double.
-            uomIput[0].floPressValue = (double)PressValue.Value.Value;
-            uomIput[0].floPressValueSpecified = true;
-            uomIput[0].floTemperatureValue = (double)TemperatureValue.Value.Value;
-            uomIput[0].floTemperatureValueSpecified = true;
-            uomIput[0].numConversionDenominator = ConversionDenominator.Value.Value;
-            uomIput[0].numConversionDenominatorSpecified = true;
-            uomIput[0].numConversionExponential10 = ConversionExponential10.Value.Value;
-            uomIput[0].numConversionExponential10Specified = true;
-            uomIput[0].numConversionNumerator = ConversionNumerator.Value.Value;
-            uomIput[0].numConversionNumeratorSpecified = true;
-            uomIput[0].numDecimalPlaces = DecimalPlaces.Value.Value;
-            uomIput[0].numDecimalPlacesSpecified = true;
-            uomIput[0].numDecimalPlaces2 = DecimalPlaces2.Value.Value;
-            uomIput[0].numDecimalPlaces2Specified = true;
-            uomIput[0].numExponential2 = Exponential2.Value.Value;
-            uomIput[0].numExponential2Specified = true;
-            uomIput[0].numPressUni = PressUni.Value.Value;
-            uomIput[0].numPressUniSpecified = true;
-            uomIput[0].numTemperatureUnit = TemperatureUnit.Value.Value;
-            uomIput[0].numTemperatureUnitSpecified = true;
+            uomInput[0].floPressValue = (double)PressValue.Value.Value;
+            uomInput[0].floPressValueSpecified = true;
+            uomInput[0].floTemperatureValue = (double)TemperatureValue.Value.Value;
+            uomInput[0].floTemperatureValueSpecified = true;
+            uomInput[0].numConversionDenominator = ConversionDenominator.Value.Value;
+            uomInput[0].numConversionDenominatorSpecified = true;
+            uomInput[0].numConversionExponential10 = ConversionExponential10.Value.Value;
+            uomInput[0].numConversionExponential10Specified = true;
+            uomInput[0].numConversionNumerator = ConversionNumerator.Value.Value;
+            uomInput[0].numConversionNumeratorSpecified = true;
+            uomInput[0].numDecimalPlaces = DecimalPlaces.Value.Value;
+            uomInput[0].numDecimalPlacesSpecified = true;
+            uomInput[0].numDecimalPlaces2 = DecimalPlaces2.Value.Value;
+            uomInput[0].numDecimalPlaces2Specified = true;
+            uomInput[0].numExponential2 = Exponential2.Value.Value;
+            uomInput[0].numExponential2Specified = true;
+            uomInput[0].numPressUni = PressUni.Value.Value;
+            uomInput[0].numPressUniSpecified = true;
+            uomInput[0].numTemperatureUnit = TemperatureUnit.Value.Value;
+            uomInput[0].numTemperatureUnitSpecified = true;
 
             //Uom Description
             uomDescInput[0].chaCompanyFK = CompanyId.Value;
@@ -89,7 +89,7 @@ namespace AnyTester.Core.Web.Actions
 
             try
             {
-                returnOutput = pririTiaService.SetUomMasterData(uomIput, uomDescInput);
+                returnOutput = pririTiaService.SetUomMasterData(uomInput, uomDescInput);
             }
             catch (Exception ex)
             {

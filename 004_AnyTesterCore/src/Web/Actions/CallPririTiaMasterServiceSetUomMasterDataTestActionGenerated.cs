@@ -799,8 +799,8 @@ namespace AnyTester.Core.Web.Actions
             // The label equals the property's DisplayName, so the node and the grid show the same
             // text.
             ident.Label = "Code 1";
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Performs the same steps for Code2: parent link, name "Code2", label "Code 2", and
@@ -813,8 +813,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "Code2";
             ident.Label = "Code 2";
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ComercialCode; the label "Comercial Code" matches the DisplayName on the
@@ -827,8 +827,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ComercialCode";
             ident.Label = "Comercial Code";
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up CompanyId as a required, visible string input whose parent is this step.
@@ -840,8 +840,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "CompanyId";
             ident.Label = "Company Id";
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up CompromiseCode with the same four settings as the other Boolean flags.
@@ -853,8 +853,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "CompromiseCode";
             ident.Label = "Compromise Code";
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ConversionConstant. Because the method is virtual, a subclass override that
@@ -868,8 +868,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ConversionConstant";
             ident.Label = "Conversion Constant";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ConversionDenominator as a required, visible Int32 input.
@@ -881,8 +881,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ConversionDenominator";
             ident.Label = "Conversion Denominator";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ConversionExponential10; the label adds spaces, giving "Conversion Exponential
@@ -895,8 +895,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ConversionExponential10";
             ident.Label = "Conversion Exponential 10";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ConversionNumerator with the same settings as the other conversion inputs.
@@ -908,8 +908,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ConversionNumerator";
             ident.Label = "Conversion Numerator";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up DecimalPlaces.
@@ -921,8 +921,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "DecimalPlaces";
             ident.Label = "Decimal Places";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up DecimalPlaces2, keeping its name and label distinct from those of DecimalPlaces.
@@ -934,8 +934,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "DecimalPlaces2";
             ident.Label = "Decimal Places 2";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up DimensionId as a required, visible string input.
@@ -947,8 +947,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "DimensionId";
             ident.Label = "Dimension Id";
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ExpectedResult with IsRequired set to true, just as for the data inputs.
@@ -960,8 +960,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ExpectedResult";
             ident.Label = "Expected Result";
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up Exponential2.
@@ -973,8 +973,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "Exponential2";
             ident.Label = "Exponential 2";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up FamilyUnit with the same Boolean settings as the code flags.
@@ -986,8 +986,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "FamilyUnit";
             ident.Label = "Family Unit";
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ISOCode.
@@ -999,8 +999,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ISOCode";
             ident.Label = "ISO Code";
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up LanguageId.
@@ -1012,8 +1012,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "LanguageId";
             ident.Label = "Language Id";
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up PressUni.
@@ -1025,8 +1025,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "PressUni";
             ident.Label = "Press Uni";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up PressValue; the casts in this method are to Int64TestAttribute, matching the
@@ -1039,8 +1039,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "PressValue";
             ident.Label = "Press Value";
-            ((AnyTester.Core.Attributes.Int64TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int64TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ServiceAddress. Its label "Service Endpoint IP Address" is the only label here
@@ -1053,8 +1053,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ServiceAddress";
             ident.Label = "Service Endpoint IP Address";
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up SixDigitsCode.
@@ -1066,8 +1066,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "SixDigitsCode";
             ident.Label = "Six Digits Code";
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up TemperatureUnit.
@@ -1079,8 +1079,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "TemperatureUnit";
             ident.Label = "Temperature Unit";
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int32TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up TemperatureValue, casting to Int64TestAttribute as PressValue does.
@@ -1092,8 +1092,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "TemperatureValue";
             ident.Label = "Temperature Value";
-            ((AnyTester.Core.Attributes.Int64TestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.Int64TestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up ThreeDigitsCode.
@@ -1105,8 +1105,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "ThreeDigitsCode";
             ident.Label = "Three Digits Code";
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.BooleanTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up UoMDescription.
@@ -1118,8 +1118,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "UoMDescription";
             ident.Label = "UoM Description";
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 		/// <summary>
 		/// Sets up UoMId, the last input that OnStartingInitialization handles.
@@ -1131,8 +1131,8 @@ namespace AnyTester.Core.Web.Actions
 			TestNodeIdentifier ident = att.NodeId as TestNodeIdentifier;
             ident.Name = "UoMId";
             ident.Label = "UoM Id";
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsRequired = true;
-            ((AnyTester.Core.Attributes.StringTestAttribute)att).IsVisible = true;
+            att.IsRequired = true;
+            att.IsVisible = true;
         }
 
         /// <summary>

@@ -357,23 +357,23 @@ namespace AnyTester.Core.Web.Actions {
 			// 120000. TimeoutMinutes must hold a value, because .Value.Value is read with no
 			// check.
 			pririTiaService.Timeout = this.TimeoutMinutes.Value.Value * 60 * 1000; //Convert minutes to milliseconds
-			string requestFilePath = null;
+			string requestBaseFolder = null;
 			// A rooted path keeps a null prefix, and string concatenation treats null as empty. A
 			// relative path gets TestsFolder prefixed by plain concatenation with no separator
 			// added, so "C:\Tests\" + "req.xml" gives "C:\Tests\req.xml".
 			if (!Path.IsPathRooted(this.RequestFilePath.Value)) {
-				requestFilePath = Runner.RunnerConfiguration.Instance.TestsFolder;
+				requestBaseFolder = Runner.RunnerConfiguration.Instance.TestsFolder;
 			}
-			string responseFilePath = null;
+			string responseBaseFolder = null;
 			if (!Path.IsPathRooted(this.ResponseFilePath.Value)) {
-				responseFilePath = Runner.RunnerConfiguration.Instance.TestsFolder;
+				responseBaseFolder = Runner.RunnerConfiguration.Instance.TestsFolder;
 			}
 
 			try {
 				// The request file's text is sent as-is, without being parsed. Only the expected
 				// file and the reply are loaded as XML.
-				string XmlRequest = File.ReadAllText(requestFilePath + this.RequestFilePath.Value);
-				string XmlExpectedString = File.ReadAllText(responseFilePath + this.ResponseFilePath.Value);
+				string XmlRequest = File.ReadAllText(requestBaseFolder + this.RequestFilePath.Value);
+				string XmlExpectedString = File.ReadAllText(responseBaseFolder + this.ResponseFilePath.Value);
 				XmlDocument XmlExpected = new XmlDocument();
 				// A null XmlResolver stops LoadXml from fetching external DTDs or entities the XML
 				// might reference.
