@@ -55,9 +55,9 @@ namespace AnyTester.Core.Web.Types
 		{
 			// The copy's ID is replaced with the result of ID.Clone instead of keeping whatever
 			// base.Clone left there.
-			IDWebElementLocator jObject = (IDWebElementLocator)base.Clone();
-			jObject.ID = (StringTestAttribute)ID.Clone();
-			return jObject;
+			IDWebElementLocator clone = (IDWebElementLocator)base.Clone();
+			clone.ID = (StringTestAttribute)ID.Clone();
+			return clone;
 		}
 	}
 	[DisplayName("IDWebElementLocator")]

@@ -98,10 +98,10 @@ namespace AnyTester.Core.Web.Types
 		{
 			// The cast requires the instance to be a WebFlatTree. A subclass of
 			// WebFlatTreeGenerated that is not one would throw InvalidCastException here.
-			WebFlatTree jObject = (WebFlatTree)base.Clone();
-			jObject.CurrentFlatTreeIndex = (StringTestAttribute)CurrentFlatTreeIndex.Clone();
-        jObject.WebFlatTreeLines = (WebFlatTreeLineCollectionTestAttribute)WebFlatTreeLines.Clone();
-			return jObject;
+			WebFlatTree clone = (WebFlatTree)base.Clone();
+			clone.CurrentFlatTreeIndex = (StringTestAttribute)CurrentFlatTreeIndex.Clone();
+        clone.WebFlatTreeLines = (WebFlatTreeLineCollectionTestAttribute)WebFlatTreeLines.Clone();
+			return clone;
 		}
 	}
 }

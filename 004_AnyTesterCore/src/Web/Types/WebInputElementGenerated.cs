@@ -33,7 +33,7 @@ namespace AnyTester.Core.Web.Types
             ITestNode _this = (ITestNode)this;
         }
 
-        #region Interface IClonable Implementation
+        #region Interface ICloneable Implementation
 
         /// <summary>
         /// Implements Clone() Method with Custom Logic

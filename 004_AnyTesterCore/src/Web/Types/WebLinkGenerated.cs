@@ -52,9 +52,9 @@ namespace AnyTester.Core.Web.Types
 		{
 			// The cast assumes the concrete object is a WebLink and throws InvalidCastException
 			// otherwise.
-			WebLink jObject = (WebLink)base.Clone();
-			jObject.Text = (StringTestAttribute)Text.Clone();
-			return jObject;
+			WebLink clone = (WebLink)base.Clone();
+			clone.Text = (StringTestAttribute)Text.Clone();
+			return clone;
 		}
 	}
 }

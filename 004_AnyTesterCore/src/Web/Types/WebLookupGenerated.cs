@@ -189,7 +189,7 @@ namespace AnyTester.Core.Web.Types
             InitializeIsAutoCompleteAttribute(this.IsAutoComplete);
         }
 
-        #region Interface IClonable Implementation
+        #region Interface ICloneable Implementation
 
         /// <summary>
         /// Implements Clone() Method with Custom Logic

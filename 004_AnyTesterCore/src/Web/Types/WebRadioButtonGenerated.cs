@@ -87,7 +87,7 @@ namespace AnyTester.Core.Web.Types
             InitializeIsCheckedAttribute(this.IsChecked);
         }
 
-        #region Interface IClonable Implementation
+        #region Interface ICloneable Implementation
 
         /// <summary>
         /// Implements Clone() Method with Custom Logic

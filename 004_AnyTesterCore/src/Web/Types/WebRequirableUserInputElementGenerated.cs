@@ -84,7 +84,7 @@ namespace AnyTester.Core.Web.Types
             InitializeIsRequiredOnSUTAttribute(this.IsRequiredOnSUT);
         }
 
-        #region Interface IClonable Implementation
+        #region Interface ICloneable Implementation
 
         /// <summary>
         /// Implements Clone() Method with Custom Logic

@@ -71,7 +71,7 @@ namespace AnyTester.Core.Web.Types
         public virtual object GetIsDropDownVisibleAttributeDefaultValue()
         {
             // Boxed true, matching DefaultValue(true) on the property.
-            return ((bool)(true));
+            return true;
         }
 
         #endregion
@@ -119,7 +119,7 @@ namespace AnyTester.Core.Web.Types
         public virtual object GetIsMultipleSelectionAttributeDefaultValue()
         {
             // Boxed false, matching DefaultValue(false) on the property.
-            return ((bool)(false));
+            return false;
         }
 
         #endregion

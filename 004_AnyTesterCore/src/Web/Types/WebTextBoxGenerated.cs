@@ -174,7 +174,7 @@ namespace AnyTester.Core.Web.Types
             InitializeTextAttribute(this.Text);
         }
 
-        #region Interface IClonable Implementation
+        #region Interface ICloneable Implementation
 
         /// <summary>
         /// Implements Clone() Method with Custom Logic
