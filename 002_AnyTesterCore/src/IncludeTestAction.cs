@@ -732,11 +732,9 @@ namespace AnyTester.Core
                     act.ShouldSerialize = false;
                 }
 
-                string prefix = Name;
-
                 // Uses this step's name as the prefix, so steps from two includes of the same file
                 // get different names.
-                SetChildActivitiesPrefix(prefix);
+                SetChildActivitiesPrefix(Name);
 
 
                 // Finds every attribute below this step that mirrors another attribute, so its

@@ -53,7 +53,7 @@ namespace AnyTester.Core
 		{
 			// Matches the stored name exactly; no match gives null, and more than one match makes
 			// SingleOrDefault throw.
-			return values.SingleOrDefault(inWnd => inWnd.Name.Equals(value));
+			return values.SingleOrDefault(inApp => inApp.Name.Equals(value));
 		}
 		#endregion
 		#region GetDataSource

@@ -151,9 +151,8 @@ namespace AnyTester.Core
             parent.Activities.Add(action);
             action.ParentNode = parent;
 
-            // Despite its name, this local is true when the element has content, so it selects the
-            // end-tag checks below.
-            bool isEmptyElement = !reader.IsEmptyElement;
+            // True when the element has content, so it selects the end-tag checks below.
+            bool hasContent = !reader.IsEmptyElement;
             if (!reader.IsEmptyElement)
             {
                 // The child's ReadXml consumes its own children and stops on the first node that
@@ -162,7 +161,7 @@ namespace AnyTester.Core
 
                 // For a non-empty element, the reader must now be on </Action>; anything else
                 // means the child's content was not fully consumed.
-                if (isEmptyElement)
+                if (hasContent)
                 {
                     // Process the closing element
 
@@ -955,8 +954,8 @@ namespace AnyTester.Core
                 // runs.
                 if (this is IAssertTestAction)
                 {
-                    IAssertTestAction aux = this as IAssertTestAction;
-                    Root.Logger.WriteInfo(aux.AssertMessage.Value);
+                    IAssertTestAction assertAction = this as IAssertTestAction;
+                    Root.Logger.WriteInfo(assertAction.AssertMessage.Value);
                 }
                 this.OnBeforeTestCommandsExecution();
 
@@ -1342,10 +1341,10 @@ namespace AnyTester.Core
 
                 // The attribute's identifier is taken as a TestNodeIdentifier so that its name and
                 // label can be set to match the property.
-                ITestNodeIdentifier takeScreenShotAfterExecIdentifier =
+                TestNodeIdentifier takeScreenShotAfterExecIdentifier =
                     _takeScreenShotAfterExecution.NodeId as TestNodeIdentifier;
-                ((TestNodeIdentifier)takeScreenShotAfterExecIdentifier).Name = "TakeScreenShotAfterExecution";
-                ((TestNodeIdentifier)takeScreenShotAfterExecIdentifier).Label = "Tirar ScreenShot após execução?";
+                takeScreenShotAfterExecIdentifier.Name = "TakeScreenShotAfterExecution";
+                takeScreenShotAfterExecIdentifier.Label = "Tirar ScreenShot após execução?";
                 // With no stored value, screenshots default to off.
                 _takeScreenShotAfterExecution.DefaultValueMethod = () => false;
                 #endregion
@@ -1357,9 +1356,9 @@ namespace AnyTester.Core
                 _if.ParentNode = this;
                 this.ChildNodes.Add(_if);
 
-                ITestNodeIdentifier IFIdentifier = _if.NodeId as TestNodeIdentifier;
-                ((TestNodeIdentifier)IFIdentifier).Name = "IF";
-                ((TestNodeIdentifier)IFIdentifier).Label = "Acção deve executar?";
+                TestNodeIdentifier IFIdentifier = _if.NodeId as TestNodeIdentifier;
+                IFIdentifier.Name = "IF";
+                IFIdentifier.Label = "Acção deve executar?";
                 // With no stored value, IF defaults to true.
                 _if.DefaultValueMethod = () => true;
                 #endregion
@@ -1719,25 +1718,25 @@ namespace AnyTester.Core
         /// <summary>
         /// Reverse of MessageTypeToEnglish; an unknown container name returns null.
         /// </summary>
-        public string MessageTypeToPortuguese(string att)
+        public string MessageTypeToPortuguese(string className)
         {
-            string className = null;
-            switch (att)
+            string messageType = null;
+            switch (className)
             {
                 case "SuccessMessagesContainer":
-                    className = "Sucesso";
+                    messageType = "Sucesso";
                     break;
                 case "WarningMessagesContainer":
-                    className = "Aviso";
+                    messageType = "Aviso";
                     break;
                 case "ErrorMessagesContainer":
-                    className = "Erro";
+                    messageType = "Erro";
                     break;
                 case "InfoMessagesContainer":
-                    className = "Informação";
+                    messageType = "Informação";
                     break;
             }
-            return className;
+            return messageType;
         }
 
         public Size GetSize()

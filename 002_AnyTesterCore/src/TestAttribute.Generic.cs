@@ -1460,8 +1460,8 @@ namespace AnyTester.Core
                         // ToString is empty.
                         if (this.Value is ITestNode)
                         {
-                            MethodInfo wrt = this.Value.GetType().GetMethod("WriteXml");
-                            wrt.Invoke(this.Value, new object[] { writer });
+                            MethodInfo writeXmlMethod = this.Value.GetType().GetMethod("WriteXml");
+                            writeXmlMethod.Invoke(this.Value, new object[] { writer });
                         }
                         else if (this.Value is AnyTester.Core.Language.Values.DropDownValueCollection)
                         {

@@ -722,12 +722,12 @@ namespace AnyTester.Core
 				//check if there is anything else to do
 				if (!reader.IsEmptyElement)
 				{
-					bool isin = !reader.IsEmptyElement;
+					bool hasContent = !reader.IsEmptyElement;
 
 					// For a non-empty element, the item reads its own content and must leave the
 					// reader on the matching </Type> end tag, which is checked next.
 					tt.ReadXml(reader);
-					if (isin) // if the element was empty the node is already finished, so the end must not be read
+					if (hasContent) // if the element was empty the node is already finished, so the end must not be read
 					{
 
 						if (reader.NodeType != XmlNodeType.EndElement)

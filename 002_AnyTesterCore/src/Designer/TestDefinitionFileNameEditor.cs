@@ -22,8 +22,7 @@ namespace AnyTester.Core.Designer
 			using (System.Windows.Forms.OpenFileDialog dialog = new System.Windows.Forms.OpenFileDialog())
 			{
 				dialog.FileName = value as string;
-				object o = dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dialog.FileName : value;
-				return o;
+				return dialog.ShowDialog() == System.Windows.Forms.DialogResult.OK ? dialog.FileName : value;
 			}
 		}
 		#endregion

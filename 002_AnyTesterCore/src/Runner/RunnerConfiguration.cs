@@ -94,7 +94,7 @@ namespace AnyTester.Core.Runner
         /// guards each conversion.
         /// </summary>
         private int _howManyTimesToRetry;
-        private int _howLongAwaitBeforeRetring;
+        private int _howLongToWaitToTryAgain;
         private bool _keepBrowserOpen;
         private bool _legacyMode;
     
@@ -318,11 +318,11 @@ namespace AnyTester.Core.Runner
             // remains 0.
             get
             {
-                return _howLongAwaitBeforeRetring;
+                return _howLongToWaitToTryAgain;
             }
             set
             {
-                _howLongAwaitBeforeRetring = value;
+                _howLongToWaitToTryAgain = value;
             }
         }
 
@@ -709,13 +709,13 @@ namespace AnyTester.Core.Runner
                 // changing the collection being enumerated. Example: loaded applications A and B
                 // with user entries A and C ends with C removed and B added with B's first
                 // environment, leaving A and B.
-                TestApplicationUserSettingsCollection cUS = userSettings.TestApplicationUserSettings.Clone();
+                TestApplicationUserSettingsCollection userSettingsCopy = userSettings.TestApplicationUserSettings.Clone();
 
-                foreach (TestApplicationUserSettings set in cUS)
+                foreach (TestApplicationUserSettings set in userSettingsCopy)
                 {
                     // String Equals is ordinal and case-sensitive, so an entry named differently
                     // only by letter case counts as unknown and is removed.
-                    if (!collection.Exists(delegate (TestApplication inUserSet) { return inUserSet.Name.Equals(set.ApplicationName); }))
+                    if (!collection.Exists(delegate (TestApplication inApp) { return inApp.Name.Equals(set.ApplicationName); }))
                     { userSettings.TestApplicationUserSettings.Remove(set); }
                 }
 
@@ -724,7 +724,7 @@ namespace AnyTester.Core.Runner
                     // Adds an entry for each loaded application that the user settings do not yet
                     // mention, so afterwards every application has exactly the entries left from
                     // the file plus the added ones.
-                    if (!userSettings.TestApplicationUserSettings.Exists(delegate (TestApplicationUserSettings inApp) { return inApp.ApplicationName.Equals(app.Name); }))
+                    if (!userSettings.TestApplicationUserSettings.Exists(delegate (TestApplicationUserSettings inUserSet) { return inUserSet.ApplicationName.Equals(app.Name); }))
                     {
                         userSettings.TestApplicationUserSettings.Add(new TestApplicationUserSettings(app.Name, app.Environments[0].Name));
                     }

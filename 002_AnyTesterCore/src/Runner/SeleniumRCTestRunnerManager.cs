@@ -39,8 +39,7 @@ namespace AnyTester.Core.Runner
             // A TestsParallelThreads of zero means no limit on busy servers; with a limit of 3 and
             // three servers marked not available, no further run may start. A free port is
             // required only when no idle server can be reused.
-            Boolean ok = (_avaliablePorts.Count > 0 || _seleniumRcs.Any(inSel => inSel.Avaliable)) && (RunnerConfiguration.Instance.TestsParallelThreads == 0 || _seleniumRcs.Count(inSel => !inSel.Avaliable) < RunnerConfiguration.Instance.TestsParallelThreads);
-            return ok;
+            return (_avaliablePorts.Count > 0 || _seleniumRcs.Any(inSel => inSel.Avaliable)) && (RunnerConfiguration.Instance.TestsParallelThreads == 0 || _seleniumRcs.Count(inSel => !inSel.Avaliable) < RunnerConfiguration.Instance.TestsParallelThreads);
         }
         protected override void DoDispose()
         {

@@ -127,10 +127,10 @@ namespace AnyTester.Core.Runner
             using (FileStream fileStream = new FileStream(executionSheetPath,
                            FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-                using (XmlReader writer = XmlReader.Create(fileStream))
+                using (XmlReader reader = XmlReader.Create(fileStream))
                 {
                     // A file whose root is another node type makes this cast throw.
-                    executionSheet = (TestExecutionSheet)serializer.Deserialize(writer);
+                    executionSheet = (TestExecutionSheet)serializer.Deserialize(reader);
                 }
             }
 

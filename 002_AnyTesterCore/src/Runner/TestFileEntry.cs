@@ -33,37 +33,37 @@ namespace AnyTester.Core.Runner
 
         public override bool Equals(object obj)
         {
-            bool b = false;
+            bool equal = false;
 
             // Anything that is not a TestFileEntry falls back to object equality.
             if (obj != null && obj is TestFileEntry)
             {
-                TestFileEntry m = (TestFileEntry)obj;
+                TestFileEntry other = (TestFileEntry)obj;
 
-                b = m.CurrentRunNumber.Equals(this.CurrentRunNumber);
+                equal = other.CurrentRunNumber.Equals(this.CurrentRunNumber);
 
-                if (b)
+                if (equal)
                 {
                     bool hasFile = (this.TestFile != null);
-                    bool otherHasFile = (m.TestFile != null);
+                    bool otherHasFile = (other.TestFile != null);
 
                     // Two entries with the same run number and no TestFile are equal. If only the
                     // other entry has a file, the result stays false.
                     if (hasFile || otherHasFile)
                     {
-                        b = false;
+                        equal = false;
 
                         if (hasFile)
                         {
-                            b = this.TestFile.Equals(m.TestFile);
+                            equal = this.TestFile.Equals(other.TestFile);
                         }
                     }
                 }
             }
             else
-                b = base.Equals(obj);
+                equal = base.Equals(obj);
 
-            return b;
+            return equal;
         }
 
         public bool Equals(TestFileEntry other)

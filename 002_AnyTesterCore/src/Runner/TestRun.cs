@@ -36,8 +36,8 @@ namespace AnyTester.Core.Runner
         /// Cached result file names; Initialize and Reset clear them so the next access builds new
         /// ones.
         /// </summary>
-        private string _htmlSourceFilePath;
-        private string _logFilePath;
+        private string _htmlScreenShotFileName;
+        private string _logFileName;
         private string _resultFilesToken;
 
 		public TestRun(TestFile file)
@@ -126,11 +126,11 @@ namespace AnyTester.Core.Runner
         {
             get
             {
-                if (_htmlSourceFilePath == null)
+                if (_htmlScreenShotFileName == null)
                 {
-                    _htmlSourceFilePath = string.Format("{0}_Error.html", Path.GetFileNameWithoutExtension(LogFileName));
+                    _htmlScreenShotFileName = string.Format("{0}_Error.html", Path.GetFileNameWithoutExtension(LogFileName));
                 }
-                return _htmlSourceFilePath;
+                return _htmlScreenShotFileName;
             }
         }
         public string HtmlScreenShotFilePath { get; private set; }
@@ -151,11 +151,11 @@ namespace AnyTester.Core.Runner
             {
                 // Each new name pairs the test file name with a fresh GUID without hyphens, e.g.
                 // "Login_<32 hex digits>.xml", so every initialization gets its own log file.
-                if (_logFilePath == null)
+                if (_logFileName == null)
                 {
-                    _logFilePath = string.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(this.TestFile.Path), Guid.NewGuid().ToString().Replace("-", string.Empty));
+                    _logFileName = string.Format("{0}_{1}.xml", Path.GetFileNameWithoutExtension(this.TestFile.Path), Guid.NewGuid().ToString().Replace("-", string.Empty));
                 }
-                return _logFilePath;
+                return _logFileName;
             }
         }
 		public string LogFilePath { get; private set; }
@@ -274,8 +274,8 @@ namespace AnyTester.Core.Runner
 
                 // The caches are cleared before the paths are built so that LogFileName and
                 // HtmlScreenShotFileName generate new names for this log.
-                _logFilePath = null;
-                _htmlSourceFilePath = null;
+                _logFileName = null;
+                _htmlScreenShotFileName = null;
                 _resultFilesToken = null;
                 this.StartTime = null;
                 this.EndTime = null;
@@ -360,8 +360,8 @@ namespace AnyTester.Core.Runner
         /// </summary>
         public void Reset(bool dettachFromTestsRun, bool resetState)
         {
-            this._logFilePath = null;
-            this._htmlSourceFilePath = null;
+            this._logFileName = null;
+            this._htmlScreenShotFileName = null;
             this._resultFilesToken = null;
             this.Initialized = false;
             this.StartTime = null;
@@ -497,9 +497,9 @@ namespace AnyTester.Core.Runner
                     }
                     Logger.CloseLastOpenedElement();
                 }
-                foreach (TestNodeValidationMessageCollection msgs2 in msgs.InnerMessages)
+                foreach (TestNodeValidationMessageCollection innerMessages in msgs.InnerMessages)
                 {
-                    LogValidationErrors(msgs2);
+                    LogValidationErrors(innerMessages);
                 }
             }
         }

@@ -311,13 +311,13 @@ namespace AnyTester.Core.Runner
             // the results folder are kept.
             if(RunnerConfiguration.Instance.CopyXsltsToResultsFolder)
             {
-                string oldTestsXlstPath = RunnerConfiguration.Instance.TestRunXsltFilePath;
-                string newTestsXslPath = Path.Combine(testsToStart.Arguments.ResultsFolder, RunnerConfiguration.Instance.TestRunXsltFileName);
-                string oldTestsRunXlstPath = RunnerConfiguration.Instance.TestsRunXsltFilePath;
+                string oldTestsXsltPath = RunnerConfiguration.Instance.TestRunXsltFilePath;
+                string newTestsXsltPath = Path.Combine(testsToStart.Arguments.ResultsFolder, RunnerConfiguration.Instance.TestRunXsltFileName);
+                string oldTestsRunXsltPath = RunnerConfiguration.Instance.TestsRunXsltFilePath;
                 string newTestsRunXsltPath = Path.Combine(testsToStart.Arguments.ResultsFolder, RunnerConfiguration.Instance.TestsRunXsltFileName);
 
-                if (!File.Exists(newTestsXslPath)) File.Copy(oldTestsXlstPath, newTestsXslPath);
-                if (!File.Exists(newTestsRunXsltPath)) File.Copy(oldTestsRunXlstPath, newTestsRunXsltPath);
+                if (!File.Exists(newTestsXsltPath)) File.Copy(oldTestsXsltPath, newTestsXsltPath);
+                if (!File.Exists(newTestsRunXsltPath)) File.Copy(oldTestsRunXsltPath, newTestsRunXsltPath);
             }
             
         }
@@ -1145,10 +1145,10 @@ namespace AnyTester.Core.Runner
             
             foreach (ExclusiveExecutionList testExclusiveExecutionList in RunnerConfiguration.Instance.ExcluiveExecutionLists)
             {
-                ExclusiveExecutionListToRun cexclusiveExecutionList = new ExclusiveExecutionListToRun();
+                ExclusiveExecutionListToRun listToRun = new ExclusiveExecutionListToRun();
 
-                cexclusiveExecutionList.IsExecuting = false;
-                cexclusiveExecutionList.TestRunList = new List<TestRun>();
+                listToRun.IsExecuting = false;
+                listToRun.TestRunList = new List<TestRun>();
                 
                 foreach (string testPath in testExclusiveExecutionList.Tests)
                 {
@@ -1157,12 +1157,12 @@ namespace AnyTester.Core.Runner
                     {
                         // Find returns the first queued run with this path.
                         TestRun testInList = this._tests.Find(inTest => inTest.TestFile.Path.Equals(testPath));
-                        cexclusiveExecutionList.TestRunList.Add(testInList);
-                        testInList.ExclusiveExecutionList = cexclusiveExecutionList;
+                        listToRun.TestRunList.Add(testInList);
+                        testInList.ExclusiveExecutionList = listToRun;
                     }
                 }
 
-                exclusiveExecutionListsList.Add(cexclusiveExecutionList);
+                exclusiveExecutionListsList.Add(listToRun);
             }
 
             return exclusiveExecutionListsList;

@@ -188,8 +188,7 @@ namespace AnyTester.Core.Web.Actions
             // /app/home.aspx?id=2 pass when the flag is false but fail when it is true.
             if (VerifyQueryString.Value.Value == false)
             {
-                int resInt = string.Compare(uri.AbsolutePath, location.AbsolutePath, true);
-                if (resInt == 0) { result = true; } else { result = false; }
+                result = string.Compare(uri.AbsolutePath, location.AbsolutePath, true) == 0;
             }
             else { result = uri.PathAndQuery.Equals(location.PathAndQuery); }
 

@@ -25,8 +25,8 @@ namespace AnyTester.Core.Web.Actions
             // message at all is a failure.
             if (this.MessageType.Value != null)
             {
-                string expectedMessageImage = null;
-                string currentMessageImage = null;
+                string expectedMessageClass = null;
+                string currentMessageClass = null;
 
                 // Row indexes start at 1 because XPath positions are 1-based; the loop has no
                 // upper bound and ends only at the break.
@@ -39,14 +39,14 @@ namespace AnyTester.Core.Web.Actions
                         break;
                     }
 
-                    expectedMessageImage = MessageTypeToEnglish(MessageType.Value.ToString());
+                    expectedMessageClass = MessageTypeToEnglish(MessageType.Value.ToString());
                     // The row's class attribute carries its message type and is compared with the
                     // expected value from MessageTypeToEnglish.
-                    currentMessageImage = WebTestDefinition.Selenium.GetAttribute("xpath=(//table[@id='msgMessagesPanel']/tbody/tr)[" + i + "]@class");
+                    currentMessageClass = WebTestDefinition.Selenium.GetAttribute("xpath=(//table[@id='msgMessagesPanel']/tbody/tr)[" + i + "]@class");
 
                     // Each matching row adds its own error, so two rows of the banned type produce
                     // two errors.
-                    if (currentMessageImage.Equals(expectedMessageImage))
+                    if (currentMessageClass.Equals(expectedMessageClass))
                     {
                         this.Root.AddExecutionMessage(new TestExecutionMessage() { Message = string.Format("Existe uma menagem do tipo " + MessageType.Value.ToString() + ".", ""), Type = TestExecutionMessageType.Error });
                     }

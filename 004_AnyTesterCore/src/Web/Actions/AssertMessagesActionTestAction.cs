@@ -23,8 +23,8 @@ namespace AnyTester.Core.Web.Actions
         {
             string currentMessage = null;
             string currentMessageType = null;
-            string currentMessageImage = null;
-            string expectedMessageImage = null;
+            string currentMessageClass = null;
+            string expectedMessageClass = null;
 
             // This presence check is separate from the list, so an empty page is reported even
             // when MessageList has no entries.
@@ -49,13 +49,13 @@ namespace AnyTester.Core.Web.Actions
                     this.Root.AddExecutionMessage(new TestExecutionMessage() { Message = string.Format("A mensagem no nível " + (i + 1) + " deveria ser \"{0}\", e não \"{1}\".", MessageList.Value[i].Message, currentMessage), Type = TestExecutionMessageType.Error });
                 }
                 // The row's class attribute identifies the message type shown.
-                currentMessageImage = WebTestDefinition.Selenium.GetAttribute("xpath=(//table[@id='msgMessagesPanel']/tbody/tr)[" + (i + 1) + "]@class");
+                currentMessageClass = WebTestDefinition.Selenium.GetAttribute("xpath=(//table[@id='msgMessagesPanel']/tbody/tr)[" + (i + 1) + "]@class");
                 // Converts the row class to a display name, used only in the error text.
-                currentMessageType = MessageTypeToPortuguese(currentMessageImage);
+                currentMessageType = MessageTypeToPortuguese(currentMessageClass);
                 // Builds the expected class string from the configured enum so it can be compared
                 // directly with the row's class.
-                expectedMessageImage = MessageTypeToEnglish(MessageList.Value[i].MessageType.Value.ToString());
-                if (!currentMessageImage.Equals(expectedMessageImage))
+                expectedMessageClass = MessageTypeToEnglish(MessageList.Value[i].MessageType.Value.ToString());
+                if (!currentMessageClass.Equals(expectedMessageClass))
                 {
                     this.Root.AddExecutionMessage(new TestExecutionMessage() { Message = string.Format("A mensagem \"{0}\" existe, mas o seu tipo deveria ser {1}, e não {2}.", MessageList.Value[i].Message, MessageList.Value[i].MessageType.Value.ToString(), currentMessageType), Type = TestExecutionMessageType.Error });
                 }

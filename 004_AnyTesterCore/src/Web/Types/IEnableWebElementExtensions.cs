@@ -64,22 +64,22 @@ namespace AnyTester.Core.Web.Types
 		/// <summary>
 		/// Retrieves the enabled state from the SUT and sets this element's value.
 		/// </summary>
-		public static void RetrieveIsEnabled(this IEnableWebElement textElem)
+		public static void RetrieveIsEnabled(this IEnableWebElement enableElement)
 		{
-			IWebTest test = (IWebTest)textElem.Root;
-			textElem.RetrieveIsEnabled(test.Selenium.IsEnabled(textElem.ElementLocator.Value.FieldLocator.ToString()));
+			IWebTest test = (IWebTest)enableElement.Root;
+			enableElement.RetrieveIsEnabled(test.Selenium.IsEnabled(enableElement.ElementLocator.Value.FieldLocator.ToString()));
 		}
 
 		/// <summary>
 		/// Sets this element's enabled state to the given value.
 		/// </summary>
 		/// <param name="isEnabled"></param>
-		public static void RetrieveIsEnabled(this IEnableWebElement textElem, bool isEnabled)
+		public static void RetrieveIsEnabled(this IEnableWebElement enableElement, bool isEnabled)
 		{
 			// The reading is stored as a value override, and OverridingNode is cleared afterwards.
-			textElem.IsEnabledOnSUT.Mode = TestAttributeValueMode.Value;
-			textElem.IsEnabledOnSUT.Value = isEnabled;
-			textElem.IsEnabledOnSUT.OverridingNode = null;
+			enableElement.IsEnabledOnSUT.Mode = TestAttributeValueMode.Value;
+			enableElement.IsEnabledOnSUT.Value = isEnabled;
+			enableElement.IsEnabledOnSUT.OverridingNode = null;
 		}
 
 	}

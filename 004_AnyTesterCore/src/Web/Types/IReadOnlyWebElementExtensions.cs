@@ -64,25 +64,25 @@ namespace AnyTester.Core.Web.Types
         /// <summary>
         /// Retrieves the read-only state from the SUT and sets this element's value.
         /// </summary>
-        public static void RetrieveIsReadOnly(this IReadOnlyWebElement textElem)
+        public static void RetrieveIsReadOnly(this IReadOnlyWebElement readOnlyElem)
         {
             // Selenium is queried again on each call, so the stored state is whatever the page
             // shows at that moment.
-            IWebTest test = (IWebTest)textElem.Root;
-            textElem.RetrieveIsReadOnly(test.Selenium.IsReadOnly(textElem.ElementLocator.Value.FieldLocator.ToString()));
+            IWebTest test = (IWebTest)readOnlyElem.Root;
+            readOnlyElem.RetrieveIsReadOnly(test.Selenium.IsReadOnly(readOnlyElem.ElementLocator.Value.FieldLocator.ToString()));
         }
 
         /// <summary>
         /// Sets this element's read-only state to the given value.
         /// </summary>
-        /// <param name="isEnabled"></param>
-        public static void RetrieveIsReadOnly(this IReadOnlyWebElement textElem, bool isEnabled)
+        /// <param name="isReadOnly"></param>
+        public static void RetrieveIsReadOnly(this IReadOnlyWebElement readOnlyElem, bool isReadOnly)
         {
-            // The isEnabled argument carries the read-only state read from Selenium. It is stored
+            // The isReadOnly argument carries the read-only state read from Selenium. It is stored
             // as an override, and OverridingNode is cleared.
-            textElem.IsReadOnlyOnSUT.Mode = TestAttributeValueMode.Value;
-            textElem.IsReadOnlyOnSUT.Value = isEnabled;
-            textElem.IsReadOnlyOnSUT.OverridingNode = null;
+            readOnlyElem.IsReadOnlyOnSUT.Mode = TestAttributeValueMode.Value;
+            readOnlyElem.IsReadOnlyOnSUT.Value = isReadOnly;
+            readOnlyElem.IsReadOnlyOnSUT.OverridingNode = null;
         }
 
     }
