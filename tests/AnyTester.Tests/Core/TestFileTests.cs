@@ -87,14 +87,14 @@ namespace AnyTester.Tests.Core
             TestDefinition.Deserialize(path).Serialize(path);
 
             TestDefinition definition = TestDefinition.Deserialize(path);
-            var step = (AssertMessagesActionTestAction)definition.GetChildNodes<TestAction>().Single();
+            var step = Action<AssertMessagesActionTestAction>(definition, "AssertAny");
             Assert.Empty(step.MessageList.Value);
 
             // Saved while empty, then given a message and saved again: the message is written.
             definition.Serialize(path);
             step.MessageList.Value.Add(new MessageNode());
             definition.Serialize(path);
-            Assert.Single(((AssertMessagesActionTestAction)TestDefinition.Deserialize(path).GetChildNodes<TestAction>().Single()).MessageList.Value);
+            Assert.Single(Action<AssertMessagesActionTestAction>(TestDefinition.Deserialize(path), "AssertAny").MessageList.Value);
         }
 
         [Fact]

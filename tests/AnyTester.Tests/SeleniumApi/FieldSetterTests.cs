@@ -13,6 +13,9 @@ namespace AnyTester.Tests.SeleniumApi
     [Collection("Selenium")]
     public class FieldSetterTests
     {
+        /// <summary>A recorded Selenese row: command, target and value cells.</summary>
+        private static readonly Regex SeleneseRow = new Regex(@"<tr>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*</tr>");
+
         private readonly SeleniumFixture _fixture;
 
         public FieldSetterTests(SeleniumFixture fixture)
@@ -168,6 +171,12 @@ namespace AnyTester.Tests.SeleniumApi
             Assert.Equal("archived old", test.Selenium.GetText("tm=lblStatus"));
         }
 
+        /// <summary>Sends a recorded row to the RC server.</summary>
+        private static void Replay(WebTest test, Match row)
+        {
+            test.Selenium.Processor.DoCommand(row.Groups[1].Value, new[] { row.Groups[2].Value, row.Groups[3].Value });
+        }
+
         // A recorded check that an expression does not hold fails when replayed on one that holds.
         [Fact]
         public void RecordedNegatedExpressionFailsOnAHoldingExpression()
@@ -175,8 +184,7 @@ namespace AnyTester.Tests.SeleniumApi
             var test = _fixture.Open(TestExecutionMode.Selenium);
             SeleniumTestsHelper.AssertExpression(test, "javascript{1 + 1 == 2}", false);
 
-            var row = Regex.Match(test.TestBuilder.ToString(), @"<tr>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*</tr>");
-            Assert.ThrowsAny<Exception>(() => test.Selenium.Processor.DoCommand(row.Groups[1].Value, new[] { row.Groups[2].Value, row.Groups[3].Value }));
+            Assert.ThrowsAny<Exception>(() => Replay(test, SeleneseRow.Match(test.TestBuilder.ToString())));
         }
 
         [Fact]
@@ -211,14 +219,14 @@ namespace AnyTester.Tests.SeleniumApi
             Assert.Equal("", test.Selenium.GetValue("tm=txtName"));
 
             var recorded = test.TestBuilder.ToString();
-            var rows = Regex.Matches(recorded, @"<tr>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*<td>(.*)</td>\s*</tr>");
+            var rows = SeleneseRow.Matches(recorded);
             Assert.Equal(27, rows.Count);
             Assert.Equal(27, Regex.Matches(recorded, "<tr>").Count);
             Assert.Equal("selectAndWait tm=ddlCountry value=PT", rows[0].Result("$1 $2 $3"));
             // Replayed through the RC server, which knows every command but the script runner's echo.
             foreach (Match row in rows)
                 if (row.Groups[1].Value != "echo")
-                    test.Selenium.Processor.DoCommand(row.Groups[1].Value, new[] { row.Groups[2].Value, row.Groups[3].Value });
+                    Replay(test, row);
             Assert.Equal("Hello Ann", test.Selenium.GetText("tm=lblGreeting"));
             Assert.Equal("2", test.Selenium.GetValue("tm=btCount"));
             Assert.Equal("3", test.Selenium.GetValue("tm=customer_hdn"));
