@@ -499,12 +499,16 @@ namespace AnyTester.Core.Runner
                         ((IxroraHttpCommandProcessor)testRun.Selenium.IxroraSelenium.Processor).OnError +=
                             delegate(object sender, IxroraSeleniumOnErrorEventArgs args)
                             {
-                                // The handler captures testRun and acts only in Pause mode,
-                                // recording the error and reporting PausedByError.
-                                if (((IxroraHttpCommandProcessor)testRun.Selenium.IxroraSelenium.Processor).OnErrorAction == IxroraSeleniumOnErrorAction.Pause)
+                                // The handler acts only in Pause mode, recording the error and
+                                // reporting PausedByError on the run that holds the session now
+                                // (a session kept open passes to later runs).
+                                if (((IxroraHttpCommandProcessor)sender).OnErrorAction == IxroraSeleniumOnErrorAction.Pause)
                                 {
-                                    testRun.Exception = args.Error;
-                                    this.OnTestRunUpdated(testRun, TestRunState.PausedByError);
+                                    TestRun errorRun;
+                                    lock (this._tests)
+                                        errorRun = this._tests.First(inRun => inRun.Selenium != null && inRun.Selenium.IxroraSelenium != null && inRun.Selenium.IxroraSelenium.Processor == sender);
+                                    errorRun.Exception = args.Error;
+                                    this.OnTestRunUpdated(errorRun, TestRunState.PausedByError);
                                 }
                             };
 
@@ -1332,9 +1336,9 @@ namespace AnyTester.Core.Runner
             }
             catch (Exception e)
             {
-                // Start failures mark the run Failed directly through OnTestRunUpdated.
+                // Start failures end the run as Failed, which takes it out of the queue.
                 testToStart.Exception = e;
-                this.OnTestRunUpdated(testToStart, TestRunState.Failed);
+                this.EndTestRun(testToStart, TestRunState.Failed);
             }
         }
 

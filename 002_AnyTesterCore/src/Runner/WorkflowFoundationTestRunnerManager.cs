@@ -27,7 +27,7 @@ namespace AnyTester.Core.Runner
         /// <summary>
         /// Lets runtime events find the TestRun, since they carry only the workflow instance.
         /// Entries are added in ExecuteTest and never removed in this class, and adding an id that
-        /// is already present throws.
+        /// is already present throws. Runs register and runtime threads read under its lock.
         /// </summary>
         private Dictionary<Guid, TestRun> _runsDic = new Dictionary<Guid, TestRun>();
 
@@ -90,7 +90,8 @@ namespace AnyTester.Core.Runner
 
                 // The run is registered before Start so that the completion or termination handler
                 // can always find it.
-                _runsDic.Add(testRun.WorkflowInstance.InstanceId, testRun);
+                lock (_runsDic)
+                    _runsDic.Add(testRun.WorkflowInstance.InstanceId, testRun);
                 testRun.WorkflowInstance.Start();
             }
             catch (Exception ex)
@@ -172,7 +173,9 @@ namespace AnyTester.Core.Runner
         private void OnWorkflowCompleted(object sender, WorkflowCompletedEventArgs e)
         {
             // The indexer throws if the instance was never registered in ExecuteTest.
-            TestRun testRun = _runsDic[e.WorkflowInstance.InstanceId];
+            TestRun testRun;
+            lock (_runsDic)
+                testRun = _runsDic[e.WorkflowInstance.InstanceId];
             // Error messages that steps recorded without throwing fail the run, as they do in
             // the base class's ExecuteTest.
             TestDefinition definition = (TestDefinition)e.WorkflowInstance.GetWorkflowDefinition();
@@ -184,7 +187,9 @@ namespace AnyTester.Core.Runner
         }
         private void OnWorkflowTerminated(object sender, WorkflowTerminatedEventArgs e)
         {
-            TestRun testRun = _runsDic[e.WorkflowInstance.InstanceId];
+            TestRun testRun;
+            lock (_runsDic)
+                testRun = _runsDic[e.WorkflowInstance.InstanceId];
             // A termination is passed to the base class's exception handling instead of ending the
             // run directly.
             OnTestRunExecutionException(testRun, e.Exception);

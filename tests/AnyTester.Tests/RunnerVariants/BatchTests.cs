@@ -1,12 +1,14 @@
 /*
  * Batches run by SeleniumRCTestRunnerManager that depend on what lies around them: exclusive
- * execution lists, the history written by the batch before, and tickets in the Trac stand-in.
+ * execution lists, a disposed manager, a browser session kept from the batch before, the history
+ * written by the batch before, and tickets in the Trac stand-in.
  */
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using AnyTester.Core.Runner;
+using AnyTester.SeleniumApi;
 using Ixrora.Practices.IssueTrackingSystem.Trac;
 using Xunit;
 
@@ -49,6 +51,42 @@ namespace AnyTester.Tests.RunnerVariants
             Assert.Equal(TestRunState.Succeded, StateOf(batch, "Echo.xoml"));
             Assert.Equal(TestRunState.Succeded, StateOf(batch, "Wait.xoml"));
             Assert.Equal(TestRunState.Failed, StateOf(batch, "Broken.xoml"));
+        }
+
+        // A run that cannot start, because the manager is being disposed, fails and leaves the queue.
+        [Fact]
+        public void RunStartedOnADisposedManagerFailsAndTheBatchEnds()
+        {
+            var manager = new SeleniumRCTestRunnerManager();
+            manager.Dispose();
+            TestsRun batch = Batch("Echo.xoml");
+            Run(manager, batch);
+            Assert.Equal(TestRunState.Failed, StateOf(batch, "Echo.xoml"));
+        }
+
+        // With the browser kept open, the next batch's run takes the session, and an error of its
+        // command pauses that run (it is resumed here).
+        [Fact]
+        public void ErrorOnAKeptSessionPausesTheRunThatHoldsIt()
+        {
+            Config.KeepBrowserOpen = true;
+            var paused = new List<string>();
+            using (var manager = new SeleniumRCTestRunnerManager())
+            {
+                manager.TestRunUpdated += (sender, e) =>
+                {
+                    if (e.NewState == TestRunState.PausedByError)
+                    {
+                        paused.Add(Path.GetFileName(e.TestRun.TestFile.Path));
+                        new System.Threading.Thread(() => manager.PauseOrResume(e.TestRun)).Start();
+                    }
+                };
+                Run(manager, Batch("Echo.xoml"));
+                TestsRun next = Batch("MissingButton.xoml");
+                next.Arguments.OnErrorAction = IxroraSeleniumOnErrorAction.Pause;
+                Run(manager, next);
+            }
+            Assert.Equal(new[] { "MissingButton.xoml" }, paused);
         }
 
         // The second batch reads the history of the first: only the test that failed there runs.
