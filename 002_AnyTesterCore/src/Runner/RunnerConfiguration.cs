@@ -796,10 +796,11 @@ namespace AnyTester.Core.Runner
             //Startup test properties from app.config file with absolute path.
             this.TestsFolder = System.Configuration.ConfigurationManager.AppSettings["TestsFolder"];
             // Relative values are resolved against the current working directory at construction
-            // time; with working folder C:\Runner, Tests becomes C:\Runner\Tests, and later
-            // changes of the working folder do not move it.
+            // time; with working folder C:\Runner, Tests becomes C:\Runner\Tests\, and later
+            // changes of the working folder do not move it. The folder ends with a separator, so
+            // removing it from a path inside it leaves a relative path.
             if (!string.IsNullOrEmpty(this.TestsFolder))
-                this.TestsFolder = Path.GetFullPath(this.TestsFolder);
+                this.TestsFolder = Path.GetFullPath(this.TestsFolder).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
 
             this.TestsResultsFolder = System.Configuration.ConfigurationManager.AppSettings["TestsResultsFolder"];
             if (!string.IsNullOrEmpty(this.TestsResultsFolder))

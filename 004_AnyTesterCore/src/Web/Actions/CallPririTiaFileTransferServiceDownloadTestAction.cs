@@ -52,7 +52,7 @@ namespace AnyTester.Core.Web.Actions
 
 		/// <summary>
 		/// Replace removes every occurrence of the tests folder text. For example, "C:\Tests\Out"
-		/// with a TestsFolder of "C:\Tests" becomes "\Out". A rooted path outside the tests folder
+		/// with a TestsFolder of "C:\Tests\" becomes "Out". A rooted path outside the tests folder
 		/// is left unchanged.
 		/// </summary>
 		void OnFolderPathValueChanged(TestAttributeValueChangedEventArguments<string> args)
