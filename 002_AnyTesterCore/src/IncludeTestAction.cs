@@ -393,8 +393,9 @@ namespace AnyTester.Core
         public void UpdateTestActionContentsPosition()
         {
             // Each content that references a container is moved out of this step's children and
-            // placed directly after its container, so it appears next to the container it fills.
-            foreach (TestActionContent ac in this.Activities)
+            // placed directly after its container, so it appears next to the container it fills;
+            // the included test's own steps, which replace the contents outside the designer, stay.
+            foreach (TestActionContent ac in this.Activities.OfType<TestActionContent>())
             {
                 if (ac.ReferencedContainer != null)
                 {
@@ -817,17 +818,21 @@ namespace AnyTester.Core
         /// </summary>
         private void SetChildActivitiesPrefix(string prefix)
         {
-            //Colocar ou actualizar prefixo das actividades filhas utilizando o id da acção de teste actual
-            IEnumerable<TestAction> actions = _includedTest.GetChildNodes<TestAction>(true);
+            // A nested include whose test did not load has no actions to prefix.
+            if (_includedTest == null)
+                return;
 
-            // Every action in the included test is renamed at any depth. For example, prefix
-            // "Inc1" turns "Click" into "Inc1_Click".
+            //Colocar ou actualizar prefixo das actividades filhas utilizando o id da acção de teste actual
+            IEnumerable<TestAction> actions = _includedTest.GetChildNodes<TestAction>(true, inAction => inAction.GetFirstParentOfType<IncludeTestAction>() == this);
+
+            // Every action in the included test is renamed at any depth, except the steps of a
+            // nested include. For example, prefix "Inc1" turns "Click" into "Inc1_Click".
             foreach (TestAction action in actions)
             {
                 // An included step that is itself an include also prefixes the actions of the test
-                // it loaded, using this step's name.
+                // it loaded, with the same prefix.
                 if (action is IncludeTestAction)
-                    ((IncludeTestAction)action).SetChildActivitiesPrefix(Name);
+                    ((IncludeTestAction)action).SetChildActivitiesPrefix(prefix);
 
                 action.Name = string.Format("{0}_{1}", prefix, action.Name);
             }

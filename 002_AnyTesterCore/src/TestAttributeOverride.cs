@@ -506,8 +506,9 @@ namespace AnyTester.Core
                 if (args.OldValue != null)
                 {
                     // Undoes an earlier OverrideAttribute: the definition leaves the parent and
-                    // the original goes back at the same index.
-                    ITestNode attributeToOverride = args.OldValue.ReferencedTestNode;
+                    // the original it overrides (the old path now leads to the definition) goes
+                    // back at the same index.
+                    ITestNode attributeToOverride = _attributeDefinition.OverridenNode ?? args.OldValue.ReferencedTestNode;
 
                     ITestNode oldParent = _attributeDefinition.ParentNode;
                     int oldIndex = _attributeDefinition.ParentNode.ChildNodes.IndexOf(_attributeDefinition);
@@ -524,15 +525,15 @@ namespace AnyTester.Core
                 if (Root != null && Root.FinishedStartOfInitialization && args.NewValue != null)
                 {
                     // A definition of the same runtime type as the new target is kept. Otherwise a
-                    // new overriding attribute is created from the target and swapped in.
+                    // new overriding attribute is created from the target. Either is swapped in.
                     if (_attributeDefinition == null || !_attributeDefinition.GetType().Equals(args.NewValue.ReferencedTestNode.GetType()))
                     {
                         // Flags the root to reload type information because the definition's type
                         // has changed.
                         Root.ReloadTypeInfo = true;
                         _attributeDefinition = ((TestAttribute)args.NewValue.ReferencedTestNode).CreateOverridingAttribute();
-                        OverrideAttribute(args.NewValue.ReferencedTestNode);
                     }
+                    OverrideAttribute(args.NewValue.ReferencedTestNode);
                 }
             }
         }

@@ -2,7 +2,8 @@
  * Pieces of composition checked without the runner: an include path given rooted (as the file editor
  * gives it) loads the included test once, a content and a new action moved into the included test
  * while the tree initializes are initialized once, and values of type TestAction (the new action of an action
- * override) and DropDownValueCollection are read back from the form they are written in.
+ * override) and DropDownValueCollection are read back from the form they are written in, and the steps of
+ * nested includes are named once after the outer include.
  */
 using System.IO;
 using System.Linq;
@@ -50,6 +51,19 @@ namespace AnyTester.Tests.Composition
             EchoTestAction echo = definition.GetChildNodes<EchoTestAction>(true).First(inAction => inAction.IdName == step);
 
             Assert.Single(echo.ChildNodes, inNode => inNode == echo.Message);
+        }
+
+        // The steps of an include inside the included test take the outer include's name once; an
+        // inner include whose test did not load leaves the outer test loadable.
+        [Fact]
+        public void NestedIncludeStepsArePrefixedOnce()
+        {
+            TestDefinition definition = TestDefinition.Deserialize(Folder + "Nested.xoml");
+
+            Assert.NotNull(definition);
+            string[] names = definition.GetChildNodes<TestAction>(true).Select(inAction => inAction.Name).ToArray();
+            Assert.Contains("Mid_Inc_First", names);
+            Assert.DoesNotContain(names, inName => inName.StartsWith("Mid_Mid_"));
         }
 
         [Fact]

@@ -2,7 +2,7 @@
  * The designer editors on a loaded test file, driven as the PropertyGrid drives them: the attribute
  * mode pick list, the node picker of a mirror step, the context-variable pick list, the dependencies'
  * collection editor, the information block of a step, and an include saved and reopened as the
- * designer host loads it.
+ * designer host loads it, its attribute override pointed at another attribute.
  */
 using System.ComponentModel;
 using System.Drawing;
@@ -12,6 +12,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using AnyTester.Core;
+using AnyTester.Core.Actions;
 using AnyTester.Core.Dependencies;
 using AnyTester.Core.Designer;
 using AnyTester.Core.Runner;
@@ -132,17 +133,51 @@ namespace AnyTester.Tests.Designer
         [Fact]
         public void IncludeSavedAndReopenedKeepsItsOverridesAndWritesTheAddedActionOnce()
         {
-            RunnerConfiguration cfg = RunnerConfiguration.Instance;
-            string testsFolder = cfg.TestsFolder;
-            cfg.TestsFolder = Path.GetFullPath(Path.Combine("Data", "Composition")) + Path.DirectorySeparatorChar;
-            IncludeTestAction.ShouldClearAttributeOverridesCollection = false;
-            try
+            AsTheHostLoadsIncludes(() =>
             {
                 string saved = Save("Data/Designer/Include.xoml");
                 Assert.Contains("<AttributeOverrides", saved);
                 Assert.Contains("<Value>First.Message</Value>", saved);
                 Assert.Single(saved.Split('\n'), inLine => inLine.Contains("idName=\"Added\""));
                 Assert.Equal(saved, Save(Path.Combine(Path.GetTempPath(), "anytester-include.xoml")));
+            });
+        }
+
+        // An override pointed at another attribute of the same type moves there with its value, and
+        // the attribute it overrode before is back in its step.
+        [Fact]
+        public void OverridePointedAtAnotherAttributeMovesThere()
+        {
+            AsTheHostLoadsIncludes(() =>
+            {
+                TestDefinition definition = TestDefinition.Deserialize("Data/Designer/Include.xoml");
+                definition.IsInDesigner = true;
+                IncludeTestAction include = definition.GetChildNodes<IncludeTestAction>(false).Single();
+                TestAttributeOverride attributeOverride = include.AttributeOverrides.Value.Single();
+                EchoTestAction first = include.GetChildNodes<EchoTestAction>(true).First(inStep => inStep.IdName == "First");
+                EchoTestAction last = include.GetChildNodes<EchoTestAction>(true).First(inStep => inStep.IdName == "Last");
+
+                attributeOverride.AttributeToOverrideIdentifier.Value = last.Message.GetFullName();
+
+                Assert.Contains(attributeOverride.AttributeDefinition, last.ChildNodes);
+                Assert.Contains(first.Message, first.ChildNodes);
+                Assert.DoesNotContain(attributeOverride.AttributeDefinition, first.ChildNodes);
+            });
+        }
+
+        /// <summary>
+        /// Runs the check with the include settings of the host: overrides kept, the included test read
+        /// from the tests folder.
+        /// </summary>
+        private static void AsTheHostLoadsIncludes(System.Action check)
+        {
+            RunnerConfiguration cfg = RunnerConfiguration.Instance;
+            string testsFolder = cfg.TestsFolder;
+            cfg.TestsFolder = Path.GetFullPath(Path.Combine("Data", "Composition")) + Path.DirectorySeparatorChar;
+            IncludeTestAction.ShouldClearAttributeOverridesCollection = false;
+            try
+            {
+                check();
             }
             finally
             {
