@@ -59,7 +59,18 @@ namespace AnyTester.SeleniumApi.FieldSetters
            // No wait here, because the page only posts back once the confirmation is answered.
            // RC answers a JavaScript confirm with OK unless Cancel is chosen before the click.
            if (ConfirmationWindowType == ConfirmationWindowType.JavascriptConfirm && ConfirmationButtonToPress == ConfirmationButtons.No)
-               test.Selenium.ChooseCancelOnNextConfirmation();
+           {
+               if (test.ExecutionMode == TestExecutionMode.Selenium)
+               {
+                   test.TestBuilder.AppendLine("                <tr>");
+                   test.TestBuilder.AppendLine("                    <td>chooseCancelOnNextConfirmation</td>");
+                   test.TestBuilder.AppendLine("                    <td></td>");
+                   test.TestBuilder.AppendLine("                    <td></td>");
+                   test.TestBuilder.AppendLine("                </tr>");
+               }
+               else
+                   test.Selenium.ChooseCancelOnNextConfirmation();
+           }
            AddButtonClickCommands(test, FieldLocator, AutoPostBackMode.None);
             switch (ConfirmationWindowType)
             {
@@ -87,17 +98,17 @@ namespace AnyTester.SeleniumApi.FieldSetters
                     AddButtonClickCommands(test, new FieldLocator { Value = confirmationButtonId, Mode = FieldLocatorMode.ID }, PostBackMode);
                     break;
                 // GetConfirmation consumes the JavaScript confirm, which Selenium RC answers with
-                // OK by default, and for Yes the PostBackMode wait follows. This branch always
-                // calls the client directly.
+                // OK unless Cancel was chosen, and for Yes the PostBackMode wait follows. Both are
+                // recorded or sent as the test's execution mode decides.
                 case ConfirmationWindowType.JavascriptConfirm:
                     switch(ConfirmationButtonToPress)
                     {
                         case ConfirmationButtons.Yes:
-                            test.Selenium.GetConfirmation();
-                            test.Selenium.WaitForPageToLoad(PostBackMode);
+                            SeleniumTestsHelper.GetConfirmation(test);
+                            SeleniumTestsHelper.WaitForPage(test, PostBackMode);
                             break;
                         case ConfirmationButtons.No:
-                            test.Selenium.GetConfirmation();
+                            SeleniumTestsHelper.GetConfirmation(test);
                             break;
                     }
                     break;

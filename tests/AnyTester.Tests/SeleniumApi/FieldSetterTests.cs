@@ -1,8 +1,9 @@
 /*
  * The field setters (003) filling and checking the fields of examples/setters through a live Selenium
- * RC session, one test per setter family, and a run recorded as Selenese rows.
+ * RC session, one test per setter family, and runs recorded as Selenese rows.
  */
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using AnyTester.SeleniumApi;
 using AnyTester.SeleniumApi.FieldSetters;
@@ -175,6 +176,28 @@ namespace AnyTester.Tests.SeleniumApi
         private static void Replay(WebTest test, Match row)
         {
             test.Selenium.Processor.DoCommand(row.Groups[1].Value, new[] { row.Groups[2].Value, row.Groups[3].Value });
+        }
+
+        // A recorded click whose confirm is answered No writes the cancel before the click and the
+        // confirmation after it; replayed, the page keeps its record.
+        [Fact]
+        public void RecordedConfirmAnsweredNoReplaysAsCancel()
+        {
+            var test = _fixture.Open(TestExecutionMode.Selenium);
+            new ElementClicker
+            {
+                FieldLocator = "btDelete",
+                PostBackMode = AutoPostBackMode.None,
+                HasConfirmation = true,
+                ConfirmationWindowType = ConfirmationWindowType.JavascriptConfirm,
+                ConfirmationButtonToPress = ConfirmationButtons.No
+            }.Execute(test);
+
+            var rows = SeleneseRow.Matches(test.TestBuilder.ToString());
+            Assert.Equal(new[] { "chooseCancelOnNextConfirmation", "click", "getConfirmation" }, rows.Cast<Match>().Select(row => row.Groups[1].Value));
+            foreach (Match row in rows)
+                Replay(test, row);
+            Assert.Equal("kept", test.Selenium.GetText("tm=lblStatus"));
         }
 
         // A recorded check that an expression does not hold fails when replayed on one that holds.
