@@ -200,7 +200,8 @@ namespace AnyTester.Core.Language
 
         /// <summary>
         /// Writes a default-value line only when Text has content. Text is placed between the
-        /// quotes as it stands, so Text Total yields return "Total"; inside the delegate.
+        /// quotes with its backslashes and quotes escaped, so Text Total yields return "Total";
+        /// inside the delegate.
         /// </summary>
         protected override void AddInitializationCommandsInternal(StreamWriter sw)
         {
@@ -209,7 +210,7 @@ namespace AnyTester.Core.Language
             if (!String.IsNullOrEmpty(Text))
             {
                 sw.Write("            Text.DefaultValueMethod = delegate() {");
-                sw.Write("return \"{0}\";", Text);
+                sw.Write("return \"{0}\";", Text.Replace("\\", "\\\\").Replace("\"", "\\\""));
                 sw.WriteLine(" };");
             }
         }

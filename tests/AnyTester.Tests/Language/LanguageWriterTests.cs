@@ -77,6 +77,11 @@ namespace AnyTester.Tests.Language
             Assert.Contains("IsMultipleSelection.DefaultValueMethod = delegate() {return true; };", Write(Element("Orders", "Status").AddInitializationCommands));
             Assert.Contains("Text.DefaultValueMethod = delegate() {return \"0.00\"; };", Write(Element("Orders", "Total").AddInitializationCommands));
             Assert.Equal("", Write(Element("Login", "UserName").AddInitializationCommands));
+
+            // A quote and a backslash in the text are escaped in the literal.
+            var total = (WebSpanDefinition)Element("Orders", "Total");
+            total.Text = "say \"hi\" \\ bye";
+            Assert.Contains("{return \"say \\\"hi\\\" \\\\ bye\"; };", Write(total.AddInitializationCommands));
         }
 
         [Fact]
