@@ -309,6 +309,26 @@ namespace AnyTester.SeleniumApi
         }
 
         /// <summary>
+        /// Records or performs a chooseCancelOnNextConfirmation step with no arguments, so the next
+        /// JavaScript confirm is answered Cancel.
+        /// </summary>
+        public static void ChooseCancelOnNextConfirmation(IWebTest test)
+        {
+            switch (test.ExecutionMode)
+            {
+                case TestExecutionMode.Selenium:
+                    test.TestBuilder.AppendLine("                <tr>");
+                    test.TestBuilder.AppendLine("                    <td>chooseCancelOnNextConfirmation</td>");
+                    test.TestBuilder.AppendLine("                    <td></td>");
+                    test.TestBuilder.AppendLine("                    <td></td>");
+                    test.TestBuilder.AppendLine("                </tr>");
+                    break;
+                case TestExecutionMode.CSharp:
+                    test.Selenium.ChooseCancelOnNextConfirmation();
+                    break;
+            }
+        }
+        /// <summary>
         /// Closes the current window; both target and value cells are empty since the command takes
         /// no arguments.
         /// </summary>

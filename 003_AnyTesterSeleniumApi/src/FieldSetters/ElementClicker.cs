@@ -59,18 +59,7 @@ namespace AnyTester.SeleniumApi.FieldSetters
            // No wait here, because the page only posts back once the confirmation is answered.
            // RC answers a JavaScript confirm with OK unless Cancel is chosen before the click.
            if (ConfirmationWindowType == ConfirmationWindowType.JavascriptConfirm && ConfirmationButtonToPress == ConfirmationButtons.No)
-           {
-               if (test.ExecutionMode == TestExecutionMode.Selenium)
-               {
-                   test.TestBuilder.AppendLine("                <tr>");
-                   test.TestBuilder.AppendLine("                    <td>chooseCancelOnNextConfirmation</td>");
-                   test.TestBuilder.AppendLine("                    <td></td>");
-                   test.TestBuilder.AppendLine("                    <td></td>");
-                   test.TestBuilder.AppendLine("                </tr>");
-               }
-               else
-                   test.Selenium.ChooseCancelOnNextConfirmation();
-           }
+               SeleniumTestsHelper.ChooseCancelOnNextConfirmation(test);
            AddButtonClickCommands(test, FieldLocator, AutoPostBackMode.None);
             switch (ConfirmationWindowType)
             {
